@@ -1,0 +1,26 @@
+using System;
+using ProtoBuf;
+
+namespace CusProtobuf
+{
+  /// <summary>
+  /// Pushed when a friend leaves the list, identified only by player id.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RemoveFriendMemberRsp")]
+  public class RemoveFriendMemberRsp : global::ProtoBuf.IExtensible
+  {
+    public RemoveFriendMemberRsp() {}
+    
+    private ulong _playerId;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"playerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public ulong playerId
+    {
+      get { return _playerId; }
+      set { _playerId = value; }
+    }
+    private IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

@@ -1,0 +1,28 @@
+using System;
+using CusProtobuf;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace CusProtobuf
+{
+	/// <summary>
+	/// Subscribes to state changes of one boss. bossId is required, so 0 is still sent.
+	/// </summary>
+	[global::ProtoBuf.ProtoContract(Name=@"SubBossStateReq")]
+	[global::System.Serializable]
+	public class SubBossStateReq : global::ProtoBuf.IExtensible
+	{
+		public SubBossStateReq() {}
+		
+		private int _bossId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"bossId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int bossId
+		{
+			get { return _bossId; }
+			set { _bossId = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,12 @@
+namespace EVVONEX.Core
+{
+    /// <summary>
+    /// Has no members beyond an empty constructor.
+    /// </summary>
+    public class FXPolicy
+    {
+        public FXPolicy()
+        {
+        }
+    }
+}

@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace EVVONEX.Core
+{
+    /// <summary>
+    /// 宠物创建器
+    /// </summary>
+    public class PetEntityCreater : ActorEntityCreater
+    {
+        public PetEntityCreater()
+        {
+
+        }
+
+
+        /// <summary>
+        /// 将actor的数据表现设到场景中
+        /// </summary>
+        /// <returns>The actor to scene.</returns>
+        public override GameObject CreateActorToScene(Actor act)
+        {
+            actor = act;
+
+            string goName = actor.ActData.ActorType + "_" + actor.GUID;
+            rootGO = new GameObject(goName);
+
+            rootGO.transform.position = actor.Pos;
+            rootGO.transform.rotation = actor.Rotation;
+
+            uint modelId = (uint)actor.ActData.TypeID;
+
+            actor.ActEntity = rootGO;
+
+            modelEntityCreater = new ModelEntityCreater();
+            modelEntityCreater.CreateModel(modelId, new BaseDelegate<string, object>(MotionInfoLoaded), new BaseDelegate<string, object>(OnActorSkinCreated), true);
+
+            return rootGO;
+        }
+
+        /// <summary>
+        /// 动作信息加载完成
+        /// </summary>
+        void MotionInfoLoaded(string name, object oj)
+        {
+            entityVO = oj as EntityVO;
+        }
+
+        /// <summary>
+        /// Strips the first and last character of the whole string, splits it on commas, then
+        /// strips the first and last character of each piece. For example ["head","body"] gives
+        /// head and body. The input and every piece must be at least two characters long, or
+        /// Substring throws.
+        /// </summary>
+        private List<string> GetPartsByString(string str)
+        {
+            List<string> parts = new List<string>();
+            str = str.Substring(1, str.Length - 2);
+
+            string[] names = str.Split(',');
+            foreach (string n in names)
+            {
+                string name = n.Substring(1, n.Length - 2);
+                parts.Add(name);
+            }
+
+            return parts;
+        }
+
+        /// <summary>
+        /// OnActorSkinCreated
+        /// </summary>
+        public override void OnActorSkinCreated(string name, object root)
+        {
+            // The actor may have lost its server data during the load. The model is recycled and
+            // nothing else is built.
+            if (!actor.HasServerCreateActorData)
+            {
+                RecycleActorEntity();
+                return;
+            }
+
+            innerGO = root as GameObject;
+
+            ResetRootGO(innerGO);
+            actor.InnerGO = innerGO;
+
+            var smr = innerGO.GetComponent<SkinnedMeshRenderer>();
+            actor.Smr = smr;
+
+            SetLayer();
+
+            //设置animator，必须在UpdateShowState之前，同时依赖于EntityVO的配置
+            SetAnimator();
+
+            CreateStateControlByEntityVO(innerGO);
+
+            // The pet AI is created after the state control it runs on.
+            CreatePetAI();
+
+            CreateShadow();
+
+            actor.ActStateControl.StartLoop();
+            actor.IsEntityCreated = true;
+        }
+
+        // 设置layer
+        private void SetLayer()
+        {
+            rootGO.layer = LayerMask.NameToLayer("Actor");
+            innerGO.layer = LayerMask.NameToLayer("Actor");
+        }
+
+        public override void DelayUpdate()
+        {
+          
+        }
+
+        /// <summary>
+        /// 当actor销毁时，对应的EntityCreater也应该被清理
+        /// </summary>
+        public override void OnActorDestory(Actor actor)
+        {
+            this.actor = actor;
+            innerGO = actor.InnerGO;
+            // If the model never loaded, only the root exists, so destroying it is all the cleanup
+            // needed.
+            if (!actor.IsEntityCreated)
+            {
+                GameObject.Destroy(this.rootGO);
+                actor.IsEntityCreated = false;
+                return;
+            }
+            rootGO = actor.ActEntity;
+
+            // 结束时候的表现
+            actor.ActStateControl.EndLoop();
+            // The shadow is removed while the model is still under the root.
+            DestroyShadow();
+
+            // 将角色从父节点中剥离出来回收
+            innerGO.transform.SetParent(null);
+
+            // The model was detached above, so destroying rootGO below leaves the recycled model
+            // intact.
+            RemoveAnimator();
+            DestroyAI();
+            DestroyStateControlByEntityVO();
+
+            RecycleActorEntity();
+            actor.InnerGO = null;
+
+            // 销毁根节点
+            GameObject.Destroy(rootGO);
+
+            actor.IsEntityCreated = false;
+        }
+    }
+}
