@@ -1,5 +1,6 @@
 using System.Collections;
 using UnityEngine;
+using EVVONEX.Core;
 namespace EVVONEX
 {
     public class AssetBundleLoadHelper : LoadHelper

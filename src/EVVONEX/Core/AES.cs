@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Security.Cryptography;
 using EVVONEX;
-using EVVONEX.Resource;
 
 namespace EVVONEX.Core
 {

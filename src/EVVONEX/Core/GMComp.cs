@@ -2,12 +2,9 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using CusProtobuf;
-using CustomDebug = EVVONEX.LogWrap;
 using EVVONEX.Net;
-using EVVONEX.UI.Login;
 using SLua;
 using EVVONEX.Core;
-using PILauncher;
 using EVVONEX.UI;
 
 #if UNITY_STANDALONE
@@ -174,7 +171,7 @@ public class GMComp : MonoBehaviour
                     testComp = MainUpdate.Instance.AddComponent<CaptureScreenWhenLevelUp>();
                 }
             }
-            string str = string.Format("当前下载的非必更资源：{0}", PILauncher.LoadResPolicy.GetOptionalProgress());
+            string str = string.Format("当前下载的非必更资源：{0}", LoadResPolicy.GetOptionalProgress());
             GUILayout.Label(str, GUILayout.Width(500));
         }
         else{

@@ -4,7 +4,6 @@ using CusProtobuf;
 using ProtoBuf;
 using EVVONEX.Scene;
 using ProtoBuf.Meta;
-using EVVONEX.Datatable;
 using EVVONEX.UI;
 using EVVONEX.Net;
 namespace EVVONEX.Core

@@ -6,8 +6,7 @@ namespace EVVONEX.Core
     using EVVONEX.Net;
     using EVVONEX.UI;
     using EVVONEX;
-    using AudioUtils;
-    using GMComp;
+    using static GMComp;
     using EVVONEX.InfoCollect;
     using EVVONEX.Scene;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using NetData = CusProtobuf.Data;
 using ProtoBuf;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using NetData = CusProtobuf.Data;
 using ProtoBuf;
 
 namespace EVVONEX.Core

@@ -85,6 +85,10 @@ namespace EVVONEX.Core
         None = 0,
         Hot = 1,
         Op = 2,
+        /// <summary>
+        /// Index of the optional list in FileInfoDicPair's two lists, beside Hot = 1.
+        /// </summary>
+        Optional = 0,
     }
 
     /// <summary>

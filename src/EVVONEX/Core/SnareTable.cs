@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using EVVONEX.Net;
 using CusProtobuf;
-using EVVONEX.Pool;
 
 namespace EVVONEX.Core
 {

@@ -54,6 +54,10 @@ namespace EVVONEX.Core
     public enum EVirtualSceneType
     {
         None = 0,
+        /// <summary>
+        /// No scene entered yet: the default value, the same as None.
+        /// </summary>
+        InValid = 0,
         Login = 1,
         Main = 2,
     }
