@@ -49,7 +49,7 @@ namespace EVVONEX.Core
             // unfinished load.
             this.sign = sign;
             this.callBack = callBack;
-            MainUpdate.Instance.StartCoroutine("LoadImage", imagePath);
+            MainUpdate.Instance.StartCoroutine(LoadImage(imagePath));
         }
 
         IEnumerator LoadImage(string imagePath)
