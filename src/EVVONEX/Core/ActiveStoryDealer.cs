@@ -108,7 +108,7 @@ namespace EVVONEX.Core
 
                 // The story camera is switched on only when storyUi equals the Story camera type.
                 // BossStoryState carries the activated VO.
-                if (storyE.storyUi == (int)ECameraType.Story)
+                if (storyE.storyUi == (int)UIRoot.ECameraType.Story)
                 {//播放剧情摄像机
                     UIRoot.Instance.SetCameraType(UIRoot.ECameraType.Story);
                     NotificationManager.Instance.PostNotification(ENotificationInfo.BossStoryState, targetVO);

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using PELSANEX;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using GFX;
 using EVVONEX;
 
 namespace EVVONEX.Core

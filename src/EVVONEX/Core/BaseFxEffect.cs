@@ -1,5 +1,3 @@
-using EVVONEX.Soundtable;
-using CombatAI;
 
 namespace EVVONEX.Core
 {

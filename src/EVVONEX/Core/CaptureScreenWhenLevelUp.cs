@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Text;
 using CusProtobuf;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 using System;
 using System.IO;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using System.IO;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 using EVVONEX.Core;
 
 namespace EVVONEX.Core

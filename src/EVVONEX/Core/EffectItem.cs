@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace EVVONEX.Core
 {
-    using CustomDebug;
+    using static CustomDebug;
     using EVVONEX.UI;
 
     /// <summary>

@@ -2,7 +2,7 @@ namespace EVVONEX.Core
 {
     using System.Collections.Generic;
     using UnityEngine;
-    using CustomDebug;
+    using static CustomDebug;
     /// <summary>
     /// Tracks effect items in use and idle items pooled by effect name. Update advances the items
     /// in use and sends finished ones back to a pool or destroys them.

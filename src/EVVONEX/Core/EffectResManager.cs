@@ -1,6 +1,6 @@
 namespace EVVONEX.Core
 {
-    using CustomDebug;
+    using static CustomDebug;
     using System.IO;
     using UnityEngine;
 

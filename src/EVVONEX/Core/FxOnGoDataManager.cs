@@ -1,6 +1,6 @@
 namespace EVVONEX.Core
 {
-    using CustomDebug;
+    using static CustomDebug;
     using System.Collections.Generic;
     using UnityEngine;
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using EVVONEX;
 using EVVONEX.UI;
+using EVVONEX.Net;
 
 
 namespace EVVONEX.Core

@@ -49,7 +49,7 @@ namespace EVVONEX.Core
                 }
                 else
                 {
-                    effectGo = EffectManager.Instance.CreateSkillEffect(path);
+                    effectGo = EffectManager.Instance.CreateSkillEffect(path, 0);
                 }
                 
                 // Called synchronously with whatever effect object there is, possibly null.

@@ -1,5 +1,5 @@
 using SLua;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 using EVVONEX.InfoCollect;
 
 namespace EVVONEX.Core

@@ -1,5 +1,5 @@
 using UnityEngine;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 using EVVONEX.UI;
 
 namespace EVVONEX.Core

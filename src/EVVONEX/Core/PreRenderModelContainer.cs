@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 
 namespace EVVONEX.Core
 {
@@ -419,7 +419,7 @@ namespace EVVONEX.Core
                     // An inactive effect object is treated as gone and a new one is created.
                     if (!string.IsNullOrEmpty(bgFxName))
                     {
-                        bgFx = EffectManager.Instance.CreateSkillEffect(bgFxName);
+                        bgFx = EffectManager.Instance.CreateSkillEffect(bgFxName, 0);
                     }
                 }
 

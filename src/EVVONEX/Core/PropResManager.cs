@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
 using EVVONEX;
-using EVVONEX.ResourceWrap;
 
 //武器管理器
 namespace EVVONEX.Core

@@ -1,6 +1,5 @@
 using UnityEngine;
 using EVVONEX;
-using StorySystem;
 
 namespace EVVONEX.Core
 {

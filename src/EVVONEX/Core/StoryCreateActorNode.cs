@@ -1,6 +1,5 @@
 using UnityEngine;
 using EVVONEX;
-using EVVONEX.Resource;
 
 namespace EVVONEX.Core
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using EVVONEX;
 using CusProtobuf;
-using StorySystem;
 using LuaInterface;
 using UnityEngine;
 

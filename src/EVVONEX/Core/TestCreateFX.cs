@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 using EVVONEX.Core;
 using UnityEngine;
 

@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
-using CustomDebug = EVVONEX.LogWrap;
 using EVVONEX.UI;
 using EVVONEX.Net;
 using CusProtobuf;
-using EVVONEX.Crypto;
 using SLua;
 
 namespace EVVONEX.Core {
@@ -70,7 +68,7 @@ namespace EVVONEX.Core {
 				// When effects are switched off, fxGo stays null, but the rotation timer still
 				// runs.
 				if( GameSetting.GetShowFX() > 0){
-					fxGo = EffectManager.Instance.CreateSkillEffect( weatherName );
+					fxGo = EffectManager.Instance.CreateSkillEffect( weatherName, 0 );
 				}
 			}
 			lastPlayTime = Time.time;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 using SLua;
 using System;
 
