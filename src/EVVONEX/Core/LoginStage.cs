@@ -57,7 +57,7 @@ namespace EVVONEX.Core
             string scenename = ecd.dupName;
             int sceneID      = (int)ecd.id;
 
-            LevelManager.Instance.SetDupProcesser(EdupTypeECont.Guide, sceneID);
+            LevelManager.Instance.SetDupProcesser(EdupTypeECont.NewRole, sceneID);
             LevelManager.Instance.StartNewProcesser(false);
         }
 

@@ -1,0 +1,37 @@
+using System;
+using ProtoBuf;
+
+namespace CusProtobuf {
+  /// <summary>
+  /// Pushed when an actor comes back to life.
+  /// </summary>
+  [global::System.Serializable, ProtoContract(Name=@"SyncActorReliveRsp")]
+  public class SyncActorReliveRsp : IExtensible {
+    private uint _uid;
+    [ProtoMember(1, IsRequired = true, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint uid {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+
+    private PVector3 _pos = null;
+    [ProtoMember(2, IsRequired = false, Name=@"pos", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PVector3 pos {
+      get { return _pos; }
+      set { _pos = value; }
+    }
+
+    private PVector3 _dir = null;
+    [ProtoMember(3, IsRequired = false, Name=@"dir", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PVector3 dir {
+      get { return _dir; }
+      set { _dir = value; }
+    }
+
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
