@@ -321,6 +321,7 @@ public enum EPropInstanceType
     SecondWeapon = 1,
     MainRide = 2,
     Wing = 3,
+    MaxNum,
 }
 
 /// <summary>

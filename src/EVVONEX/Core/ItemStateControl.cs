@@ -169,7 +169,7 @@ namespace EVVONEX.Core
                     if (dis < pickDis)
                     {
 
-                        int canState = onLineItemData.IsItemCanBePickedByPlayer();
+                        int canState = onLineItemData.IsItemCanBePickedByPlayer(false);
                         if (canState == 0)
                         {
                             PickedItem();

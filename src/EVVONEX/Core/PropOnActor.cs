@@ -68,7 +68,7 @@ namespace EVVONEX.Core
         {
             get
             {
-                RiderInstance riderInstance = propInsArray[(int)EPropInstanceType.Rider] as RiderInstance;
+                RiderInstance riderInstance = propInsArray[(int)EPropInstanceType.MainRide] as RiderInstance;
                 if (riderInstance != null && riderInstance.IsRiderCreate)
                 {
                     return true;
@@ -83,7 +83,7 @@ namespace EVVONEX.Core
         /// </summary>
         public Vector3 GetActorOnRiderPos()
         {
-            RiderInstance riderInstance = propInsArray[(int)EPropInstanceType.Rider] as RiderInstance;
+            RiderInstance riderInstance = propInsArray[(int)EPropInstanceType.MainRide] as RiderInstance;
             if (riderInstance == null)
             {
                 return Vector3.zero;
@@ -93,7 +93,7 @@ namespace EVVONEX.Core
 
         public Quaternion GetActorOnRiderRotation()
         {
-            RiderInstance riderInstance = propInsArray[(int)EPropInstanceType.Rider] as RiderInstance;
+            RiderInstance riderInstance = propInsArray[(int)EPropInstanceType.MainRide] as RiderInstance;
             if (riderInstance == null)
             {
                 return Quaternion.identity;
