@@ -41,8 +41,8 @@ namespace SLua
     }
 
     /// <summary>
-    /// A block of bytes handed between C# and Lua. Lua sees it as a string holding the same
-    /// bytes; a Lua string passed where C# expects a ByteArray becomes one.
+    /// A block of bytes handed between C# and Lua. Lua holds it as an object (SLua.ByteArray):
+    /// SLua.ByteArray(s) makes one from a Lua string, ba.data gives the bytes as a Lua string.
     /// </summary>
     public class ByteArray
     {

@@ -4,8 +4,7 @@
 // C# values are pushed to Lua and read back, and overload matching. Work is done on KeraLua's
 // Lua 5.4.
 //
-// Values: nil/bool/numbers/strings as Lua values, enums as integers, ByteArray and byte[] as Lua
-// strings, Vector2/3/4, Quaternion, Color and Rect as tables {x=,y=,...}, arrays as sequences,
+// Values: nil/bool/numbers/strings as Lua values, enums as integers, byte[] as a Lua string, Vector2/3/4, Quaternion, Color and Rect as tables {x=,y=,...}, arrays as sequences,
 // Lua tables and functions as LuaTable/LuaFunction, every other object as a userdata with its
 // type's metatable (the nearest registered base type's when its own isn't registered).
 using System;
@@ -299,11 +298,6 @@ namespace SLua
             if (o is LuaVar)
             {
                 ((LuaVar)o).push(l);
-                return;
-            }
-            if (o is ByteArray)
-            {
-                k.PushBuffer(((ByteArray)o).data);
                 return;
             }
             if (o is byte[])
@@ -609,13 +603,9 @@ namespace SLua
                 }
                 throw argError(k, p, t);
             }
-            if (t == typeof(ByteArray) || t == typeof(byte[]))
+            if (t == typeof(byte[]) && lt == LuaType.String)
             {
-                if (lt == LuaType.String)
-                {
-                    byte[] b = k.ToBuffer(p, false);
-                    return t == typeof(byte[]) ? (object)b : new ByteArray(b);
-                }
+                return k.ToBuffer(p, false);
             }
             if (lt == LuaType.Function && (t == typeof(LuaFunction) || t == typeof(LuaDelegate)))
             {
@@ -936,7 +926,7 @@ namespace SLua
                 case LuaType.Number:
                     return (t.IsPrimitive && t != typeof(bool)) || t.IsEnum || t == typeof(decimal);
                 case LuaType.String:
-                    return t == typeof(string) || t == typeof(ByteArray) || t == typeof(byte[]);
+                    return t == typeof(string) || t == typeof(byte[]);
                 case LuaType.Function:
                     return t == typeof(LuaFunction) || t == typeof(LuaDelegate) || typeof(Delegate).IsAssignableFrom(t);
                 case LuaType.Table:
@@ -978,6 +968,97 @@ namespace SLua
                     }
             }
             return false;
+        }
+    }
+
+    /// <summary>
+    /// SLua.ByteArray for scripts: SLua.ByteArray(s) makes one from the bytes of the Lua string s,
+    /// ba.data reads them back as a Lua string, ba.Length counts them.
+    /// </summary>
+    internal class Lua_SLua_ByteArray : LuaObject
+    {
+        [MonoPInvokeCallback(typeof(LuaCSFunction))]
+        static public int constructor(IntPtr l)
+        {
+            try
+            {
+                ByteArray o;
+                if (LuaDLL.lua_gettop(l) >= 2)
+                {
+                    byte[] a1;
+                    checkType(l, 2, out a1);
+                    o = new ByteArray(a1);
+                }
+                else
+                {
+                    o = new ByteArray();
+                }
+                pushValue(l, true);
+                pushValue(l, o);
+                return 2;
+            }
+            catch (Exception e)
+            {
+                return error(l, e);
+            }
+        }
+
+        [MonoPInvokeCallback(typeof(LuaCSFunction))]
+        static public int get_data(IntPtr l)
+        {
+            try
+            {
+                ByteArray self = (ByteArray)checkSelf(l);
+                pushValue(l, true);
+                pushValue(l, self.data);
+                return 2;
+            }
+            catch (Exception e)
+            {
+                return error(l, e);
+            }
+        }
+
+        [MonoPInvokeCallback(typeof(LuaCSFunction))]
+        static public int set_data(IntPtr l)
+        {
+            try
+            {
+                ByteArray self = (ByteArray)checkSelf(l);
+                byte[] v;
+                checkType(l, 2, out v);
+                self.data = v;
+                pushValue(l, true);
+                return 1;
+            }
+            catch (Exception e)
+            {
+                return error(l, e);
+            }
+        }
+
+        [MonoPInvokeCallback(typeof(LuaCSFunction))]
+        static public int get_Length(IntPtr l)
+        {
+            try
+            {
+                ByteArray self = (ByteArray)checkSelf(l);
+                pushValue(l, true);
+                pushValue(l, self.Length);
+                return 2;
+            }
+            catch (Exception e)
+            {
+                return error(l, e);
+            }
+        }
+
+        static public void reg(IntPtr l)
+        {
+            getTypeTable(l, "SLua.ByteArray");
+            addMember(l, "data", get_data, set_data, true);
+            addMember(l, "Length", get_Length, null, true);
+            createTypeMetatable(l, constructor, typeof(ByteArray));
         }
     }
 }
