@@ -864,7 +864,7 @@ namespace EVVONEX.Core
                     MovableInitPosition = Pos + movDir * 2f;
                 }
 
-                follower = ActorManager.Instance.CreateFollower(followerUID, GUID, pActorPropSet, MovableInitPosition);
+                follower = ActorManager.Instance.CreateFollower(followerUID, GUID, pActorPropSet, MovableInitPosition, Rotation.eulerAngles.y);
 
                 CusProtobuf.PActorPropSetDealer.OnRecycle(pActorPropSet);
             }
@@ -917,7 +917,7 @@ namespace EVVONEX.Core
                     MovableInitPosition = Pos + movDir * 2f;
                 }
 
-                escort = ActorManager.Instance.CreateEscort(followerUID, GUID, pActorPropSet, MovableInitPosition);
+                escort = ActorManager.Instance.CreateEscort(followerUID, GUID, pActorPropSet, MovableInitPosition, Rotation.eulerAngles.y);
                 CusProtobuf.PActorPropSetDealer.OnRecycle(pActorPropSet);
             }
         }
@@ -958,7 +958,7 @@ namespace EVVONEX.Core
                     MovableInitPosition = Pos + movDir * 2f;
                 }
 
-                baby = ActorManager.Instance.CreateBaby(followerUID, GUID, pActorPropSet, MovableInitPosition);
+                baby = ActorManager.Instance.CreateBaby(followerUID, GUID, pActorPropSet, MovableInitPosition, Rotation.eulerAngles.y);
 
                 CusProtobuf.PActorPropSetDealer.OnRecycle(pActorPropSet);
             }

@@ -45,7 +45,7 @@ namespace EVVONEX.Core
         {
             entityInUsedCount = 0;
             actorPool = new Queue<GameObject>();
-            logicLayer = new LogicLayer((uint)EActorResPrepare.MaxNum);
+            logicLayer = new LogicLayer((int)EActorResPrepare.MaxNum);
             this.boneAndAniInActor = boneAndAniInActor;
             this.skinInActor = skinInActor;
             typeName = boneAndAniInActor.TypeName;

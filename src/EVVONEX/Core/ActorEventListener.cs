@@ -4,8 +4,6 @@ using EVVONEX;
 using EVVONEX.Net;
 using EVVONEX.UI;
 using CusProtobuf;
-using Framework.Audio;
-using ServiceProtobuf;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
@@ -65,28 +63,28 @@ namespace EVVONEX.Core
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.PlaySpecialEffectRsp, OnReceivePlaySpecialEffectRsp);
 
             //角色状态改变
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorMountStateChange, ActorMountStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorFollowerStateChange, ActorFollowerStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int) ENotificationInfo.ActorEscortStateChange, ActorEscortStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int) ENotificationInfo.ActorBabyStateChange, ActorBabyStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorPetStateChange, PetStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorHeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorFootPrintStateChange, ActorFootPrintStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorWingStateChange, ActorWingStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorTitleStateChange, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorNameChange, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.MountStateChange, ActorMountStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.FollowerStateChange, ActorFollowerStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int) ENotificationInfo.EscortUpdate, ActorEscortStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int) ENotificationInfo.BabyUpdate, ActorBabyStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.PetStateChange, PetStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.WingStateChange, ActorWingStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.TitleChange, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.NickNameChange, ActorTitleAndNameChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorTitleLevelUp, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorHonorChange, ActorHonorChanage, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorMarryStateChange, MarryStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.HonorChange, ActorHonorChanage, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.MarryStateChange, MarryStateChange, EListenerPriority.Low);
 
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.DizzyStateChange, DizzyStateStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.DizzyChange, DizzyStateStateChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int)ENotificationInfo.RedNameStateChange, RedNameStateChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int)ENotificationInfo.FowingLightChange, FowingLightChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorFantasyChange, FantasyChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorMorphChange, MorphChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.FantasyChange, FantasyChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.MorphStateChange, MorphChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorPartnerNotify, ActorTitleAndNameChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorTimeVipNotify, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorTypeIDChange, ActorTypeIDChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener((int)ENotificationInfo.TypeIDChange, ActorTypeIDChange, EListenerPriority.Low);
 
             NotificationManager.Instance.AddCommandListener(NoticeCommand.BAG_FULL, PlayerBagStateChange, EListenerPriority.Low);
             NotificationManager.Instance.AddCommandListener(NoticeCommand.BAG_FULL_CLOSE, PlayerBagStateChange, EListenerPriority.Low);
@@ -129,26 +127,26 @@ namespace EVVONEX.Core
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.DupPropUpdateRsp, OnReceiveDupPropUpdateRsp);
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.PlaySpecialEffectRsp, OnReceivePlaySpecialEffectRsp);
             //角色状态改变
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorMountStateChange, ActorMountStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorFollowerStateChange, ActorFollowerStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorEscortStateChange, ActorEscortStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorBabyStateChange, ActorBabyStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorHeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorFootPrintStateChange, ActorFootPrintStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorWingStateChange, ActorWingStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorTitleStateChange, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorNameChange, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.MountStateChange, ActorMountStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FollowerStateChange, ActorFollowerStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.EscortUpdate, ActorEscortStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.BabyUpdate, ActorBabyStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.WingStateChange, ActorWingStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.TitleChange, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.NickNameChange, ActorTitleAndNameChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorTitleLevelUp, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorHonorChange, ActorHonorChanage);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorMarryStateChange, MarryStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.HonorChange, ActorHonorChanage);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.MarryStateChange, MarryStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorPartnerNotify, ActorTitleAndNameChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorTimeVipNotify, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.DizzyStateChange, DizzyStateStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.DizzyChange, DizzyStateStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.RedNameStateChange, RedNameStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FowingLightChange, FowingLightChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorFantasyChange, FantasyChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorMorphChange, MorphChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorTypeIDChange, ActorTypeIDChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FantasyChange, FantasyChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.MorphStateChange, MorphChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.TypeIDChange, ActorTypeIDChange);
 
             NotificationManager.Instance.RemoveCommandListener(NoticeCommand.BAG_FULL, PlayerBagStateChange);
             NotificationManager.Instance.RemoveCommandListener(NoticeCommand.BAG_FULL_CLOSE, PlayerBagStateChange);

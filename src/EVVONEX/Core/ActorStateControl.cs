@@ -868,7 +868,7 @@ public class ActorStateControl : MonoBehaviour
 		{
 			actorRimColor.SetRimColor(Color.white, Color.black, 0.2f);
 			lastGetHurtVO = data.catchResultVO;
-			if (lastGetHurtVO != null)
+			if (!lastGetHurtVO.IsNull)
 			{
 				SetFX(lastGetHurtVO.artFX);
 			}

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using EVVONEX.UI;
 using CusProtobuf;
-using SPacket;
 
 namespace EVVONEX.Core
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using CombatAI;
 using CusProtobuf;
 
 namespace EVVONEX.Core
@@ -200,7 +199,7 @@ namespace EVVONEX.Core
                 EMotionCauseTime causeTime = toPlayCause.motionCauseTime;
                 switch (causeTime)
                 {
-                    case EMotionCauseTime.BeforeKeyFrame:
+                    case EMotionCauseTime.Now:
                         resultMc = toPlayCause;
                         toPlayCause = MotionCause.NullMotionCause;
                         break;
@@ -415,7 +414,7 @@ namespace EVVONEX.Core
             if (baseAni != null)
             {
                 bool isOneAniLoop = false;
-                float passtimePercent = baseAni.OnProcess(progressDeltaTime, out isOneAniLoop, aniDeltaTime);
+                float passtimePercent = baseAni.OnProcess(progressDeltaTime, ref isOneAniLoop, aniDeltaTime);
                 // Hit areas update before effects and sound so both can react to areas fired in
                 // this same frame.
                 List<int> list = baseSkillRanges.OnProcess(progressDeltaTime);

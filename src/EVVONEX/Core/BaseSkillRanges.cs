@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using EVVONEX.Soundtable;
-using CombatAI;
 using Object = UnityEngine.Object;
 using CusProtobuf;
 

@@ -2,7 +2,6 @@ using CusProtobuf;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using COIN.Debug;
 
 namespace EVVONEX.Core
 {

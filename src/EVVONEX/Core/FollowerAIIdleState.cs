@@ -34,7 +34,7 @@ namespace EVVONEX.Core
             if (dis > aiSharedData.idleDis)
                 return (int)EAIState.Move;
             if (belongActorStateControl != null && belongActorStateControl.currentState == ECharactorStateECont.SkillState)
-                return (int)EAIState.Skill;
+                return (int)EAIState.Attack;
             return (int)EAIState.Idle;
 
         }

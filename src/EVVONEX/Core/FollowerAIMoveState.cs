@@ -67,7 +67,7 @@ namespace EVVONEX.Core
             if (dis < aiSharedData.idleDis)
             {
                 if(BelongActorStateControl != null && BelongActorStateControl.currentState == ECharactorStateECont.SkillState)
-                    return (int)EAIState.Skill;
+                    return (int)EAIState.Attack;
                 else
                     return (int)EAIState.Idle;
             }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using EVVONEX.UI;
 using EVVONEX.Net;
-using EVVONEX.Guide;
-using EVVONEX.SystemTip;
 
 //跳转点处理器
 //工作流程：
@@ -257,6 +255,7 @@ namespace EVVONEX.Core
             // This replaces any current list. The previous callback is overwritten without being
             // called.
             infoArray = new JumpPointInfo[1];
+            currentIndex = 0;
             JumpPointInfo info;
             info = new JumpPointInfo();
             // The task targets the current map, so Update skips the map change.
@@ -276,6 +275,7 @@ namespace EVVONEX.Core
         {
             SkillsOnPlayerManager.Instance.ChangeAIState(false,false);
             infoArray = new JumpPointInfo[1];
+            currentIndex = 0;
             int targetDupInner = targetDup;
             var position = pos;
             JumpPointInfo info;
@@ -306,6 +306,7 @@ namespace EVVONEX.Core
             SkillsOnPlayerManager.Instance.ChangeAIState(false,false);
             int len = (int)(ids.Length * 0.5f);
             infoArray = new JumpPointInfo[len];
+            currentIndex = 0;
             for (int i = 0; i < ids.Length; i += 2)
             {
                 int dupID = ids[i];
@@ -436,10 +437,14 @@ namespace EVVONEX.Core
                 if (isAllFinish)
                 {
                     // The completion callback fires only when the current task is the last one in
-                    // the list.
+                    // the list; otherwise the next task starts on the next frame.
                     if (currentIndex == infoArray.Length - 1)
                     {//已跑过所有的点
                         DoWhenAllFinish();
+                    }
+                    else
+                    {
+                        currentIndex++;
                     }
                 }
             }
@@ -473,7 +478,7 @@ namespace EVVONEX.Core
                                 // task unchanged, so it retries next frame.
                                 return;
                             }
-                            if (jumpInfo.nodeType == ETriggerType.NPCBattle)
+                            if (jumpInfo.nodeType == ETriggerType.NPCBorn)
                             {
                                 // For NPC battle nodes, the target is a point in front of the NPC,
                                 // not the NPC itself.
@@ -680,7 +685,7 @@ namespace EVVONEX.Core
         /// </summary>
         private void DoWhenReachTarget(JumpPointInfo jumpInfo)
         {
-            if (jumpInfo.nodeType == ETriggerType.NPCBattle)
+            if (jumpInfo.nodeType == ETriggerType.NPCBorn)
             {
                 DupDataManager.Instance.DealWhenNavToNPCTarget(jumpInfo.nodeID);
             }
@@ -719,7 +724,7 @@ namespace EVVONEX.Core
                 // Times only the completion callback.
                 stopWatch.StartCheck();
                 callback(true);
-                stopWatch.StopCheck();
+                stopWatch.StopCheck("NavigationTask");
             }
             infoArray = null;
         }

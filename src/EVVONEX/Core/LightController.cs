@@ -1,4 +1,3 @@
-using EVVONEX.Datatable;
 using EVVONEX.Scene;
 using UnityEngine;
 using UnityEngine.Rendering;

@@ -1,5 +1,4 @@
 using EVVONEX.Scene;
-using EVVONEX.Datatable;
 using EVVONEX.UI;
 using CusProtobuf;
 using UnityEngine;

@@ -377,7 +377,7 @@ namespace EVVONEX.Core
 			if(worldPos != Vector3.zero)
 			{
 				worldPos = NavmeshManager.Instance.RayCastHitNavmesh(worldPos);
-				JumpPointManager.Instance.AddNavigationPos(worldPos);
+				JumpPointManager.Instance.AddNavigationPos(worldPos, null);
 			}
 		}
 

@@ -1,4 +1,3 @@
-using EVVONEX.Cus;
 using EVVONEX.Net;
 using CusProtobuf;
 using UnityEngine;

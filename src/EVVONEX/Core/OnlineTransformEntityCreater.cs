@@ -1,7 +1,5 @@
 using UnityEngine;
 using EVVONEX;
-using GFX;
-using PELSANEX;
 
 namespace EVVONEX.Core
 {
@@ -132,7 +130,7 @@ namespace EVVONEX.Core
             if (adata != null)
             {
                 int morphID = adata.ChModel;
-                Color color = PELSANEX.MorphTable.GetMorphColorByID(morphID);
+                Color color = MorphTable.GetMorphColorByID(morphID);
                 actor.ActStateControl.SetWaveColor(color);
             }
         }

@@ -1,10 +1,9 @@
-using GMComp;
+using static GMComp;
 using EVVONEX.UI;
 using UnityEngine;
 using System.Collections.Generic;
 using CusProtobuf;
 using EVVONEX.Net;
-using EVVONEX.NewbieGuideline;
 namespace EVVONEX.Core
 {
     /// <summary>

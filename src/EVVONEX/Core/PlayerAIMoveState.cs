@@ -1,5 +1,4 @@
 using CusProtobuf;
-using SPacket;
 using UnityEngine;
 
 namespace EVVONEX.Core

@@ -1,6 +1,5 @@
 using EVVONEX.UI;
 using CusProtobuf;
-using SPacket;
 using System.Collections.Generic;
 using UnityEngine;
 

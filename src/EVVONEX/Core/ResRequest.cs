@@ -15,7 +15,7 @@ namespace EVVONEX.Core
 
         private bool isDependenceRes;
 
-        public ResRequest(string resName, LoadResFinishDelegate callback, bool isDep)
+        public ResRequest(string resName, LoadResFinishDelegate callback, bool isDep = false)
         {
             reqPassTime = 0;
             this.resName = resName;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using EVVONEX;
-using EVVONEX.ResourceWrap;
 using CusProtobuf;
 
 //坐骑实例

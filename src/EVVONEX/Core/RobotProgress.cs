@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using EVVONEX;
-using EVVONEX.Math;
 using EVVONEX.UI;
 using EVVONEX.Net;
-using EVVONEX.SceneDup;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using CusProtobuf;
-using EVVONEX.AI;
 
 namespace EVVONEX.Core
 {

@@ -1,4 +1,3 @@
-using EVVONEX.AssetManagement;
 namespace EVVONEX.Core
 {
     using UnityEngine;

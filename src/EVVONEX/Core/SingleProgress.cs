@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using EVVONEX;
-using EVVONEX.Math;
 using EVVONEX.UI;
 using CusProtobuf;
 using EVVONEX.Net;
-using EVVONEX.AI;
-using EVVONEX.SceneDup;
-using EVVONEX.Resource;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CusProtobuf;
-using GFX;
 
 namespace EVVONEX.Core
 {

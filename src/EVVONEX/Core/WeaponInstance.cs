@@ -1,6 +1,5 @@
 using UnityEngine;
 using EVVONEX;
-using EVVONEX.ResourceWrap;
 
 namespace EVVONEX.Core
 {

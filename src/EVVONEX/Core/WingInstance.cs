@@ -1,5 +1,4 @@
 using EVVONEX;
-using EVVONEX.ResourceWrap;
 using CusProtobuf;
 using UnityEngine;
 

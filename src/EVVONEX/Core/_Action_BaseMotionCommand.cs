@@ -106,6 +106,9 @@ namespace EVVONEX.Core
         CancelSelectWorshipStone = 84,
         EnterSnareArea=86 ,//英雄进入某个点
         OutOfSnareArea = 87,//英雄离开某个点
+        ActorTitleLevelUp = 88, //称号升级(Lua)
+        ActorPartnerNotify = 89, //伴侣信息变化(Lua)
+        ActorTimeVipNotify = 90, //限时VIP变化(Lua)
         GAME_STAGE = 102,  //游戏状态变化
         //network
         NetworkStrengthState = 401,//网络状态变化
