@@ -29,14 +29,66 @@ namespace UnityEngine
         LowerRight = 8
     }
 
+    // A root canvas in a screen-space mode is placed by the engine: it covers the screen, facing
+    // its camera at planeDistance (or, with no camera, at the screen's pixels), as laid out here
+    // whenever those settings change.
     public sealed class Canvas : Behaviour
     {
-        public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
+        RenderMode m_RenderMode;
+        Camera m_WorldCamera;
+        float m_PlaneDistance = 100f;
+
         public int sortingOrder { get; set; }
         public bool overrideSorting { get; set; }
         public bool pixelPerfect { get; set; }
-        public float planeDistance { get; set; } = 100f;
+
+        public RenderMode renderMode
+        {
+            get { return m_RenderMode; }
+            set { m_RenderMode = value; LayOut(); }
+        }
+
+        public Camera worldCamera
+        {
+            get { return m_WorldCamera; }
+            set { m_WorldCamera = value; LayOut(); }
+        }
+
+        public float planeDistance
+        {
+            get { return m_PlaneDistance; }
+            set { m_PlaneDistance = value; LayOut(); }
+        }
+
+        void LayOut()
+        {
+            if (gameObject == null || m_RenderMode == RenderMode.WorldSpace)
+                return;
+            for (Transform p = transform.parent; p != null; p = p.parent)
+                if (p.GetComponent<Canvas>() != null)
+                    return;
+            RectTransform rt = gameObject.EnsureRectTransform();
+            float w = Screen.width, h = Screen.height;
+            rt.pivot = new Vector2(0.5f, 0.5f);
+            rt.anchorMin = rt.anchorMax = new Vector2(0.5f, 0.5f);
+            rt.sizeDelta = new Vector2(w, h);
+            Camera cam = m_WorldCamera;
+            if (m_RenderMode == RenderMode.ScreenSpaceOverlay || cam == null)
+            {
+                rt.position = new Vector3(w / 2f, h / 2f, 0f);
+                rt.rotation = Quaternion.identity;
+                rt.localScale = Vector3.one;
+                return;
+            }
+            Quaternion q = cam.transform.rotation;
+            rt.position = cam.transform.position + Camera.Rotate(q, new Vector3(0f, 0f, m_PlaneDistance));
+            rt.rotation = q;
+            // World units per screen pixel at the plane.
+            float s = cam.orthographic
+                ? 2f * cam.orthographicSize / h
+                : 2f * m_PlaneDistance * (float)System.Math.Tan(cam.fieldOfView * 0.5f * System.Math.PI / 180.0) / h;
+            rt.localScale = new Vector3(s, s, s);
+        }
     }
 
     public sealed class CanvasRenderer : Component
