@@ -49,15 +49,15 @@ namespace UnityEngine
         public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType loadType) { }
     }
 
-    // Layers: Unity's built-in ones plus the user layers the game names (0-31).
+    // Layers: Unity's built-in ones (0-5) and the user layers the game names (Actor, Player, Map).
     public struct LayerMask
     {
         static readonly string[] s_Names =
         {
             "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "",
-            "Scene", "Ground", "Player", "Monster", "NPC", "Effect", "UIModel", "Hide",
-            "Actor", "Terrain", "Item", "Shadow", "SceneTrans", "Collider", "UI3D", "Guide",
-            "RT", "Building", "Background", "Story", "Obstacle", "", "", "",
+            "Actor", "Player", "Map", "", "", "", "", "",
+            "", "", "", "", "", "", "", "",
+            "", "", "", "", "", "", "", "",
         };
         int m_Mask;
         public int value { get { return m_Mask; } set { m_Mask = value; } }
