@@ -1,5 +1,4 @@
 using UnityEngine;
-using PELSANEX;
 using SLua;
 using CusProtobuf;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using EVVONEX.Scene;
 
 namespace EVVONEX.Core
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using EVVONEX.UI;
-using ExcelConfig;
 using SLua;
 using CusProtobuf;
 using EVVONEX.Net;
