@@ -1,7 +1,4 @@
 using UnityEngine;
-using Stage;
-using Skill;
-using Gemini;
 
 
 namespace EVVONEX.Core

@@ -1,4 +1,4 @@
-using static GMComp;
+using static EVVONEX.Core.GMComp;
 using EVVONEX.UI;
 using UnityEngine;
 using System.Collections.Generic;
