@@ -53,7 +53,7 @@ namespace EVVONEX.UI
 
       // Normal hits of 0 leave flyContent unchanged. Knocking shows the label plus the number, and
       // block or miss show only the label.
-      if (damageType == EHurtType.normal)
+      if (damageType == EHurtType.Normal)
       {
         if (num != 0)
         {

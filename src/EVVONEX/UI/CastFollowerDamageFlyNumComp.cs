@@ -81,7 +81,7 @@ namespace EVVONEX.UI
       flyNumCompInstance = UICompInstanceManager.Instance.RequestRes(
           flyNumID, UILoaded);
 
-      if (damageType == EHurtType.normal)
+      if (damageType == EHurtType.Normal)
       {
         if (num != 0)
         {

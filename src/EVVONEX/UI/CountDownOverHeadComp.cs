@@ -38,7 +38,7 @@ namespace EVVONEX.UI
         {
             CountDownActorData data = (CountDownActorData)actor.ActData;
             string dataStr = data.NickName;
-            hudComp = EVVONEX.Core.UICompInstanceManager.Instance.RequestRes(playerhudID, UILoaded, false);
+            hudComp = EVVONEX.UI.UICompInstanceManager.Instance.RequestRes(playerhudID, UILoaded, false);
             base.Show(actor);
             overHeadContent = dataStr;
             // Remaining time is measured against Time.time, so toDestroyTime must be on the same

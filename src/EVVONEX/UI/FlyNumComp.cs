@@ -167,9 +167,9 @@ namespace EVVONEX.UI
       if (damageTypeArray == null)
       {
         damageTypeArray = new string[4];
-        damageTypeArray[(int)EHurtType.normal] = string.Empty;
-        damageTypeArray[(int)EHurtType.block] = EVVONEX.Core.TextTable.GetTextByID(310035);
-        damageTypeArray[(int)EHurtType.miss] = EVVONEX.Core.TextTable.GetTextByID(310036);
+        damageTypeArray[(int)EHurtType.Normal] = string.Empty;
+        damageTypeArray[(int)EHurtType.invincible] = EVVONEX.Core.TextTable.GetTextByID(310035);
+        damageTypeArray[(int)EHurtType.dodge] = EVVONEX.Core.TextTable.GetTextByID(310036);
         damageTypeArray[(int)EHurtType.knocking] = EVVONEX.Core.TextTable.GetTextByID(310038);
       }
     }

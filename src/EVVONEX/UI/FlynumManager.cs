@@ -67,7 +67,7 @@ namespace EVVONEX.UI
             numInSceneList = new List<FlyNumComp>();
             toDelete = new List<FlyNumComp>();
 
-            int num = (int)EVVONEX.Core.EFlyNumType.Num;
+            int num = (int)EVVONEX.Core.EFlyNumType.Max;
             flyNumQueuePool = new Queue<FlyNumComp>[num];
             for (int i = 0; i < num; i++)
             {
@@ -84,7 +84,7 @@ namespace EVVONEX.UI
         public void OnEnter()
         {
             isRunning = true;
-            int num = (int)EVVONEX.Core.EFlyNumType.Num;
+            int num = (int)EVVONEX.Core.EFlyNumType.Max;
             for (int i = 0; i < num; i++)
             {
                 Queue<EVVONEX.Core.FlyNumRequest> q = new Queue<EVVONEX.Core.FlyNumRequest>();
@@ -103,7 +103,7 @@ namespace EVVONEX.UI
             {
                 return;
             }
-            // The type is used directly as an array index, so it must lie in [0, EFlyNumType.Num).
+            // The type is used directly as an array index, so it must lie in [0, EFlyNumType.Max).
             int type = (int)fnr.flyNumType;
             requestArray[type].Enqueue(fnr);
         }
@@ -269,7 +269,7 @@ namespace EVVONEX.UI
                 }
                 numInSceneList.Clear();
             }
-            int num = (int)EVVONEX.Core.EFlyNumType.Num;
+            int num = (int)EVVONEX.Core.EFlyNumType.Max;
             if (requestArray != null)
                 for (int i = 0; i < num; i++)
                 {
@@ -288,7 +288,7 @@ namespace EVVONEX.UI
         {
             if (flyNumQueuePool != null)
             {
-                int num = (int)EVVONEX.Core.EFlyNumType.Num;
+                int num = (int)EVVONEX.Core.EFlyNumType.Max;
                 for (int i = 0; i < num; i++)
                 {
                     Queue<FlyNumComp> q = flyNumQueuePool[i];

@@ -117,7 +117,7 @@ namespace EVVONEX.UI
         {
             hudStateList = new List<ActorHUDState>();
 
-            int num = (int)EHUDType.Num;
+            int num = (int)EHUDType.Max;
             FlynumManager.Instance.Init();
             BloodUIManager.Instance.Init();
             ScreenTextManager.Instance.Init();

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using EVVONEX.Core;
-using EVVONEX.Native;
 namespace EVVONEX.UI
 {
 	[SLua.CustomLuaClass]

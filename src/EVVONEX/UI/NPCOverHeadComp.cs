@@ -81,7 +81,7 @@ namespace EVVONEX.UI
             // Cached for the per-frame task lookups, so this must be set before the first
             // OnLateProcess.
             npcID = (int)data.npcID;
-            hudComp = EVVONEX.Core.UICompInstanceManager.Instance.RequestRes(playerhudID, UILoaded, false);
+            hudComp = EVVONEX.UI.UICompInstanceManager.Instance.RequestRes(playerhudID, UILoaded, false);
             base.Show(actor);
             string display = actor.ActData.NickName;
             if (display == null)

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using EVVONEX.Core;
-using EVVONEX.Native;
 
 namespace EVVONEX.UI
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using EVVONEX.Core;
-using EVVONEX.Core.CustomDebug;
+using static EVVONEX.Core.CustomDebug;
 
 namespace EVVONEX.UI
 {

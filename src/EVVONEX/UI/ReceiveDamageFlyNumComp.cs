@@ -63,7 +63,7 @@ namespace EVVONEX.UI
 
       this.actor = actor;
       this.startMoveDir = dir;
-      if (damageType == EHurtType.normal)
+      if (damageType == EHurtType.Normal)
       {
         if (num != 0)
         {

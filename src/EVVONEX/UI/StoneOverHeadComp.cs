@@ -74,7 +74,7 @@ namespace EVVONEX.UI
 
         public override void Show(Actor actor)
         {
-            hudComp = EVVONEX.Core.UICompInstanceManager.Instance.RequestRes(playerhudID, UILoaded, false);
+            hudComp = EVVONEX.UI.UICompInstanceManager.Instance.RequestRes(playerhudID, UILoaded, false);
             base.Show(actor);
             string display = actor.ActData.NickName;
             if (display == null)
