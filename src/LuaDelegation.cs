@@ -164,6 +164,52 @@ namespace SLua
             return p;
         }
 
+        static internal int checkDelegate(IntPtr l, int p, out Action<float> ua)
+        {
+            LuaDelegate ld;
+            if (checkLuaDelegate(l, p, out ua, out ld))
+            {
+                return p;
+            }
+            ua = (float a1) =>
+            {
+                ld.call(a1);
+            };
+            ld.d = ua;
+            return p;
+        }
+
+        static internal int checkDelegate(IntPtr l, int p, out UnityEngine.Events.UnityAction<string> ua)
+        {
+            LuaDelegate ld;
+            if (checkLuaDelegate(l, p, out ua, out ld))
+            {
+                return p;
+            }
+            ua = (string a1) =>
+            {
+                ld.call(a1);
+            };
+            ld.d = ua;
+            return p;
+        }
+
+        static internal int checkDelegate(IntPtr l, int p, out Func<string, string> ua)
+        {
+            LuaDelegate ld;
+            if (checkLuaDelegate(l, p, out ua, out ld))
+            {
+                return p;
+            }
+            ua = (string a1) =>
+            {
+                object ret = ld.call(a1);
+                return ret == null ? null : ret.ToString();
+            };
+            ld.d = ua;
+            return p;
+        }
+
         static internal int checkDelegate(IntPtr l, int p, out Func<bool> ua)
         {
             LuaDelegate ld;

@@ -1,0 +1,83 @@
+using System;
+using LuaInterface;
+using SLua;
+
+public class Lua_UnityEngine_KeyCode : LuaObject
+{
+	public static void reg(IntPtr l)
+	{
+		LuaObject.getEnumTable(l, "UnityEngine.KeyCode");
+		LuaObject.addMember(l, 0, "None");
+		LuaObject.addMember(l, 8, "Backspace");
+		LuaObject.addMember(l, 9, "Tab");
+		LuaObject.addMember(l, 12, "Clear");
+		LuaObject.addMember(l, 13, "Return");
+		LuaObject.addMember(l, 19, "Pause");
+		LuaObject.addMember(l, 27, "Escape");
+		LuaObject.addMember(l, 32, "Space");
+		LuaObject.addMember(l, 48, "Alpha0");
+		LuaObject.addMember(l, 49, "Alpha1");
+		LuaObject.addMember(l, 50, "Alpha2");
+		LuaObject.addMember(l, 51, "Alpha3");
+		LuaObject.addMember(l, 52, "Alpha4");
+		LuaObject.addMember(l, 53, "Alpha5");
+		LuaObject.addMember(l, 54, "Alpha6");
+		LuaObject.addMember(l, 55, "Alpha7");
+		LuaObject.addMember(l, 56, "Alpha8");
+		LuaObject.addMember(l, 57, "Alpha9");
+		LuaObject.addMember(l, 97, "A");
+		LuaObject.addMember(l, 98, "B");
+		LuaObject.addMember(l, 99, "C");
+		LuaObject.addMember(l, 100, "D");
+		LuaObject.addMember(l, 101, "E");
+		LuaObject.addMember(l, 102, "F");
+		LuaObject.addMember(l, 103, "G");
+		LuaObject.addMember(l, 104, "H");
+		LuaObject.addMember(l, 105, "I");
+		LuaObject.addMember(l, 106, "J");
+		LuaObject.addMember(l, 107, "K");
+		LuaObject.addMember(l, 108, "L");
+		LuaObject.addMember(l, 109, "M");
+		LuaObject.addMember(l, 110, "N");
+		LuaObject.addMember(l, 111, "O");
+		LuaObject.addMember(l, 112, "P");
+		LuaObject.addMember(l, 113, "Q");
+		LuaObject.addMember(l, 114, "R");
+		LuaObject.addMember(l, 115, "S");
+		LuaObject.addMember(l, 116, "T");
+		LuaObject.addMember(l, 117, "U");
+		LuaObject.addMember(l, 118, "V");
+		LuaObject.addMember(l, 119, "W");
+		LuaObject.addMember(l, 120, "X");
+		LuaObject.addMember(l, 121, "Y");
+		LuaObject.addMember(l, 122, "Z");
+		LuaObject.addMember(l, 127, "Delete");
+		LuaObject.addMember(l, 271, "KeypadEnter");
+		LuaObject.addMember(l, 273, "UpArrow");
+		LuaObject.addMember(l, 274, "DownArrow");
+		LuaObject.addMember(l, 275, "RightArrow");
+		LuaObject.addMember(l, 276, "LeftArrow");
+		LuaObject.addMember(l, 282, "F1");
+		LuaObject.addMember(l, 283, "F2");
+		LuaObject.addMember(l, 284, "F3");
+		LuaObject.addMember(l, 285, "F4");
+		LuaObject.addMember(l, 286, "F5");
+		LuaObject.addMember(l, 287, "F6");
+		LuaObject.addMember(l, 288, "F7");
+		LuaObject.addMember(l, 289, "F8");
+		LuaObject.addMember(l, 290, "F9");
+		LuaObject.addMember(l, 291, "F10");
+		LuaObject.addMember(l, 292, "F11");
+		LuaObject.addMember(l, 293, "F12");
+		LuaObject.addMember(l, 303, "RightShift");
+		LuaObject.addMember(l, 304, "LeftShift");
+		LuaObject.addMember(l, 305, "RightControl");
+		LuaObject.addMember(l, 306, "LeftControl");
+		LuaObject.addMember(l, 307, "RightAlt");
+		LuaObject.addMember(l, 308, "LeftAlt");
+		LuaObject.addMember(l, 323, "Mouse0");
+		LuaObject.addMember(l, 324, "Mouse1");
+		LuaObject.addMember(l, 325, "Mouse2");
+		LuaDLL.lua_pop(l, 1);
+	}
+}
