@@ -322,6 +322,15 @@ namespace UnityEngine
             if (withTransform) SetTransform(new Transform());
             EngineLoop.Register(this);
         }
+        // A prefab asset: outside the scene, no messages reach its components (Instantiate makes scene copies).
+        internal bool m_IsAsset;
+        internal static GameObject CreateAsset(string name)
+        {
+            GameObject go = new GameObject(name, true);
+            go.m_IsAsset = true;
+            EngineLoop.Unregister(go);
+            return go;
+        }
         void SetTransform(Transform t)
         {
             t.m_GameObject = this;
@@ -353,10 +362,11 @@ namespace UnityEngine
             bool before = activeInHierarchy;
             m_ActiveSelf = value;
             bool after = activeInHierarchy;
-            if (before != after) PropagateActive(this, after);
+            if (before != after && !m_IsAsset) PropagateActive(this, after);
         }
         internal static void PropagateActive(GameObject go, bool active)
         {
+            if (go.m_IsAsset) return;
             foreach (Component c in go.m_Components.ToArray())
                 if (!c.m_Destroyed) c.OnHierarchyActive(active);
             if (go.m_Transform == null) return;
@@ -374,6 +384,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.m_GameObject = this;
             m_Components.Add(c);
+            if (m_IsAsset) return c;
             EngineLoop.Register(c);
             if (activeInHierarchy) c.OnHierarchyActive(true);
             return c;
