@@ -8,7 +8,8 @@
 // An asset is a JSON object with "name" (the asset path as the engine reports it, e.g.
 // "assets/res/ui/login.prefab"; GetAllAssetNames returns these lowercased) and "type":
 //   "GameObject"  a prefab: "active" [true], "layer" [0], "tag" ["Untagged"], "components": ["UnityEngine.UI.Image",
-//                 "EVVONEX.UI.ButtonView", ...] (type names, added in order), "children": [ {"name": ..., same
+//                 "EVVONEX.UI.ButtonView", ...] (type names, added in order; or {"type": name, "json": {...}} to set the
+//                 component's serialized fields as JsonUtility.FromJsonOverwrite does), "children": [ {"name": ..., same
 //                 fields} ], "position"/"scale" [x,y,z] and "euler" [x,y,z] (local)
 //   "TextAsset"   "text": "..." or "base64": "..."
 //   "Texture2D", "Texture", "Sprite": blank, "width"/"height" [2]
@@ -159,9 +160,11 @@ namespace UnityEngine
             {
                 foreach (JsonElement c in comps.EnumerateArray())
                 {
-                    Type t = FindType(c.GetString());
-                    if (t == null || !typeof(Component).IsAssignableFrom(t)) { Debug.LogError("Prefab '" + go.name + "': unknown component " + c.GetString()); continue; }
-                    go.AddComponent(t);
+                    string cName = c.ValueKind == JsonValueKind.Object ? StrOr(c, "type", null) : c.GetString();
+                    Type t = FindType(cName);
+                    if (t == null || !typeof(Component).IsAssignableFrom(t)) { Debug.LogError("Prefab '" + go.name + "': unknown component " + cName); continue; }
+                    Component added = go.AddComponent(t);
+                    if (c.ValueKind == JsonValueKind.Object && c.TryGetProperty("json", out JsonElement cJson)) JsonUtility.FromJsonOverwrite(cJson.GetRawText(), added);
                 }
             }
             if (e.TryGetProperty("children", out JsonElement children) && children.ValueKind == JsonValueKind.Array)
