@@ -110,9 +110,9 @@ namespace UnityEngine
             {
                 Quaternion q = transform.rotation;
                 Vector3 p = transform.position;
-                Vector3 r = InverseRotate(q, new Vector3(1f, 0f, 0f));
-                Vector3 u = InverseRotate(q, new Vector3(0f, 1f, 0f));
-                Vector3 f = InverseRotate(q, new Vector3(0f, 0f, 1f));
+                Vector3 r = Rotate(q, new Vector3(1f, 0f, 0f));
+                Vector3 u = Rotate(q, new Vector3(0f, 1f, 0f));
+                Vector3 f = Rotate(q, new Vector3(0f, 0f, 1f));
                 var m = new Matrix4x4();
                 // Rows are the camera's right, up and back axes in world space.
                 m.m00 = r.x; m.m01 = r.y; m.m02 = r.z; m.m03 = -(r.x * p.x + r.y * p.y + r.z * p.z);

@@ -230,8 +230,9 @@ namespace UnityEngine.UI
         Font m_Font;
         int m_FontSize = 14;
         float m_LineSpacing = 1f;
-        TextGenerator m_TextCache;
-        TextGenerator m_TextCacheForLayout;
+        // Read-only fields, so a copy made by Instantiate gets generators of its own.
+        readonly TextGenerator m_TextCache = new TextGenerator();
+        readonly TextGenerator m_TextCacheForLayout = new TextGenerator();
 
         public virtual string text
         {
@@ -302,12 +303,12 @@ namespace UnityEngine.UI
 
         public TextGenerator cachedTextGenerator
         {
-            get { return m_TextCache ?? (m_TextCache = new TextGenerator()); }
+            get { return m_TextCache; }
         }
 
         public TextGenerator cachedTextGeneratorForLayout
         {
-            get { return m_TextCacheForLayout ?? (m_TextCacheForLayout = new TextGenerator()); }
+            get { return m_TextCacheForLayout; }
         }
 
         public TextGenerationSettings GetGenerationSettings(Vector2 extents)
@@ -383,7 +384,7 @@ namespace UnityEngine.UI
 
         bool m_IsOn;
 
-        public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
+        public ToggleEvent onValueChanged { get; } = new ToggleEvent();
 
         public bool isOn
         {
@@ -447,12 +448,13 @@ namespace UnityEngine.UI
         protected int m_DrawStart;
         protected int m_DrawEnd;
 
-        TextGenerator m_InputTextCache;
+        readonly TextGenerator m_InputTextCache = new TextGenerator();
         int m_CaretPosition;
         int m_CaretSelectPosition;
 
-        public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
-        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+        // Read-only, so a copy made by Instantiate has listeners of its own.
+        public OnChangeEvent onValueChanged { get; } = new OnChangeEvent();
+        public SubmitEvent onEndEdit { get; } = new SubmitEvent();
         public OnValidateInput onValidateInput { get; set; }
 
         public InputType inputType { get; set; }
@@ -481,7 +483,7 @@ namespace UnityEngine.UI
 
         protected TextGenerator cachedInputTextGenerator
         {
-            get { return m_InputTextCache ?? (m_InputTextCache = new TextGenerator()); }
+            get { return m_InputTextCache; }
         }
 
         protected int caretPositionInternal
