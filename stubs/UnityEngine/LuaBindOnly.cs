@@ -20,6 +20,7 @@ namespace UnityEngine
     public sealed class CanvasGroup : Behaviour { }
     public class StackTraceUtility { }
     public class Logger { }
+    public sealed class Event { }
 
     public enum SpriteAlignment { Center = 0, TopLeft = 1, TopCenter = 2, TopRight = 3, LeftCenter = 4, RightCenter = 5, BottomLeft = 6, BottomCenter = 7, BottomRight = 8, Custom = 9 }
     public enum SpritePackingMode { Tight = 0, Rectangle = 1 }
