@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using EVVONEX;
+using CusProtobuf;
 
 namespace EVVONEX.Core
 {
