@@ -36,6 +36,14 @@ namespace UnityEngine
         internal static void Unregister(Component c) { lock (s_Lock) s_Components.Remove(c); }
         internal static GameObject[] LiveObjects() { lock (s_Lock) return s_Objects.ToArray(); }
         internal static Component[] LiveComponents() { lock (s_Lock) return s_Components.ToArray(); }
+        /// <summary>The scene's objects that have no parent.</summary>
+        public static GameObject[] RootObjects()
+        {
+            List<GameObject> r = new List<GameObject>();
+            foreach (GameObject g in LiveObjects())
+                if (!g.m_Destroyed && g.transform != null && g.transform.parent == null) r.Add(g);
+            return r.ToArray();
+        }
 
         internal static void ScheduleDestroy(Object obj, float t)
         {
