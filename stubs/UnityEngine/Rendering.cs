@@ -213,10 +213,7 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
         {
             Resize(width, height);
-            format = textureFormat;
         }
-
-        public TextureFormat format { get; private set; }
 
         void Resize(int w, int h)
         {

@@ -3,7 +3,7 @@
 // MaskImage, OverWriteInputField) build on. They keep the values set on them and draw nothing.
 // What the game's logic sees is kept: setting a Text's text (or a graphic's colour) marks its
 // vertices dirty through the virtual SetVerticesDirty; an InputField's text, Append and deselect
-// raise onValueChanged and onEndEdit; a Toggle's isOn raises onValueChanged.
+// raise onValueChanged and onEndEdit.
 using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -24,8 +24,6 @@ namespace UnityEngine.UI
     public class VertexHelper
     {
         readonly List<UIVertex> m_Verts = new List<UIVertex>();
-
-        public int currentVertCount { get { return m_Verts.Count; } }
 
         public void Clear()
         {
@@ -378,25 +376,7 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        public class ToggleEvent : UnityEvent<bool>
-        {
-        }
-
-        bool m_IsOn;
-
-        public ToggleEvent onValueChanged { get; } = new ToggleEvent();
-
-        public bool isOn
-        {
-            get { return m_IsOn; }
-            set
-            {
-                if (m_IsOn == value)
-                    return;
-                m_IsOn = value;
-                onValueChanged.Invoke(m_IsOn);
-            }
-        }
+        public bool isOn { get; set; }
     }
 
     public class InputField : Selectable
