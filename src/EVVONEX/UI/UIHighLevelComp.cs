@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using EVVONEX.Core;
+using UnityEngine.UI;
 
 namespace EVVONEX.UI
 {
@@ -189,6 +190,7 @@ namespace EVVONEX.UI
                         {
                             InputFieldVO vo = groupVO.inputFieldVOArray[e.index];
                             InputFieldView v = CreateView<InputFieldView>(vo.componentTypeName, vo.buttonID, parent);
+                            LinkInputFieldTexts(v.gameObject);
                             v.Init(vo);
                             inputFields.Add(v);
                         }
@@ -380,6 +382,37 @@ namespace EVVONEX.UI
                 view = go.AddComponent<T>();
             }
             return view;
+        }
+
+        /// <summary>
+        /// An input field prefab carries its placeholder and its text as the children "Placeholder"
+        /// and "Text"; the field is pointed at them when the prefab has not linked them itself.
+        /// </summary>
+        static void LinkInputFieldTexts(GameObject go)
+        {
+            InputField field = go.GetComponent<InputField>();
+            if (field == null)
+            {
+                return;
+            }
+            Transform t = go.transform;
+            for (int i = 0; i < t.childCount; i++)
+            {
+                Transform child = t.GetChild(i);
+                Text text = child.GetComponent<Text>();
+                if (text == null)
+                {
+                    continue;
+                }
+                if (field.placeholder == null && child.name == "Placeholder")
+                {
+                    field.placeholder = text;
+                }
+                else if (field.textComponent == null && child.name == "Text")
+                {
+                    field.textComponent = text;
+                }
+            }
         }
 
         static void SetLayer(Transform t, int layer)
