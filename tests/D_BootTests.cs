@@ -1,0 +1,58 @@
+// Part D, jobs 1, 2, 5: the start runs MainEnter -> AwakeGame -> StartLoginStage -> Reset -> the
+// resource check against the resource server stand-in -> every table -> OnAllDataLoaded -> Lua.
+using System.IO;
+using System.Linq;
+using EVVONEX.Core;
+using ResServerStandIn;
+using Xunit;
+
+public class D_BootTests
+{
+    [Fact]
+    public void Start_LoadsTables_AndRowsAreLookedUp()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            // The hot version's text table (1.0.1) replaced the package's one.
+            Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
+            Assert.Equal("确定", TextTable.GetTextByID(218038));
+            Assert.Equal("800", ConstTable.GetContentByID(26001));
+            CusProtobuf.DupConfigECont dup = DupTable.GetNewUserDupConfig();
+            Assert.NotNull(dup);
+            Assert.Equal(3, (int)dup.dupType);
+            Assert.Same(dup, DupTable.GetDupConfigByID((int)dup.id));
+            Assert.Equal(new[] { "ActiveGame", "HotResBegin", "HotResEnd", "LuaStart" }, DBoot.Points().Where(p => p != "HotResRestartGame").Distinct().ToArray());
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void MissingTableFile_IsReported_AndLuaNeverStarts()
+    {
+        DBoot.Prepare(fresh: true);
+        string hashed = DBoot.Hashed("exlfile/babystageecont.bytes");
+        string file = Path.Combine(DBoot.Repo, "data", "assets", "res", hashed);
+        string aside = file + ".aside";
+        File.Move(file, aside);
+        try
+        {
+            DBoot.Start();
+            // TextAssetLoadHelper logs the miss on the last source; the table never calls back.
+            Assert.True(DBoot.RunUntil(() => DBoot.Logs.Any(l => l.StartsWith("Error") && l.Contains(hashed)), 60),
+                "no error for the missing table: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            DBoot.RunFor(2);
+            Assert.NotNull(TextTable.GetTextByID(203103));
+            Assert.DoesNotContain("LuaStart", DBoot.Points());
+        }
+        finally
+        {
+            File.Move(aside, file);
+            DBoot.Stop();
+        }
+    }
+}

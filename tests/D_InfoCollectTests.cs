@@ -1,0 +1,35 @@
+// Part D, job 6: analytics points and the upload of a log left by an earlier run reach the resource
+// server stand-in, signed as the server checks them.
+using System.IO;
+using System.Linq;
+using ResServerStandIn;
+using UnityEngine;
+using Xunit;
+
+public class D_InfoCollectTests
+{
+    [Fact]
+    public void PointAndLogUpload_ReachTheResourceServer()
+    {
+        DBoot.Prepare(fresh: true);
+        string logFile = Path.Combine(Application.persistentDataPath, "cus_log.txt");
+        File.WriteAllText(logFile, "--------------------Error\nearlier run failed\n");
+        try
+        {
+            DBoot.Start();
+            Assert.True(DBoot.RunUntil(() => ResServer.Posts("BugLog.index").Count > 0 && DBoot.Points().Contains("ActiveGame"), 30));
+            Record point = ResServer.Posts("UserLog.index").First(r => r.Fields["type"] == "ActiveGame");
+            Assert.True(point.SignOk);
+            Assert.Equal("tssy", point.Fields["gamePkg"]);
+            Record log = ResServer.Posts("BugLog.index")[0];
+            Assert.True(log.SignOk);
+            Assert.Contains("earlier run failed", log.Fields["content"]);
+            // The file goes once the server answered.
+            Assert.True(DBoot.RunUntil(() => !File.Exists(logFile), 10));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}

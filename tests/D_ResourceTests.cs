@@ -1,0 +1,53 @@
+// Part D, jobs 3, 4: the resource check downloads the hot files from the resource server stand-in
+// into the persistent folder; a second start with current files downloads nothing; a file whose
+// MD5 no longer matches the server's list is repaired.
+using System.IO;
+using System.Linq;
+using EVVONEX.Core;
+using ResServerStandIn;
+using Xunit;
+
+public class D_ResourceTests
+{
+    [Fact]
+    public void ResourceCheck_Downloads_SecondStartSkips_BadMd5Repaired()
+    {
+        string text = DBoot.Hashed("exlfile/textecont.bytes");
+        string served = Path.Combine(DBoot.Www, "1.0.1", "hot", "res", text);
+        string local = Path.Combine(DBoot.PersistentRes, text);
+        string hotInfo = Path.Combine(DBoot.PersistentRes, "hotInfo.txt");
+        try
+        {
+            // First start: the version query, the lists, the hot file.
+            DBoot.Prepare(fresh: true);
+            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.Single(ResServer.Posts("source.get_source_list"));
+            Assert.True(ResServer.Posts("source.get_source_list")[0].SignOk);
+            Assert.Contains(ResServer.Downloads, p => p.EndsWith("/1.0.1/hot/res/" + text));
+            Assert.Equal(File.ReadAllBytes(served), File.ReadAllBytes(local));
+            string md5 = ResServer.Md5Hex(File.ReadAllBytes(served));
+            Assert.StartsWith("1.0.1|1.0.0\n", File.ReadAllText(hotInfo));
+            Assert.Contains(text + " " + md5, File.ReadAllText(hotInfo));
+
+            // Second start: current, nothing downloaded.
+            DBoot.Prepare(fresh: false);
+            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.DoesNotContain(ResServer.Downloads, p => p.Contains("/hot/res/"));
+            Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
+
+            // Third start: the local record of the file no longer matches the server's MD5.
+            File.WriteAllText(hotInfo, File.ReadAllText(hotInfo).Replace(text + " " + md5, text + " 0123456789abcdef0123456789abcdef"));
+            File.WriteAllText(local, "broken");
+            DBoot.Prepare(fresh: false);
+            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.Contains(ResServer.Downloads, p => p.EndsWith("/1.0.1/hot/res/" + text));
+            Assert.Equal(File.ReadAllBytes(served), File.ReadAllBytes(local));
+            Assert.Contains(text + " " + md5, File.ReadAllText(hotInfo));
+            Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}

@@ -1,0 +1,64 @@
+// Part D, jobs 1 and 8: player options saved through PlayerPrefs come back after a restart; pause,
+// focus loss and quit save the resource lists, end the SDK session and disconnect.
+using System.IO;
+using EVVONEX.Core;
+using EVVONEX.Net;
+using UnityEngine;
+using Xunit;
+
+public class D_SettingsTests
+{
+    [Fact]
+    public void GameSetting_RestoresOptions_AfterRestart()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            GameSetting.SetBGMVolume(0.25f);
+            GameSetting.SetDisplayLevel(2);
+            GameSetting.SetShowTitle(0);
+            EngineLoop.SendToAll("OnApplicationQuit");
+
+            // A new process reads the saved file.
+            DBoot.Prepare(fresh: false);
+            Application.persistentDataPath = Application.persistentDataPath;
+            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            Assert.Equal(0.25f, GameSetting.GetBGMVolume());
+            Assert.Equal(2, GameSetting.GetDisplayLevel());
+            Assert.Equal(0, GameSetting.GetShowTitle());
+            Assert.Equal(0.25f, PlayerPrefs.GetFloat("BGMVolumeString"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void PauseFocusQuit_SaveLists_EndSession_Disconnect()
+    {
+        DBoot.Prepare(fresh: true);
+        string hotInfo = Path.Combine(DBoot.PersistentRes, "hotInfo.txt");
+        try
+        {
+            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            File.Delete(hotInfo);
+            EngineLoop.SendToAll("OnApplicationPause", true);
+            Assert.Contains("Common.endSession", IgaworksUnityPluginAOS.Calls);
+            EngineLoop.SendToAll("OnApplicationPause", false);
+            Assert.Equal("Common.startSession", IgaworksUnityPluginAOS.Calls[IgaworksUnityPluginAOS.Calls.Count - 1]);
+            EngineLoop.SendToAll("OnApplicationFocus", false);
+            Assert.True(File.Exists(hotInfo));
+            File.Delete(hotInfo);
+            EngineLoop.SendToAll("OnApplicationQuit");
+            Assert.True(File.Exists(hotInfo));
+            Assert.StartsWith("1.0.1|1.0.0\n000002000000\n", File.ReadAllText(hotInfo));
+            Assert.False(NetworkManager.Instance.IsConnect);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}

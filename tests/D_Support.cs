@@ -1,0 +1,199 @@
+// Part D test support: plays the engine player's part for the boot tests (data and persistent
+// folders, the device's app storage, a MainCamera, MainEnter on a scene object), runs the resource
+// server stand-in in-process on loopback (UNITY_WEB_HOST points the client at it), and restarts the
+// game between starts the way a new process would (the game's singletons dropped).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using EVVONEX.Core;
+using ResServerStandIn;
+using UnityEngine;
+
+static class DBoot
+{
+    static bool generated;
+    static readonly List<string> logs = new List<string>();
+
+    public static string Repo { get; } = FindRepo();
+    public static string Www { get { return Path.Combine(Repo, "stubs", "ResServer", "www"); } }
+    public static string PersistentRes { get { return Path.Combine(Application.persistentDataPath, "res"); } }
+
+    static string FindRepo()
+    {
+        for (string d = AppContext.BaseDirectory; d != null; d = Path.GetDirectoryName(d))
+        {
+            if (Directory.Exists(Path.Combine(d, "data", "tables")) && Directory.Exists(Path.Combine(d, "src")))
+            {
+                return d;
+            }
+        }
+        throw new DirectoryNotFoundException("repo root not found from " + AppContext.BaseDirectory);
+    }
+
+    /// <summary>Errors and warnings the game logged since the last Prepare.</summary>
+    public static List<string> Logs { get { lock (logs) { return new List<string>(logs); } } }
+
+    static void OnLog(string condition, string stackTrace, LogType type)
+    {
+        lock (logs) { logs.Add(type + ": " + condition); }
+    }
+
+    /// <summary>
+    /// A device with the game installed and not yet run (fresh) or run before; the resource server
+    /// up with the given folder (default: the generated stubs/ResServer/www).
+    /// </summary>
+    public static void Prepare(bool fresh = true, string wwwRoot = null)
+    {
+        Restart();
+        if (!generated)
+        {
+            DataGen.Program.Generate(Repo);
+            generated = true;
+        }
+        if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("UNITY_DATA_PATH")))
+        {
+            Application.dataPath = Path.Combine(Repo, "data");
+        }
+        if (fresh)
+        {
+            string p = Application.persistentDataPath;
+            foreach (string dir in new[] { "res", "resHot", "resTestHot" })
+            {
+                if (Directory.Exists(Path.Combine(p, dir)))
+                {
+                    Directory.Delete(Path.Combine(p, dir), true);
+                }
+            }
+            File.Delete(Path.Combine(p, "cus_log.txt"));
+            PlayerPrefs.DeleteAll();
+        }
+        Directory.CreateDirectory(AndroidDevice.AppStoragePath);
+        int port = FreePort();
+        ResServer.Start(port, wwwRoot ?? Www);
+        ResServer.ClearRecords();
+        Environment.SetEnvironmentVariable("UNITY_WEB_HOST", "127.0.0.1:" + port);
+        lock (AndroidDevice.Calls) { AndroidDevice.Calls.Clear(); }
+        AppsFlyer.Clear();
+        IgaworksUnityPluginAOS.ClearCalls();
+        lock (logs) { logs.Clear(); }
+        Application.logMessageReceived -= OnLog;
+        Application.logMessageReceived += OnLog;
+    }
+
+    /// <summary>The engine's part of a start: the scene's main camera and the MainEnter object.</summary>
+    public static void Start()
+    {
+        GameObject cam = new GameObject("Main Camera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        new GameObject("MainEnter").AddComponent<MainEnter>();
+    }
+
+    /// <summary>Runs frames until done() or the time is up (network replies come in between frames).</summary>
+    public static bool RunUntil(Func<bool> done, double seconds = 60)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+        while (DateTime.UtcNow < end)
+        {
+            EngineLoop.Frame();
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+        }
+        return false;
+    }
+
+    public static void RunFor(double seconds)
+    {
+        RunUntil(() => false, seconds);
+    }
+
+    /// <summary>Analytics points the resource server received, by type.</summary>
+    public static List<string> Points()
+    {
+        return ResServer.Posts("UserLog.index").Select(r => r.Fields.TryGetValue("type", out string t) ? t : null).ToList();
+    }
+
+    /// <summary>A start runs until the tables are loaded and Lua is started (point LuaStart).</summary>
+    public static bool BootToLua(double seconds = 90)
+    {
+        Start();
+        return RunUntil(() => Points().Contains("LuaStart"), seconds);
+    }
+
+    /// <summary>
+    /// The end of a run and the start of a new process: every object destroyed, the game's
+    /// singletons dropped.
+    /// </summary>
+    public static void Restart()
+    {
+        EngineLoop.Shutdown();
+        foreach (Type t in typeof(MainUpdate).Assembly.GetTypes())
+        {
+            if (t.ContainsGenericParameters)
+            {
+                continue;
+            }
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (!f.IsLiteral && !f.IsInitOnly && f.FieldType == t)
+                {
+                    f.SetValue(null, null);
+                }
+            }
+        }
+        foreach (Type t in typeof(MainUpdate).Assembly.GetTypes().Where(x => x.BaseType != null && x.BaseType.IsGenericType && x.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>)))
+        {
+            FieldInfo f = t.BaseType.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+            if (f != null)
+            {
+                f.SetValue(null, null);
+            }
+        }
+    }
+
+    /// <summary>The package name of a plain path, as the game names it on the hot path.</summary>
+    public static string Hashed(string plainPath)
+    {
+        bool aes = AES.NeedAES, md5 = Md5.NeedMD5;
+        AES.NeedAES = false;
+        Md5.NeedMD5 = true;
+        try { return Md5.ChangeFileNameToMd5(plainPath, "00", true); }
+        finally { AES.NeedAES = aes; Md5.NeedMD5 = md5; }
+    }
+
+    /// <summary>A copy of the generated server folder to change in a test.</summary>
+    public static string CopyWww()
+    {
+        string dst = Path.Combine(Path.GetTempPath(), "d-www-" + Guid.NewGuid().ToString("N"));
+        foreach (string f in Directory.GetFiles(Www, "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(dst, Path.GetRelativePath(Www, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
+        return dst;
+    }
+
+    public static void Stop()
+    {
+        EngineLoop.Shutdown();
+        ResServer.Stop();
+    }
+
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+}
