@@ -3,6 +3,7 @@
 // [Serializable]; arrays and List<T>; enums as numbers; Vector/Quaternion/Color/Rect as their x/y/z/w, r/g/b/a,
 // x/y/width/height), read with System.Text.Json. JSON members with no matching field are ignored and fields
 // with no JSON member keep their value.
+#pragma warning disable SYSLIB0050 // IsNotSerialized/IsSerializable are the engine's [NonSerialized]/[Serializable] rules
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -322,7 +322,7 @@ namespace UnityEngine
             a %= 360f;
             if (a < 0f) a += 360f;
             if (a >= 360f) a -= 360f;
-            return a;
+            return a + 0f; // no -0
         }
         public static Quaternion Normalize(Quaternion q)
         {

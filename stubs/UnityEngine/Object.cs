@@ -3,6 +3,7 @@
 // the frame (EngineLoop) and sends OnDisable/OnDestroy; AddComponent runs Awake and OnEnable at once on an
 // active object; Instantiate clones the hierarchy and its components and names the copy name + "(Clone)".
 // Message methods (Awake, Start, Update, ...) are found by name whatever their access, as the engine does.
+#pragma warning disable SYSLIB0050 // IsNotSerialized/IsSerializable are the engine's [NonSerialized]/[Serializable] rules
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -397,6 +398,7 @@ namespace UnityEngine
             rt = new RectTransform();
             Transform old = m_Transform;
             rt.CopyFrom(old);
+            rt.TakePlaceOf(old);
             m_Components.Remove(old);
             old.m_Destroyed = true;
             SetTransform(rt);

@@ -25,19 +25,19 @@ namespace UnityEngine
             m_LocalPosition = o.m_LocalPosition;
             m_LocalRotation = o.m_LocalRotation;
             m_LocalScale = o.m_LocalScale;
-            if (o.m_GameObject != null && o.m_GameObject.transform == o && m_GameObject == null)
+        }
+        // Swapping the Transform of one object for another: take over its place in the hierarchy.
+        internal void TakePlaceOf(Transform o)
+        {
+            if (o.m_Parent != null)
             {
-                // swapping the Transform of one object: take over its place in the hierarchy
-                if (o.m_Parent != null)
-                {
-                    int i = o.m_Parent.m_Children.IndexOf(o);
-                    m_Parent = o.m_Parent;
-                    m_Parent.m_Children[i] = this;
-                    o.m_Parent = null;
-                }
-                foreach (Transform c in o.m_Children) { c.m_Parent = this; m_Children.Add(c); }
-                o.m_Children.Clear();
+                int i = o.m_Parent.m_Children.IndexOf(o);
+                m_Parent = o.m_Parent;
+                m_Parent.m_Children[i] = this;
+                o.m_Parent = null;
             }
+            foreach (Transform c in o.m_Children) { c.m_Parent = this; m_Children.Add(c); }
+            o.m_Children.Clear();
         }
 
         public bool hasChanged { get; set; }
