@@ -1,0 +1,47 @@
+// Part A: the start, driven as example/ drives it: the first scene (a MainCamera and MainEnter) wakes the
+// game through MainUpdate.AwakeGame, the entry object removes itself on its first frame, and the frames
+// carry the boot on through Lua's start to the login stage (the native message receiver is added then).
+// The device, data and resource server come from part D's DBoot (tests/D_Support.cs).
+using System.IO;
+using System.Linq;
+using EVVONEX.Core;
+using UnityEngine;
+using Xunit;
+
+public class A_StartTests
+{
+    [Fact]
+    public void Start_RunsAwakeGame_AndReachesTheLoginStage()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            GameObject cam = new GameObject("Main Camera");
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            new GameObject("MainEnter").AddComponent<MainEnter>();
+
+            // MainEnter.Awake ran AwakeGame at once: the persistent DST object holds MainUpdate, and
+            // CSharpDllLoadHelp asked the device for its package and wrote into its app storage.
+            GameObject dst = GameObject.Find("DST");
+            Assert.NotNull(dst);
+            Assert.NotNull(dst.GetComponent<MainUpdate>());
+            Assert.True(AndroidDevice.WasCalled("getPackageName"));
+            Assert.True(File.Exists(Path.Combine(AndroidDevice.AppStoragePath, "AssemblyCSharpPath.txt")));
+
+            // MainEnter.Start destroys the entry object on the first frame; DST stays.
+            EngineLoop.Frame();
+            Assert.Null(GameObject.Find("MainEnter"));
+            Assert.NotNull(GameObject.Find("DST"));
+
+            // The boot goes on through the resource check and the tables to Lua, whose init starts the
+            // login stage and adds the native message receiver.
+            Assert.True(DBoot.RunUntil(() => dst.GetComponent<ReceiveNativeMessage>() != null, 90),
+                "the start did not reach the login stage: " + string.Join(" | ", DBoot.Logs.Take(20)));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}
