@@ -1,0 +1,291 @@
+// Part F's world data: the bundles the scene, dungeon and actor loaders ask for, built from the
+// game's own data classes and written as data/package/<plain path> in the engine stand-in's asset
+// format (stubs/UnityEngine/Assets.cs: a JSON bundle whose first asset is the object; game classes
+// are filled by JsonUtility from "json"). data/gen then hashes them into the device package.
+//
+// Scenes: world01 (dup 1001) and world02 (dup 1002), both flat 64 x 64 squares at y = 0 with a
+// navmesh over the whole square, one streamed ground object at the centre and virtual points
+// 2 (30,0,30) and 3 (50,0,12). Actors: entity 1 (player, skeleton pl01, parts pl01_0/pl01_1) and
+// entity 2 (monster, skeleton mo01, part mo01_0). Art is blank: meshes, materials and the animator
+// are engine placeholders.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using EVVONEX.Core;
+using EVVONEX.Scene;
+using Detour;
+using UnityEngine;
+
+namespace WorldGen
+{
+    public static class Program
+    {
+        static string outDir;
+
+        public static int Main(string[] args)
+        {
+            string repo = args.Length > 0 ? args[0] : FindRepo();
+            outDir = Path.Combine(repo, "data", "package");
+            foreach (string scene in new[] { "world01", "world02" })
+            {
+                WriteScene(scene);
+            }
+            WriteDup("dup_1001", new Vector3(10, 0, 10));
+            WriteDup("dup_1002", new Vector3(12, 0, 50));
+            WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
+            WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
+            Console.WriteLine("world bundles written to " + outDir);
+            return 0;
+        }
+
+        static string FindRepo()
+        {
+            for (string d = Directory.GetCurrentDirectory(); d != null; d = Path.GetDirectoryName(d))
+            {
+                if (Directory.Exists(Path.Combine(d, "data")) && Directory.Exists(Path.Combine(d, "src")))
+                {
+                    return d;
+                }
+            }
+            throw new DirectoryNotFoundException("repo root not found");
+        }
+
+        // One bundle holding one asset: a game object filled from json, or an engine placeholder.
+        static void Write(string plainPath, string type, string json, string extra = null, string objectName = null)
+        {
+            // The object's name is the asset's file name: the bundle's own unless objectName is given.
+            string name = "assets/res/" + Path.ChangeExtension(plainPath, null);
+            if (objectName != null)
+            {
+                name = "assets/res/" + Path.GetDirectoryName(plainPath).Replace('\\', '/') + "/" + objectName + ".asset";
+            }
+            StringBuilder sb = new StringBuilder();
+            sb.Append("{\"bundle\": \"").Append(plainPath).Append("\", \"assets\": [{\"name\": \"").Append(name)
+              .Append("\", \"type\": \"").Append(type).Append("\"");
+            if (json != null)
+            {
+                sb.Append(", \"json\": ").Append(json);
+            }
+            if (extra != null)
+            {
+                sb.Append(", ").Append(extra);
+            }
+            sb.Append("}]}\n");
+            string file = Path.Combine(outDir, plainPath);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, sb.ToString());
+        }
+
+        static void WriteObject(string plainPath, object obj)
+        {
+            Write(plainPath, obj.GetType().FullName, JsonUtility.ToJson(obj));
+        }
+
+        // ---- scenes ----
+        static void WriteScene(string scene)
+        {
+            const float size = 64f;
+            OCTree tree = ScriptableObject.CreateInstance<OCTree>();
+            tree.firstLevelSize = size;
+            OCNodeObj ground = new OCNodeObj();
+            ground.prefabName = "scene_ground";
+            ground.ojInSceneName = "ground";
+            ground.objType = OCNodeObjType.NormalType;
+            ground.boundCenter = new Vector3(size / 2, 0, size / 2);
+            ground.rotation = Quaternion.identity;
+            ground.scale = Vector3.one;
+            ground.lightMapIndex = -1;
+            ground.childLightmapIndexs = new int[0];
+            ground.childlightMapOffset = new Vector4[0];
+            ground.sceneDynamicObj = new SceneDynamicObj();
+            OCTreeNodeData root = new OCTreeNodeData();
+            root.id = 0;
+            root.nodeDeepLevel = 0;
+            root.boundMin = new Vector2(0, 0);
+            root.boundMax = new Vector2(size, size);
+            root.ObjInNode = new List<OCNodeObj> { ground };
+            root.ChildNodes = new List<int>();
+            tree.NodeDataMap = new[] { root };
+            WriteObject(PathManager.OCTreeRelatePath(scene), tree);
+
+            ScenePrefabInfo info = ScriptableObject.CreateInstance<ScenePrefabInfo>();
+            PrefabAndDependRes pdr = new PrefabAndDependRes();
+            pdr.prefabName = "scene_ground";
+            pdr.prefabPath = "scene/go/scene_ground.unity3d";
+            pdr.meshPath = new string[0];
+            pdr.shaderPath = new string[0];
+            pdr.texturePath = new string[0];
+            pdr.materialPath = new string[0];
+            info.PrefabAndDependResArray = new[] { pdr };
+            MapVO map = new MapVO();
+            map.walkableMeshPointArray = new[] { new Vector3(0, 0, 0), new Vector3(size, 0, 0), new Vector3(size, 0, size), new Vector3(0, 0, size) };
+            map.walkablePointIndex = new[] { 0, 2, 1, 0, 3, 2 };
+            map.notWalkableMeshPointArray = new Vector3[0];
+            map.notWalkablePointIndex = new int[0];
+            map.mapCamFarClipPlane = 100;
+            map.mapCamSize = size / 2;
+            map.mapCamPos = new Vector3(size / 2, 50, size / 2);
+            info.mapVO = map;
+            WriteObject(PathManager.ScenePrefabInfoRelatePath(scene), info);
+            Write(pdr.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\", \"UnityEngine.MeshRenderer\"]");
+
+            SceneLightmap lm = ScriptableObject.CreateInstance<SceneLightmap>();
+            lm.lightMapMode = LightmapsMode.NonDirectional;
+            lm.lightmapNear = new Texture2D[0];
+            lm.lightmapFar = new Texture2D[0];
+            lm.fogColor = new Color(0.5f, 0.6f, 0.7f, 1f);
+            DirectionalLightVO light = new DirectionalLightVO();
+            light.lightColor = Color.white;
+            light.angle = Quaternion.Euler(50, -30, 0);
+            light.cullingMask = -1;
+            light.intensity = 1;
+            lm.directionalLightVO = light;
+            WriteObject(PathManager.SceneLightmapRelatePath(scene), lm);
+
+            // The navmesh: an 8 x 8 grid of cells, two triangles each, over the whole square.
+            NavmeshVOData nav = ScriptableObject.CreateInstance<NavmeshVOData>();
+            const int n = 8;
+            List<float> verts = new List<float>();
+            List<int> tris = new List<int>();
+            for (int z = 0; z <= n; z++)
+            {
+                for (int x = 0; x <= n; x++)
+                {
+                    verts.Add(x * size / n);
+                    verts.Add(0);
+                    verts.Add(z * size / n);
+                }
+            }
+            for (int z = 0; z < n; z++)
+            {
+                for (int x = 0; x < n; x++)
+                {
+                    int a = z * (n + 1) + x, b = a + 1, c = a + n + 1, d = c + 1;
+                    tris.AddRange(new[] { a, c, b, b, c, d });
+                }
+            }
+            nav.serializer = new NavMeshSerializer();
+            nav.serializer.verts = verts.ToArray();
+            nav.serializer.tris = tris.ToArray();
+            WriteObject(PathManager.NavmeshRelatePath(scene), nav);
+        }
+
+        // ---- dungeon config ----
+        static void WriteDup(string configName, Vector3 born)
+        {
+            CopyConfig cc = ScriptableObject.CreateInstance<CopyConfig>();
+            CopyVOData d = new CopyVOData();
+            d.sameSideVOArray = new SameSideVO[0];
+            d.blockWallArray = new BlockWallVO[0];
+            d.storyVOArray = new StoryVO[0];
+            d.mapSizeVOArray = new[] { new MapSizeVO { id = 9, minVector = Vector3.zero, maxVector = new Vector3(64, 0, 64), angle = 0 } };
+            d.playBGMVOArray = new PlayBGMVO[0];
+            d.stopBGMVOArray = new StopBGMVO[0];
+            d.clientBornPositionVOArray = new ClientBornPositionVO[0];
+            d.showGuideVOArray = new ShowGuideVO[0];
+            d.virtualPointArray = new[]
+            {
+                new VirtualPointVO { id = 2, position = new Vector3(30, 0, 30), radius = 1, faceAngle = 0 },
+                new VirtualPointVO { id = 3, position = new Vector3(50, 0, 12), radius = 1, faceAngle = 90 },
+            };
+            d.safeAreaVOArray = new SafeAreaVO[0];
+            d.playerBornVOArray = new[] { new PlayerBornVO { id = 1, faceAngle = 0, position = born, radius = 1, camp = 0 } };
+            d.npcBornArray = new NPCBornVO[0];
+            d.fogSettingVOArray = new FogSettingVO[0];
+            d.snareVOArray = new SnareVO[0];
+            d.camVOArray = new[] { new CameraVO { id = 8, fieldOfView = 40, offsetPos = new Vector3(0, 12, -10), angle = new Vector3(45, 0, 0) } };
+            d.transferOutVOArray = new TransferOutPointVO[0];
+            d.refreshTerminalVOArray = new RefreshTerminalVO[0];
+            cc.copyVOData = d;
+            WriteObject(PathManager.DupConfigRelatePath(configName), cc);
+        }
+
+        // ---- actors ----
+        static MotionInGroup Motion(int motionID, string ani, float aniTime, float keyFrame, int before, int after, List<SkillRangeVO> ranges = null)
+        {
+            MotionInGroup m = new MotionInGroup();
+            m.motionID = motionID;
+            m.logicPair = new List<MotionLogicPair>();
+            m.currentMotionData = new BaseMotionData
+            {
+                aniName = ani,
+                aniTime = aniTime,
+                joystickAffectRot = true,
+                joystickAffectPos = true,
+                keyFrameTime = keyFrame,
+                beforeLevel = before,
+                afterLevel = after,
+            };
+            m.rangevoList = ranges ?? new List<SkillRangeVO>();
+            m.artEffectVOList = new List<BindArtEffectVO>();
+            m.audioVOList = new List<BindAudioVO>();
+            m.camShakeVOList = new List<CamShakeVO>();
+            return m;
+        }
+
+        static GroupInGroups Group(int groupID, int level, params MotionInGroup[] motions)
+        {
+            return new GroupInGroups { groupID = groupID, groupLevel = level, motionInGroupList = new List<MotionInGroup>(motions) };
+        }
+
+        static GroupsInState State(int groupType, params GroupInGroups[] groups)
+        {
+            return new GroupsInState { groupType = groupType, groupInGroupsArray = new List<GroupInGroups>(groups) };
+        }
+
+        // Rows 0..8 are the states Born, Idle, Move, Hit, Dizzy, Skill, Story, Die, Cheer (groupType + 1).
+        // Levels: idle and move give way to anything (0); a skill holds until its key frame (5, then 1).
+        static void WriteActor(uint entityID, string bone, string[] parts, int skillID)
+        {
+            EntityVO vo = ScriptableObject.CreateInstance<EntityVO>();
+            vo.boneName = bone;
+            vo.partNames = new List<string>(parts);
+            int b = (int)entityID * 100;
+            vo.groupsInStateArray = new[]
+            {
+                State(0, Group(b + 0, 1, Motion(b + 1, "born", 0.5f, 0.25f, 1, 0))),
+                State(1, Group(b + 10, 0, Motion(b + 11, "idle", 1f, 0.5f, 0, 0))),
+                State(2, Group(b + 20, 0, Motion(b + 21, "run", 1f, 0.5f, 0, 0))),
+                State(3, Group(b + 30, 2, Motion(b + 31, "hit", 0.4f, 0.2f, 2, 0))),
+                State(4, Group(b + 40, 3, Motion(b + 41, "dizzy", 1f, 0.5f, 3, 3))),
+                State(5,
+                    Group(skillID, 2, Motion(skillID * 100 + 1, "attack01", 0.8f, 0.3f, 5, 1,
+                        new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = skillID * 100 + 1, castTime = 0.3f } })),
+                    Group(skillID + 1, 2, Motion((skillID + 1) * 100 + 1, "attack02", 1f, 0.4f, 5, 1,
+                        new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = (skillID + 1) * 100 + 1, castTime = 0.4f } }))),
+                State(6, Group(b + 60, 4, Motion(b + 61, "story", 1f, 0.5f, 4, 4))),
+                State(7, Group(b + 70, 9, Motion(b + 71, "die", 1f, 0.5f, 9, 9))),
+                State(8, Group(b + 80, 1, Motion(b + 81, "cheer", 1f, 0.5f, 1, 0))),
+            };
+            vo.previewCamArray = new[]
+            {
+                new PreviewCamData { offsetPos = new Vector3(0, 1, 3), dir = new Vector3(0, 0, -1), camFOV = 30 },
+                new PreviewCamData { offsetPos = new Vector3(0, 1.5f, 6), dir = new Vector3(0, 0, -1), camFOV = 30 },
+            };
+            WriteObject(PathManager.EntityMotionInfoPath(entityID), vo);
+
+            // The skeleton: an Animator on the root and the two bones effects bind to.
+            Write(PathManager.ActorTypeNameToBoneRelatePath(bone), "GameObject", null,
+                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}]}]");
+            AnimatorAndDependRes aadr = ScriptableObject.CreateInstance<AnimatorAndDependRes>();
+            aadr.aniClipArray = new string[0];
+            Write(PathManager.ActorTypeNameToAnimatorConfigRelatePath(bone), typeof(AnimatorAndDependRes).FullName,
+                JsonUtility.ToJson(aadr), null, bone);
+            Write(PathManager.ActorTypeNameToAnimatorRelatePath(bone), "RuntimeAnimatorController", null);
+            foreach (string part in parts)
+            {
+                PartAsset pa = ScriptableObject.CreateInstance<PartAsset>();
+                pa.meshName = part;
+                pa.matName = part;
+                WriteObject(PathManager.ActorPartNameToPartRelatePath(part), pa);
+                Write(PathManager.ActorMeshNameToRelatePath(part), "Mesh", null);
+                MatAndDependRes mat = ScriptableObject.CreateInstance<MatAndDependRes>();
+                mat.shaderArray = new string[0];
+                mat.textureArray = new string[0];
+                Write(PathManager.ActorMatConfigToRelatePath(part), typeof(MatAndDependRes).FullName, JsonUtility.ToJson(mat), null, part);
+                Write(PathManager.ActorMatToRelatePath(part), "Material", null);
+            }
+        }
+    }
+}
