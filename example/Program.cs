@@ -9,7 +9,7 @@
 // The folders can also be set by UNITY_DATA_PATH / UNITY_PERSISTENT_DATA_PATH (see stubs/UnityEngine/Application.cs).
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
+using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
