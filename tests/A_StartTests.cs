@@ -1,6 +1,6 @@
 // Part A: the start, driven as example/ drives it: the first scene (a MainCamera and MainEnter) wakes the
 // game through MainUpdate.AwakeGame, the entry object removes itself on its first frame, and the frames
-// carry the boot on through Lua's start to the login stage (the native message receiver is added then).
+// carry the boot on through the login stage's resource check and tables to Lua's start.
 // The device, data and resource server come from part D's DBoot (tests/D_Support.cs).
 using System.IO;
 using System.Linq;
@@ -11,7 +11,7 @@ using Xunit;
 public class A_StartTests
 {
     [Fact]
-    public void Start_RunsAwakeGame_AndReachesTheLoginStage()
+    public void Start_RunsAwakeGame_AndReachesLuaStart()
     {
         DBoot.Prepare(fresh: true);
         try
@@ -34,10 +34,11 @@ public class A_StartTests
             Assert.Null(GameObject.Find("MainEnter"));
             Assert.NotNull(GameObject.Find("DST"));
 
-            // The boot goes on through the resource check and the tables to Lua, whose init starts the
-            // login stage and adds the native message receiver.
-            Assert.True(DBoot.RunUntil(() => dst.GetComponent<ReceiveNativeMessage>() != null, 90),
-                "the start did not reach the login stage: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            // Lua's init started the login stage and added the native message receiver; the frames carry
+            // the boot on through the resource check and the tables to Lua's start (point LuaStart).
+            Assert.NotNull(dst.GetComponent<ReceiveNativeMessage>());
+            Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("LuaStart"), 90),
+                "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
         }
         finally
         {
