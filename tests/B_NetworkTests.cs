@@ -1,0 +1,247 @@
+// Part B, jobs 13-16: the protocol contracts through ProtobufTool and the Dealers; the game's
+// network layer from the start (StaticModuleFunc, NetworkManager, NetworkPipeline,
+// NetworkEventManager, HeartBeat, NetworkStateManager) against the game server stand-in running
+// in-process on loopback; the login and enter-game flow into LoginStage, UserDataManager,
+// TimeManager and LevelManager. GAME_SERVER points the client at the stand-in, whatever address
+// the caller (Lua, here the test in its place) passes to Connect.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CusProtobuf;
+using EVVONEX.Core;
+using EVVONEX.Net;
+using GameServerStandIn;
+using SLua;
+using Xunit;
+
+public class B_NetworkTests
+{
+    // The address a server list would hand the scripts; the setting sends the link to loopback.
+    const string ListedHost = "s1.game.example";
+    const int ListedPort = 9101;
+
+    static void StartServer()
+    {
+        GameServer.Start(0, System.IO.Path.Combine(DBoot.Repo, "data"));
+        GameServer.ResetState();
+        GameServer.ClearRecords();
+        GameServer.PartLength = GameServer.MaxPartLength;
+        GameServer.ClockOffset = 0;
+        GameServer.HeartbeatDelay = 0;
+        Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
+    }
+
+    // The start up to Lua, then connected as the scripts connect.
+    static void BootAndConnect()
+    {
+        DBoot.Prepare(fresh: true);
+        StartServer();
+        Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+        Assert.True(StaticModuleFunc.Connect(ListedHost, ListedPort, false));
+        Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
+    }
+
+    static void Stop()
+    {
+        StaticModuleFunc.DisConnect();
+        DBoot.Stop();
+        GameServer.Stop();
+        GameServer.PartLength = GameServer.MaxPartLength;
+        Environment.SetEnvironmentVariable("GAME_SERVER", null);
+    }
+
+    static bool Got(EProtocol code)
+    {
+        return GameServer.Requests.Any(r => r.Code == (int)code);
+    }
+
+    [Fact]
+    public void B13_Contracts_RoundTripThroughProtobufTool_AndRecycleThroughTheirDealers()
+    {
+        // A table container as the tables are read.
+        TextECont_Assemble table = new TextECont_Assemble();
+        table.textEContList.Add(new TextECont { id = 310030, simpleChinese = "网络错误" });
+        table.textEContList.Add(new TextECont { id = 7 });
+        TextECont_Assemble tableBack = table.PSerialize().PDeserialize<TextECont_Assemble>();
+        Assert.Equal(new uint[] { 310030, 7 }, tableBack.textEContList.Select(t => t.id).ToArray());
+        Assert.Equal("网络错误", tableBack.textEContList[0].simpleChinese);
+        Assert.False(tableBack.textEContList[1].simpleChineseSpecified);
+
+        // Sub-messages, lists and Specified fields: absent stays absent, an empty string is present.
+        PActor actor = new PActor { uid = 42, actorType = (int)EActorType.Monster, pos = ProtobufTool.ChangeVector3ToPVector3(new UnityEngine.Vector3(1f, 2f, 3.5f)) };
+        actor.props = new PActorPropSet { monsterProp = new PMonsterProp { monsterId = 2001 }, custom = "" };
+        actor.buffInfo = new PFighterBuffInfo();
+        actor.buffInfo.buffs.Add(new PBuffInfo { buffId = 5, stackNum = 2 });
+        EnterViewRsp view = new EnterViewRsp();
+        view.actors.Add(actor);
+        byte[] bytes = ProtobufTool.PSerialize(view);
+        EnterViewRsp viewBack = ProtobufTool.PDeserialize<EnterViewRsp>(bytes);
+        PActor back = viewBack.actors.Single();
+        Assert.Equal(42u, back.uid);
+        Assert.Equal(new UnityEngine.Vector3(1f, 2f, 3.5f), back.pos.ChangePVector3ToVector3());
+        Assert.Equal(UnityEngine.Vector3.zero, back.dir.ChangePVector3ToVector3());
+        Assert.Equal(2001, back.props.monsterProp.monsterId);
+        Assert.True(back.props.customSpecified);
+        Assert.Null(back.props.playerProp);
+        Assert.True(back.buffInfo.buffs[0].stackNumSpecified);
+        Assert.False(back.buffInfo.buffs[0].endTimeSpecified);
+        AuthRsp auth = new byte[0].PDeserialize<AuthRsp>();
+        Assert.False(auth.sessionSpecified);
+        Assert.Empty(auth.rolelist);
+
+        // Recycled through its Dealer: the message and its children come back reset from the pool,
+        // and the next message of that type is read into the same object.
+        EnterViewRspDealer.OnRecycle(viewBack);
+        Assert.Empty(viewBack.actors);
+        Assert.Equal(0u, back.uid);
+        Assert.Null(back.props);
+        Assert.Same(back, ClassLibrary.TryGetInstance(typeof(PActor)));
+        Assert.Same(viewBack, ProtobufTool.PDeserialize<EnterViewRsp>(bytes));
+        Assert.Equal(42u, viewBack.actors.Single().uid);
+    }
+
+    [Fact]
+    public void B14_Connect_PostNetworkEvent_DispatchesToCSharpAndLua_DisconnectCloses()
+    {
+        BootAndConnect();
+        try
+        {
+            Assert.True(StaticModuleFunc.IsConnect());
+            List<string> csharp = new List<string>();
+            NetworkEventManager.Instance.RegisterEventHandler(EProtocol.AuthRsp, (code, body) => csharp.Add(code + ":" + body.PDeserialize<AuthRsp>().session));
+            LuaManager.Instance.DoString(@"
+                B_LUA = {}
+                BF.Core.StaticModuleFunc.RegistNetworkEventListener(22, function(code, ba) B_LUA.code = code; B_LUA.len = ba.Length end)
+                BF.Core.StaticModuleFunc.PostNetworkEvent(21, nil)");
+            Assert.True(DBoot.RunUntil(() => csharp.Count == 1, 10), "no AuthRsp: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            string session = GameServer.Accounts.Single().Session;
+            Assert.Equal("22:" + session, csharp[0]);
+            LuaTable lua = LuaManager.Instance.GetLua("B_LUA");
+            Assert.Equal(22, lua["code"]);
+            Assert.True(Convert.ToInt32(lua["len"]) > session.Length);
+
+            // A request from C# code, the same way: its index is the next one.
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, new ByteArray());
+            Assert.True(DBoot.RunUntil(() => Got(EProtocol.RoleListReq), 10));
+            List<Received> sent = GameServer.Requests;
+            Assert.Equal(sent[sent.Count - 2].Index + 1, sent[sent.Count - 1].Index);
+
+            StaticModuleFunc.DisConnect();
+            Assert.False(StaticModuleFunc.IsConnect());
+            Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 0, 10));
+            // Sends while disconnected are dropped.
+            int count = GameServer.Requests.Count;
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, null);
+            DBoot.RunFor(0.3);
+            Assert.Equal(count, GameServer.Requests.Count);
+        }
+        finally
+        {
+            Stop();
+        }
+    }
+
+    [Fact]
+    public void B15_Heartbeat_SetsPing_StoppedServerSeenOffline_TryReconnectConnectsAgain()
+    {
+        BootAndConnect();
+        try
+        {
+            GameServer.HeartbeatDelay = 60;
+            NetworkStateManager.Instance.pingValue = -1;
+            // A beat goes out every 4 s of game time; the echoed timestamp gives the round trip.
+            Assert.True(DBoot.RunUntil(() => NetworkStateManager.Instance.pingValue >= 60, 20), "ping " + NetworkStateManager.Instance.pingValue);
+            Assert.True(Got(EProtocol.HeartbeatReq));
+
+            // Lua wants reconnects (off only while paying).
+            StaticModuleFunc.SetNeedReconnectState(true);
+            int port = GameServer.Port;
+            GameServer.Stop();
+            Assert.True(DBoot.RunUntil(() => !StaticModuleFunc.IsConnect(), 10), "the stopped server was not seen");
+            // Retries fail while the server is away, then one connects once it is back.
+            DBoot.RunFor(0.5);
+            Assert.False(StaticModuleFunc.IsConnect());
+            GameServer.ClearRecords();
+            GameServer.Start(port, System.IO.Path.Combine(DBoot.Repo, "data"));
+            Assert.True(DBoot.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20), "no reconnect: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            // The heartbeat runs again on the new link.
+            Assert.True(DBoot.RunUntil(() => Got(EProtocol.HeartbeatReq), 20));
+
+            // The app coming back from the background reconnects too (the progress classes call it).
+            NetworkStateManager.Instance.TryReconnect();
+            Assert.True(DBoot.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20));
+        }
+        finally
+        {
+            Stop();
+        }
+    }
+
+    [Fact]
+    public void B16_Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene()
+    {
+        BootAndConnect();
+        try
+        {
+            GameServer.ClockOffset = 3600 * 1000L;
+            // The role list before login: non-zero errCode, ignored by LoginStage.
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, null);
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, new ByteArray(new byte[] { 10, 3, 97, 98, 99 }));
+            Assert.True(DBoot.RunUntil(() => !string.IsNullOrEmpty(UserDataManager.Instance.Session), 10), "no session: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            Account account = GameServer.Accounts.Single();
+            Assert.Equal(account.Session, UserDataManager.Instance.Session);
+
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.CreateRoleReq, null);
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
+            Role role = null;
+            Assert.True(DBoot.RunUntil(() => (role = GameServer.Accounts.Single().Roles.FirstOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
+                "no RoleInitRsp: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            Assert.Equal(role.PlayerId, UserDataManager.Instance.DBID);
+            Assert.Equal(role.Career, UserDataManager.Instance.roleType);
+            Assert.Equal(role.Level, UserDataManager.Instance.Level);
+            Assert.Equal(role.CreateTime, UserDataManager.Instance.CreateTime);
+            // The server clock, an hour ahead of the machine's.
+            long ahead = TimeManager.Instance.NowTime - Help.GetCurrentTimeStamp();
+            Assert.InRange(ahead, 3600 * 1000L - 5000, 3600 * 1000L + 5000);
+            // The server sent the role to a scene the tables hold; the client took it.
+            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10),
+                "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + string.Join(" | ", DBoot.Logs.Take(10)));
+
+            // A transfer to a scene no table holds is refused with an errCode; the client stays.
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 999999 }.PSerialize()));
+            Assert.True(DBoot.RunUntil(() => Got(EProtocol.TransferSceneReq), 10));
+            DBoot.RunFor(0.3);
+            Assert.Equal(GameServer.FirstScene, LevelManager.Instance.CurrentDupID);
+        }
+        finally
+        {
+            Stop();
+        }
+    }
+
+    [Fact]
+    public void B_ErrorPaths_BodySplitInParts_ConnectToClosedPort()
+    {
+        BootAndConnect();
+        try
+        {
+            // Every answer in parts of 3 bytes: the pipeline joins them before dispatch.
+            GameServer.PartLength = 3;
+            List<AuthRsp> got = new List<AuthRsp>();
+            NetworkEventManager.Instance.RegisterEventHandler(EProtocol.AuthRsp, (code, body) => got.Add(body.PDeserialize<AuthRsp>()));
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, null);
+            Assert.True(DBoot.RunUntil(() => got.Count == 1, 10));
+            Assert.Equal(GameServer.Accounts.Single().Session, got[0].session);
+            StaticModuleFunc.DisConnect();
+
+            // Nothing listens there: Connect says no and the link stays down.
+            GameServer.Stop();
+            Assert.False(StaticModuleFunc.Connect(ListedHost, ListedPort, false));
+            Assert.False(StaticModuleFunc.IsConnect());
+        }
+        finally
+        {
+            Stop();
+        }
+    }
+}
