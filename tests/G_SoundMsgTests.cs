@@ -88,9 +88,10 @@ public class G_SoundMsgTests
         DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            DBoot.Start();
+            Assert.True(DBoot.RunUntil(() => Directory.Exists(PathManager.SoundDirPath), 60), "the start made no voice folder: " + string.Join(" | ", DBoot.Logs.Take(20)));
             SoundMsgManager msg = SoundMsgManager.Instance;
-            Assert.True(Directory.Exists(msg.GetSoundDirect()));
+            Assert.Equal(PathManager.SoundDirPath, msg.GetSoundDirect());
 
             // The recorder leaves raw PCM under the message's name; PcmToWavFile makes it a WAV.
             short[] speech = Speech(16000);
@@ -149,7 +150,8 @@ public class G_SoundMsgTests
         DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            DBoot.Start();
+            Assert.True(DBoot.RunUntil(() => Directory.Exists(PathManager.SoundDirPath), 60), "the start made no voice folder: " + string.Join(" | ", DBoot.Logs.Take(20)));
             SoundMsgManager msg = SoundMsgManager.Instance;
 
             File.WriteAllBytes(PathManager.SoundPath("empty"), new byte[0]);
