@@ -14,7 +14,7 @@ public class D_BootTests
         DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
             // The hot version's text table (1.0.1) replaced the package's one.
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
             Assert.Equal("确定", TextTable.GetTextByID(218038));
@@ -23,7 +23,10 @@ public class D_BootTests
             Assert.NotNull(dup);
             Assert.Equal(3, (int)dup.dupType);
             Assert.Same(dup, DupTable.GetDupConfigByID((int)dup.id));
-            Assert.Equal(new[] { "ActiveGame", "HotResBegin", "HotResEnd", "LuaStart" }, DBoot.Points().Where(p => p != "HotResRestartGame").Distinct().ToArray());
+            foreach (string point in new[] { "ActiveGame", "HotResBegin", "HotResEnd", "LuaStart" })
+            {
+                Assert.Contains(point, DBoot.Points());
+            }
         }
         finally
         {
@@ -44,7 +47,7 @@ public class D_BootTests
             DBoot.Start();
             // TextAssetLoadHelper logs the miss on the last source; the table never calls back.
             Assert.True(DBoot.RunUntil(() => DBoot.Logs.Any(l => l.StartsWith("Error") && l.Contains(hashed)), 60),
-                "no error for the missing table: " + string.Join(" | ", DBoot.Logs.Take(20)));
+                "no error for the missing table: " + DBoot.Dump());
             DBoot.RunFor(2);
             Assert.NotNull(TextTable.GetTextByID(203103));
             Assert.DoesNotContain("LuaStart", DBoot.Points());

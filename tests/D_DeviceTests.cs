@@ -14,7 +14,7 @@ public class D_DeviceTests
         DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
 
             StaticModuleFunc.ShowCafe();
             Assert.True(AndroidDevice.WasCalled("showCafe"));

@@ -25,7 +25,7 @@ public class D_HotSwapTests
             DBoot.Prepare(fresh: true, wwwRoot: www);
             DBoot.Start();
             string pathFile = Path.Combine(AndroidDevice.AppStoragePath, "AssemblyCSharpPath.txt");
-            Assert.True(DBoot.RunUntil(() => AndroidDevice.WasCalled("RestartApplication"), 60), string.Join(" | ", DBoot.Logs));
+            Assert.True(DBoot.RunUntil(() => AndroidDevice.WasCalled("RestartApplication"), 60), DBoot.Dump());
             Assert.Equal(PathManager.AssemblyCSharpFilePath, File.ReadAllText(pathFile));
             Assert.Equal(lib, File.ReadAllBytes(dll));
             Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("HotResRestartGame"), 10));
@@ -34,7 +34,7 @@ public class D_HotSwapTests
             CopyVersion(www, "1.0.1", "1.0.3");
             DBoot.Prepare(fresh: false, wwwRoot: www);
             DBoot.Start();
-            Assert.True(DBoot.RunUntil(() => !File.Exists(dll), 60), string.Join(" | ", DBoot.Logs));
+            Assert.True(DBoot.RunUntil(() => !File.Exists(dll), 60), DBoot.Dump());
             Assert.True(AndroidDevice.WasCalled("RestartApplication"));
         }
         finally

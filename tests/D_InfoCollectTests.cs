@@ -18,10 +18,10 @@ public class D_InfoCollectTests
         {
             DBoot.Start();
             Assert.True(DBoot.RunUntil(() => ResServer.Posts("BugLog.index").Count > 0 && DBoot.Points().Contains("ActiveGame"), 30));
-            Record point = ResServer.Posts("UserLog.index").First(r => r.Fields["type"] == "ActiveGame");
+            ResServerStandIn.Record point = ResServer.Posts("UserLog.index").First(r => r.Fields["type"] == "ActiveGame");
             Assert.True(point.SignOk);
             Assert.Equal("tssy", point.Fields["gamePkg"]);
-            Record log = ResServer.Posts("BugLog.index")[0];
+            ResServerStandIn.Record log = ResServer.Posts("BugLog.index")[0];
             Assert.True(log.SignOk);
             Assert.Contains("earlier run failed", log.Fields["content"]);
             // The file goes once the server answered.

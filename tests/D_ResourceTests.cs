@@ -20,7 +20,7 @@ public class D_ResourceTests
         {
             // First start: the version query, the lists, the hot file.
             DBoot.Prepare(fresh: true);
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
             Assert.Single(ResServer.Posts("source.get_source_list"));
             Assert.True(ResServer.Posts("source.get_source_list")[0].SignOk);
             Assert.Contains(ResServer.Downloads, p => p.EndsWith("/1.0.1/hot/res/" + text));
@@ -31,7 +31,7 @@ public class D_ResourceTests
 
             // Second start: current, nothing downloaded.
             DBoot.Prepare(fresh: false);
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
             Assert.DoesNotContain(ResServer.Downloads, p => p.Contains("/hot/res/"));
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
 
@@ -39,7 +39,7 @@ public class D_ResourceTests
             File.WriteAllText(hotInfo, File.ReadAllText(hotInfo).Replace(text + " " + md5, text + " 0123456789abcdef0123456789abcdef"));
             File.WriteAllText(local, "broken");
             DBoot.Prepare(fresh: false);
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
             Assert.Contains(ResServer.Downloads, p => p.EndsWith("/1.0.1/hot/res/" + text));
             Assert.Equal(File.ReadAllBytes(served), File.ReadAllBytes(local));
             Assert.Contains(text + " " + md5, File.ReadAllText(hotInfo));

@@ -14,7 +14,7 @@ public class D_SettingsTests
         DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
             GameSetting.SetBGMVolume(0.25f);
             GameSetting.SetDisplayLevel(2);
             GameSetting.SetShowTitle(0);
@@ -23,7 +23,7 @@ public class D_SettingsTests
             // A new process reads the saved file.
             DBoot.Prepare(fresh: false);
             Application.persistentDataPath = Application.persistentDataPath;
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
             Assert.Equal(0.25f, GameSetting.GetBGMVolume());
             Assert.Equal(2, GameSetting.GetDisplayLevel());
             Assert.Equal(0, GameSetting.GetShowTitle());
@@ -42,7 +42,7 @@ public class D_SettingsTests
         string hotInfo = Path.Combine(DBoot.PersistentRes, "hotInfo.txt");
         try
         {
-            Assert.True(DBoot.BootToLua(), string.Join(" | ", DBoot.Logs));
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
             File.Delete(hotInfo);
             EngineLoop.SendToAll("OnApplicationPause", true);
             Assert.Contains("Common.endSession", IgaworksUnityPluginAOS.Calls);

@@ -23,13 +23,16 @@ static class DBoot
     public static string Www { get { return Path.Combine(Repo, "stubs", "ResServer", "www"); } }
     public static string PersistentRes { get { return Path.Combine(Application.persistentDataPath, "res"); } }
 
-    static string FindRepo()
+    static string FindRepo([System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
     {
-        for (string d = AppContext.BaseDirectory; d != null; d = Path.GetDirectoryName(d))
+        foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory(), Path.GetDirectoryName(sourceFile) })
         {
-            if (Directory.Exists(Path.Combine(d, "data", "tables")) && Directory.Exists(Path.Combine(d, "src")))
+            for (string d = start; !string.IsNullOrEmpty(d); d = Path.GetDirectoryName(d))
             {
-                return d;
+                if (Directory.Exists(Path.Combine(d, "data", "tables")) && Directory.Exists(Path.Combine(d, "src")))
+                {
+                    return d;
+                }
             }
         }
         throw new DirectoryNotFoundException("repo root not found from " + AppContext.BaseDirectory);
@@ -38,9 +41,16 @@ static class DBoot
     /// <summary>Errors and warnings the game logged since the last Prepare.</summary>
     public static List<string> Logs { get { lock (logs) { return new List<string>(logs); } } }
 
+    /// <summary>For failure messages: the errors and the last lines of the log, and the points.</summary>
+    public static string Dump()
+    {
+        List<string> l = Logs;
+        return "points: " + string.Join(",", Points()) + " | errors: " + string.Join(" | ", l.Where(x => !x.StartsWith("Log:")).Take(15)) + " | last: " + string.Join(" | ", l.Skip(Math.Max(0, l.Count - 15)));
+    }
+
     static void OnLog(string condition, string stackTrace, LogType type)
     {
-        lock (logs) { logs.Add(type + ": " + condition); }
+        lock (logs) { logs.Add(type + ": " + condition + (type == LogType.Exception ? " @ " + stackTrace : "")); }
     }
 
     /// <summary>
@@ -122,7 +132,7 @@ static class DBoot
     }
 
     /// <summary>A start runs until the tables are loaded and Lua is started (point LuaStart).</summary>
-    public static bool BootToLua(double seconds = 90)
+    public static bool BootToLua(double seconds = 60)
     {
         Start();
         return RunUntil(() => Points().Contains("LuaStart"), seconds);

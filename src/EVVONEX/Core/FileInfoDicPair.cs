@@ -24,6 +24,8 @@ namespace EVVONEX.Core
             switch (pairType)
             {
                 case EPairType.InPackage:
+                case EPairType.Persistent:
+                case EPairType.TempPersistent:
                     fileInfoDicArray = new FileInfoDic[typeCount];
                     for (int i = 0; i < typeCount; i++)
                     {
