@@ -139,27 +139,53 @@ static class DBoot
     }
 
     /// <summary>
-    /// The end of a run and the start of a new process: every object destroyed, the game's
-    /// singletons dropped.
+    /// The end of a run and the start of a new process: every object destroyed, and the game's
+    /// static state back to what a fresh process has (read from a pristine copy of the game
+    /// assembly: plain values as they start, collections empty, singletons and other objects that
+    /// start null dropped).
     /// </summary>
     public static void Restart()
     {
         EngineLoop.Shutdown();
-        foreach (Type t in typeof(MainUpdate).Assembly.GetTypes())
+        Assembly game = typeof(MainUpdate).Assembly;
+        if (pristine == null)
+        {
+            pristine = ReadPristine(game.Location);
+        }
+        foreach (Type t in game.GetTypes())
         {
             if (t.ContainsGenericParameters)
             {
                 continue;
             }
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            Dictionary<string, object> initial;
+            if (!pristine.TryGetValue(t.FullName, out initial))
             {
-                if (!f.IsLiteral && !f.IsInitOnly && f.FieldType == t)
+                continue;
+            }
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+            {
+                object start;
+                if (f.IsLiteral || f.IsInitOnly || !initial.TryGetValue(f.Name, out start))
+                {
+                    continue;
+                }
+                object now = f.GetValue(null);
+                if (start == null)
                 {
                     f.SetValue(null, null);
                 }
+                else if (start is Plain p)
+                {
+                    f.SetValue(null, p.Value == null ? null : (f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, p.Value) : p.Value));
+                }
+                else if (now != null && !now.GetType().IsArray && now is System.Collections.ICollection && now.GetType().GetConstructor(Type.EmptyTypes) != null)
+                {
+                    f.SetValue(null, Activator.CreateInstance(now.GetType()));
+                }
             }
         }
-        foreach (Type t in typeof(MainUpdate).Assembly.GetTypes().Where(x => x.BaseType != null && x.BaseType.IsGenericType && x.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>)))
+        foreach (Type t in game.GetTypes().Where(x => x.BaseType != null && x.BaseType.IsGenericType && x.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>)))
         {
             FieldInfo f = t.BaseType.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
             if (f != null)
@@ -167,6 +193,61 @@ static class DBoot
                 f.SetValue(null, null);
             }
         }
+    }
+
+    sealed class Plain { public object Value; }
+    static Dictionary<string, Dictionary<string, object>> pristine;
+
+    /// <summary>Static field values of a fresh load of the game assembly (values and enums as is, null as null, objects as a marker).</summary>
+    static Dictionary<string, Dictionary<string, object>> ReadPristine(string path)
+    {
+        var result = new Dictionary<string, Dictionary<string, object>>();
+        var alc = new System.Runtime.Loader.AssemblyLoadContext("d-pristine", true);
+        try
+        {
+            Assembly copy = alc.LoadFromAssemblyPath(path);
+            Type[] types;
+            try { types = copy.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(x => x != null).ToArray(); }
+            foreach (Type t in types)
+            {
+                if (t.ContainsGenericParameters || t.FullName == null)
+                {
+                    continue;
+                }
+                var fields = new Dictionary<string, object>();
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsLiteral)
+                    {
+                        continue;
+                    }
+                    object v;
+                    try { v = f.GetValue(null); } catch (Exception) { continue; }
+                    if (v == null)
+                    {
+                        fields[f.Name] = null;
+                    }
+                    else if (v is string || v.GetType().IsPrimitive || v is decimal)
+                    {
+                        fields[f.Name] = new Plain { Value = v };
+                    }
+                    else if (v.GetType().IsEnum)
+                    {
+                        fields[f.Name] = new Plain { Value = System.Convert.ChangeType(v, Enum.GetUnderlyingType(v.GetType())) };
+                    }
+                    else
+                    {
+                        fields[f.Name] = new object();
+                    }
+                }
+                result[t.FullName] = fields;
+            }
+        }
+        finally
+        {
+            alc.Unload();
+        }
+        return result;
     }
 
     /// <summary>The package name of a plain path, as the game names it on the hot path.</summary>
