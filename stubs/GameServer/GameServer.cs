@@ -22,8 +22,8 @@
 //   TransferSceneReq 31   -> TransferSceneRsp 32 {sceneId, errCode 0} and the scene (below) when the
 //                            tables hold the scene, else errCode 1 and nothing more
 //   the scene             =  TransferSceneRsp 32, EnterDupRsp 102 (the player: uid, position, props),
-//                            EnterViewRsp 104 (a guard player kept by the server, and the players of
-//                            other connections in that scene, who get this one in turn)
+//                            EnterViewRsp 104 (a guard player kept by the server, a monster, and the
+//                            players of other connections in that scene, who get this one in turn)
 //   WaitForStartReq 33    -> WaitForStartRsp 34
 //   GuideCompleteReq 73   -> GuideCompleteRsp 74 {guideId}, kept for the next GuideInitRsp
 //   StartMoveReq 107      -> StartMoveRsp 108 to everyone in the scene; the position is kept
@@ -33,7 +33,11 @@
 // Anything else is recorded and not answered.
 // Scenes come from the data tables (data/tables/dupconfigecont.txt, rows "id=..|dupType=.."). The
 // first scene is GAME_SERVER_SCENE when set, else the first Outdoor row (dupType 1), else the first
-// row. The spawn point is GAME_SERVER_SPAWN ("x,y,z", default 0,0,0).
+// row. The spawn point is GAME_SERVER_SPAWN ("x,y,z", default 10,0,10). The monster in view is the
+// first row of data/tables/monsterecont.txt.
+// In-process (tests): Start(port)/Stop(), Requests (every request received), Accounts, and the
+// knobs PartLength (split answers into smaller parts), ClockOffset (ms the server clock runs
+// ahead) and HeartbeatDelay (ms before a heartbeat is answered).
 // Run: dotnet run --project stubs/GameServer [port] [--data <data dir>]; the port also comes from
 // GAME_SERVER_PORT (default 9101). The client goes to it through GAME_SERVER=127.0.0.1:<port>.
 using System;
@@ -85,6 +89,7 @@ namespace GameServerStandIn
         public const int MaxPartLength = 65536 - HeaderSize;
         public const int DefaultPort = 9101;
         public const uint GuardUid = 900001;
+        public const uint MonsterUid = 900002;
 
         // Bodies longer than this go in parts; a test may lower it to see parts joined.
         public static int PartLength = MaxPartLength;
@@ -106,6 +111,8 @@ namespace GameServerStandIn
 
         public static int Port { get; private set; }
         public static int FirstScene { get; private set; }
+        /// <summary>The monster shown in every scene: the first row of the monster table, 0 for none.</summary>
+        public static int Monster { get; private set; }
 
         /// <summary>Scene id to dupType, as the tables hold them.</summary>
         public static Dictionary<int, int> Scenes
@@ -225,6 +232,20 @@ namespace GameServerStandIn
             lock (locker)
             {
                 scenes.Clear();
+                Monster = 0;
+                string monsters = Path.Combine(dataRoot, "tables", "monsterecont.txt");
+                if (File.Exists(monsters))
+                {
+                    foreach (string raw in File.ReadAllLines(monsters))
+                    {
+                        string line = raw.Trim();
+                        int id;
+                        if (Monster == 0 && line.StartsWith("id=") && int.TryParse(line.Substring(3).Split('|')[0], out id))
+                        {
+                            Monster = id;
+                        }
+                    }
+                }
                 int firstRow = 0, firstOutdoor = 0;
                 string path = Path.Combine(dataRoot, "tables", "dupconfigecont.txt");
                 if (File.Exists(path))
@@ -429,7 +450,7 @@ namespace GameServerStandIn
 
         static float[] Spawn()
         {
-            float[] p = new float[3];
+            float[] p = new float[] { 10f, 0f, 10f };
             string env = Environment.GetEnvironmentVariable("GAME_SERVER_SPAWN");
             if (!string.IsNullOrEmpty(env))
             {
@@ -500,6 +521,7 @@ namespace GameServerStandIn
             c.Push(EProtocol.EnterDupRsp, new EnterDupRsp { role = PlayerActor(r, (int)EActorType.OnLinePlayer) });
             EnterViewRsp view = new EnterViewRsp();
             view.actors.Add(Guard(r));
+            if (Monster != 0) view.actors.Add(MonsterActor());
             List<Connection> others = InScene(c, false);
             foreach (Connection o in others) view.actors.Add(PlayerActor(o.Role, (int)EActorType.OnLinePlayer));
             c.Push(EProtocol.EnterViewRsp, view);
@@ -529,6 +551,22 @@ namespace GameServerStandIn
             float[] spawn = Spawn();
             Role guard = new Role { PlayerId = 1, Uid = GuardUid, Career = 1, Nick = "Guard", Level = 10, X = spawn[0] + 3f, Y = spawn[1], Z = spawn[2] + 3f };
             return PlayerActor(guard, (int)EActorType.OnLinePlayer);
+        }
+
+        static PActor MonsterActor()
+        {
+            float[] spawn = Spawn();
+            PActorPropSet props = new PActorPropSet
+            {
+                monsterProp = new PMonsterProp { monsterId = Monster, level = 1 },
+                fighterProp = new PFighterProp { hp = 500, hpmax = 500, movespeed = 3f, camp = 2 },
+            };
+            return new PActor
+            {
+                uid = MonsterUid, actorType = (int)EActorType.Monster, props = props,
+                pos = V(spawn[0] + 6f, spawn[1], spawn[2]), des = V(spawn[0] + 6f, spawn[1], spawn[2]), dir = V(0f, 0f, -1f),
+                buffInfo = new PFighterBuffInfo(),
+            };
         }
 
         static PVector3 V(float x, float y, float z)
