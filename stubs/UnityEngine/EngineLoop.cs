@@ -198,6 +198,7 @@ namespace UnityEngine
                 s_Destroys.Clear();
             }
             Time.ResetClock();
+            Application.QuitRequested = false;
         }
 
         // ---- coroutines ----

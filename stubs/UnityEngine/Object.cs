@@ -272,20 +272,6 @@ namespace UnityEngine
         public void StopCoroutine(string methodName) { EngineLoop.StopCoroutines(this, methodName); }
         public void StopAllCoroutines() { EngineLoop.StopCoroutines(this, null); }
 
-        public void Invoke(string methodName, float time) { StartCoroutine(InvokeLater(methodName, time, -1f)); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { StartCoroutine(InvokeLater(methodName, time, repeatRate)); }
-        public void CancelInvoke() { EngineLoop.StopCoroutines(this, "\u0001invoke"); }
-        IEnumerator InvokeLater(string methodName, float time, float repeat)
-        {
-            yield return new WaitForSeconds(time);
-            while (true)
-            {
-                EngineLoop.Send(this, methodName);
-                if (repeat < 0f) yield break;
-                yield return new WaitForSeconds(repeat);
-            }
-        }
-
         public static void print(object message) { Debug.Log(message); }
     }
 
