@@ -21,6 +21,7 @@ namespace Example
     public static class Program
     {
         static volatile bool s_Stop;
+        static readonly List<string> s_Points = new List<string>();
 
         public static int Main(string[] args)
         {
@@ -46,6 +47,8 @@ namespace Example
             {
                 if (type == LogType.Error) errors++;
                 else if (type == LogType.Exception) exceptions++;
+                // the game's own boot points (InfoCollectionManager.SendPointInfo)
+                else if (msg.StartsWith("StartSendPointInfo:", StringComparison.Ordinal)) s_Points.Add(msg.Substring("StartSendPointInfo:".Length));
             };
 
             Debug.Log("[start] dataPath " + Application.dataPath);
@@ -106,6 +109,8 @@ namespace Example
             GameObject d = Dst();
             r.Add("MainUpdate.AwakeGame: " + (AwakeGameRan() ? "ran (DST holds MainUpdate)" : "not reached"));
             r.Add("Lua init + login stage: " + (d != null && d.GetComponent<ReceiveNativeMessage>() != null ? "reached (ReceiveNativeMessage added)" : "not reached"));
+            r.Add("boot points the game sent: " + string.Join(", ", s_Points));
+            r.Add("virtual scene: " + LevelManager.Instance.CurrentEVirtualSceneType);
             List<string> names = new List<string>();
             foreach (GameObject g in EngineLoop.RootObjects()) names.Add(g.name);
             r.Add("scene roots: " + string.Join(", ", names));
