@@ -21,7 +21,7 @@ namespace UnityEngine
         static readonly List<Component> s_Components = new List<Component>();
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
-        static readonly Dictionary<string, MethodInfo> s_Messages = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> s_Messages = new Dictionary<(Type, string, int), MethodInfo>();
         static readonly object s_Lock = new object();
         static bool s_InEndOfFrame;
 
@@ -53,7 +53,7 @@ namespace UnityEngine
         // ---- messages ----
         internal static MethodInfo FindMessage(Type type, string name, int argc)
         {
-            string key = type.AssemblyQualifiedName + ":" + name + ":" + argc;
+            var key = (type, name, argc);
             lock (s_Messages)
             {
                 MethodInfo m;
