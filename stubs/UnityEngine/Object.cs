@@ -115,6 +115,16 @@ namespace UnityEngine
                 copy.m_DontDestroyOnLoad = false;
                 System.Reflection.FieldInfo idField = typeof(Object).GetField("m_InstanceID", BindingFlags.Instance | BindingFlags.NonPublic);
                 idField.SetValue(copy, System.Threading.Interlocked.Increment(ref s_NextId));
+                // the copy gets its own collections (a material's properties...)
+                for (Type ft = original.GetType(); ft != typeof(Object); ft = ft.BaseType)
+                {
+                    foreach (FieldInfo f in ft.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        object v = f.GetValue(copy);
+                        if (v is Array a) f.SetValue(copy, a.Clone());
+                        else if ((v is IDictionary || v is IList) && v.GetType().IsGenericType) f.SetValue(copy, Activator.CreateInstance(v.GetType(), v));
+                    }
+                }
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
