@@ -1,0 +1,246 @@
+// Part E, jobs 26-30: the UI layer from the program's start. Each test boots the game (DBoot: the
+// resource server stand-in, MainEnter, frames until Lua has started, so MainUpdate has initialised
+// UIManager, UIRoot, InputManager, HUDManager and BlackImgManager), then opens UI groups by name as
+// Lua and the C# owners do; the group configs, the style and the atlases load from data/package/ui
+// through the game's own loaders. Touches go to the UISelection InputManager feeds every frame.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using EVVONEX.Core;
+using EVVONEX.UI;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+static class EUI
+{
+    public static void Boot()
+    {
+        DBoot.Prepare(fresh: true);
+        Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+    }
+
+    /// <summary>Requests a group by name and runs frames until its callback has come.</summary>
+    public static UICompInstance Open(string name, Action<UICompInstance> beforeLoad = null)
+    {
+        UICompInstance loaded = null;
+        UICompInstance ins = UICompInstanceManager.Instance.RequestRes(name, (n, i) => loaded = i);
+        if (beforeLoad != null)
+        {
+            beforeLoad(ins);
+        }
+        Assert.True(DBoot.RunUntil(() => loaded != null, 30), name + " did not load: " + string.Join(" | ", DBoot.Logs.Take(20)));
+        Assert.Same(ins, loaded);
+        return ins;
+    }
+
+    /// <summary>The UISelection the touch input feeds (InputManager keeps it to itself).</summary>
+    public static UISelection Selection
+    {
+        get
+        {
+            FieldInfo f = typeof(InputManager).GetField("uiSelection", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (UISelection)f.GetValue(InputManager.Instance);
+        }
+    }
+
+    /// <summary>A finger pressed and released at the centre of a view, a frame apart.</summary>
+    public static void Tap(UICompInstance ins, string viewID)
+    {
+        Vector2 p = ins.GetRectByID(viewID).center;
+        Selection.OnPress(p, 0);
+        EngineLoop.Frame();
+        Selection.OnRelease(p, 0);
+        EngineLoop.Frame();
+    }
+}
+
+public class E_UITests
+{
+    [Fact]
+    public void Group_LoadsByName_WithItsViews_AndSettingsBeforeAndAfterLoadLand()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_list_view", i =>
+            {
+                Assert.False(i.IsResLoaded);
+                i.SetTextByID("view_title", "before load");
+                i.SetIDActive("close_btn", false);
+                i.SetProgress("progress_img", 0.25f);
+            });
+
+            Assert.True(ins.IsResLoaded);
+            Assert.NotNull(ins.CompGO);
+            Assert.NotNull(ins.CompGO.GetComponent<Canvas>());
+            Assert.Equal(80, ins.CompGO.GetComponent<Canvas>().sortingOrder);
+            Assert.NotNull(ins.GetPanelViewByID());
+            Assert.NotNull(ins.GetDynamicListViewByID("item_list"));
+            Assert.NotNull(ins.GetInputfieldViewByID("name_input"));
+            ButtonView close = ins.GetButtonViewByID("close_btn");
+            Assert.NotNull(close);
+            Assert.Same(ins.CompGO.transform, close.transform.parent);
+
+            // Queued before the load, replayed once the views exist.
+            TextView title = ins.GetTextViewByID("view_title");
+            Assert.Equal("before load", title.textComp.text);
+            Assert.False(close.IsShouldShow);
+            ImageView progress = ins.GetImageViewByID("progress_img");
+            Assert.Equal(0.25f, progress.imageMat.GetFloat("_Float1"));
+
+            // Set on the loaded instance: applied at once.
+            ins.SetTextByID("view_title", "after load");
+            ins.SetIDActive("close_btn", true);
+            ins.SetProgress("progress_img", 0.75f);
+            Assert.Equal("after load", title.textComp.text);
+            Assert.True(close.IsShouldShow);
+            Assert.Equal(0.75f, progress.imageMat.GetFloat("_Float1"));
+
+            // A sprite by "atlas/sprite": the atlas bundle loads and the image gets the sprite.
+            ins.SetImageSpriteByID("view_bg", "tex_common02/zhanshitouxian");
+            Image bg = ins.GetImageViewByID("view_bg").GetComponent<Image>();
+            Assert.True(DBoot.RunUntil(() => bg.sprite != null && bg.sprite.name == "zhanshitouxian", 10));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void ButtonTrigger_FiresOnPressAndReleaseInside()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_list_view");
+            List<string> pressed = new List<string>();
+            List<string> released = new List<string>();
+            ins.RegistButtonTrigger("close_btn", 1, (id, p) => pressed.Add(id), null, (id, p) => released.Add(id));
+
+            // A touch elsewhere does not reach the button.
+            Rect r = ins.GetRectByID("close_btn");
+            Assert.True(r.width > 0 && r.height > 0);
+            Vector2 outside = r.center - new Vector2(r.width * 3, 0);
+            EUI.Selection.OnPress(outside, 0);
+            EUI.Selection.OnRelease(outside, 0);
+            Assert.Empty(pressed);
+            Assert.Empty(released);
+
+            EUI.Tap(ins, "close_btn");
+            Assert.Equal(new[] { "close_btn" }, pressed);
+            Assert.Equal(new[] { "close_btn" }, released);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void Recycle_ThenRequest_ReusesThePooledInstance()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance first = EUI.Open("exptext");
+            GameObject go = first.CompGO;
+            first.SetTextByID("showexptext", "first use");
+            UICompInstanceManager.Instance.Recycle(first);
+            Assert.False(first.IsResLoaded);
+            Assert.False(go.GetComponent<Canvas>().enabled);
+
+            // The pooled instance comes back inside RequestRes, its callback called at once.
+            UICompInstance called = null;
+            UICompInstance again = UICompInstanceManager.Instance.RequestRes("exptext", (n, i) => called = i);
+            Assert.Same(first, again);
+            Assert.Same(first, called);
+            Assert.True(again.IsResLoaded);
+            Assert.Same(go, again.CompGO);
+            Assert.True(go.GetComponent<Canvas>().enabled);
+
+            // A second request while the first is in use builds another instance.
+            UICompInstance other = EUI.Open("exptext");
+            Assert.NotSame(first, other);
+            Assert.NotSame(go, other.CompGO);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void MsgBox_ShowsTitleAndContent_AndAnswers1For_Ok_2For_Cancel_0For_Close()
+    {
+        EUI.Boot();
+        try
+        {
+            List<int> answers = new List<int>();
+            ShowMsgBoxReq req = new ShowMsgBoxReq();
+            req.title = TextTable.GetTextByID(203103);
+            req.content = "content line";
+            req.okBtnText = "OK!";
+            req.cancelBtnText = "No";
+            req.buttonCount = 2;
+            req.clickCallback = answers.Add;
+            MsgBoxManager.Instance.ShowMsgBox(req);
+
+            UICompInstance box = null;
+            Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30));
+            Assert.Equal("温馨提示", box.GetTextViewByID("title_txt").textComp.text);
+            Assert.Equal("content line", box.GetTextViewByID("content_txt").textComp.text);
+            Assert.Equal("OK!", box.GetButtonViewByID("ok_btn").textComp.text);
+            Assert.Equal("No", box.GetButtonViewByID("cancel_btn").textComp.text);
+            Assert.False(box.GetButtonViewByID("mid_ok_btn").IsShouldShow);
+
+            EUI.Tap(box, "ok_btn");
+            Assert.Equal(new[] { 1 }, answers);
+            // The click recycled the box.
+            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip"));
+
+            MsgBoxManager.Instance.ShowMsgBox(req);
+            box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip");
+            Assert.True(box.IsResLoaded);
+            EUI.Tap(box, "cancel_btn");
+
+            req.buttonCount = 1;
+            MsgBoxManager.Instance.ShowMsgBox(req);
+            box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip");
+            Assert.True(box.GetButtonViewByID("mid_ok_btn").IsShouldShow);
+            Assert.False(box.GetButtonViewByID("ok_btn").IsShouldShow);
+            Assert.Equal("OK!", box.GetButtonViewByID("mid_ok_btn").textComp.text);
+            EUI.Tap(box, "close_btn");
+
+            MsgBoxManager.Instance.ShowMsgBox(req);
+            box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip");
+            EUI.Tap(box, "mid_ok_btn");
+            Assert.Equal(new[] { 1, 2, 0, 1 }, answers);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void Request_ForAGroupWithNoConfig_TimesOutAsUIResRequestSays()
+    {
+        EUI.Boot();
+        try
+        {
+            bool called = false;
+            UICompInstance ins = UICompInstanceManager.Instance.RequestRes("no_such_group", (n, i) => called = true);
+            Assert.True(DBoot.RunUntil(() => UIManager.Instance.UIRequestNum == 0, 60), "the request stayed queued");
+            Assert.False(called);
+            Assert.False(ins.IsResLoaded);
+            Assert.Contains(DBoot.Logs, l => l.Contains("no_such_group") && l.Contains("ui组装不成功"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}
