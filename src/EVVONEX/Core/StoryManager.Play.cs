@@ -125,6 +125,13 @@ namespace EVVONEX.Core
 
             if (storyGO != null)
             {
+                // The main camera may sit on the story's camera node; it is taken out first so it
+                // is not destroyed with the story, and the node gives it back to follow mode.
+                Camera mainCamera = CamManager.Instance.MainCam;
+                if (mainCamera != null && mainCamera.transform.IsChildOf(storyGO.transform))
+                {
+                    mainCamera.transform.SetParent(null);
+                }
                 GameObject.Destroy(storyGO);
                 storyGO = null;
             }

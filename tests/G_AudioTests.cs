@@ -1,0 +1,48 @@
+// Part G, job 34 (music and sounds): after the start, the dungeon's PlayBGM node starts its music on
+// the music source, the volume setting changes its volume, a story's music replaces it, and a UI
+// sound (UIIDTable row 1) plays on a free effect source.
+using System.Linq;
+using EVVONEX.Core;
+using UnityEngine;
+using Xunit;
+
+public class G_AudioTests
+{
+    static AudioSource[] Sources()
+    {
+        return GameObject.Find("AudioSource").GetComponents<AudioSource>();
+    }
+
+    [Fact]
+    public void DungeonMusic_FollowsTheVolumeSetting_AndUISoundPlays()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            DupDataManager.Instance.Init(GDup.NodeData(d => d.playBGMVOArray = new[] { new PlayBGMVO { id = 601, bgmName = "bgm_camp" } }));
+            DupDataManager.Instance.WaitForStart();
+            Assert.Equal("bgm_camp", AudioManager.Instance.bgName);
+
+            AudioSource music = Sources()[0];
+            Assert.True(DBoot.RunUntil(() => music.clip != null, 20), "the music never played: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.Equal("bgm_camp", music.clip.name);
+            Assert.True(music.loop);
+            Assert.Equal(GameSetting.GetBGMVolume(), music.volume, 3);
+
+            // The settings' music volume.
+            GameSetting.SetBGMVolume(0.25f);
+            DBoot.RunFor(0.2);
+            Assert.Equal(0.25f, music.volume, 3);
+
+            AudioManager.Instance.PlaySoundID(1);
+            Assert.True(DBoot.RunUntil(() => Sources().Skip(1).Any(s => s.clip != null && s.clip.name == "ui_click"), 20));
+            Assert.Equal("bgm_camp", music.clip.name);
+            Assert.Equal(0.25f, music.volume, 3);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}

@@ -1,0 +1,93 @@
+// Part G, job 32 (story cutscenes): after the start, the dungeon's node data names node 501 as story
+// 9001; the server's DupActiveNodeRsp for it reaches ActiveStoryDealer, which starts the story:
+// StoryManager loads the story prefab (story/story_9001.unity3d), whose nodes create the two story
+// actors, put the main camera on the story camera node, start the story music, and show a dialog
+// bubble when the dungeon's play counts name it. StopStory gives the camera, the UI camera and the
+// hidden players back. A story id the tables don't hold plays nothing.
+using System.Collections.Generic;
+using System.Linq;
+using CusProtobuf;
+using EVVONEX.Core;
+using EVVONEX.Net;
+using EVVONEX.UI;
+using UnityEngine;
+using Xunit;
+
+public class G_StoryTests
+{
+    static List<Actor> StoryActors()
+    {
+        return ActorManager.Instance.GetActorsByType(EActorType.Story) ?? new List<Actor>();
+    }
+
+    static void ActivateNode(int nodeId)
+    {
+        DupActiveNodeRsp rsp = new DupActiveNodeRsp { nodeId = nodeId, timestamp = TimeManager.Instance.NowTime };
+        NetworkEventManager.Instance.InvokeCallBack(EProtocol.DupActiveNodeRsp, ProtobufTool.PSerialize(rsp));
+    }
+
+    [Fact]
+    public void NodeActivation_PlaysStory_AndStopStoryGivesTheSceneBack()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            DupDataManager.Instance.Init(GDup.NodeData(d => d.storyVOArray = new[] { new StoryVO { id = 501, storyId = 9001 } }));
+
+            ActivateNode(501);
+            Assert.True(StoryManager.Instance.IsPlaying());
+            Assert.Equal(9001, StoryManager.Instance.StroyID);
+            // storyUi 1: the UI draws through the story camera.
+            Assert.False(UIRoot.Instance.UICam.enabled);
+
+            Assert.True(DBoot.RunUntil(() => StoryActors().Count == 2, 30), "no story actors: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Camera cam = CamManager.Instance.MainCam;
+            Assert.True(DBoot.RunUntil(() => cam.transform.parent != null && cam.transform.parent.name == "Cam", 10));
+            Assert.Equal(35f, cam.fieldOfView);
+            Assert.Equal(cam.transform.parent.position, cam.transform.position);
+            Assert.Equal("bgm_story", AudioManager.Instance.bgName);
+
+            // The dungeon's play count "round2" names dialog 9101, spoken by actor 0.
+            NotificationManager.Instance.PostNotification(NotificationID.UI_DupPropCountUpdate,
+                new List<PPlayCount> { new PPlayCount { key = "round2", value = 9101 } });
+            Actor speaker = StoryActors().FirstOrDefault(a => a.Bubble.IsNew);
+            Assert.NotNull(speaker);
+            Assert.Equal(TextTable.GetTextByID(9100101), speaker.Bubble.Content);
+
+            StoryManager.Instance.StopStory();
+            Assert.False(StoryManager.Instance.IsPlaying());
+            Assert.True(DBoot.RunUntil(() => StoryActors().Count == 0, 10));
+            Assert.Null(cam.transform.parent);
+            Assert.True(UIRoot.Instance.UICam.enabled);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void StoryNotInTable_PlaysNothing()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            // A node whose story the table lacks is claimed but starts nothing.
+            DupDataManager.Instance.Init(GDup.NodeData(d => d.storyVOArray = new[] { new StoryVO { id = 502, storyId = 9999 } }));
+            ActivateNode(502);
+            Assert.False(StoryManager.Instance.IsPlaying());
+
+            StoryManager.Instance.StartPlayStoryByID(9999, 0, 0, 0);
+            Assert.False(StoryManager.Instance.IsPlaying());
+            DBoot.RunFor(1);
+            Assert.Empty(StoryActors());
+            Assert.True(UIRoot.Instance.UICam.enabled);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+}
