@@ -35,6 +35,9 @@ public class C_LuaTests
         C_RESULT.types = count(BF, seen) + count(UnityEngine, seen) + count(System, seen) + count(JetBrains, seen)
         C_RESULT.main = type(main)
         C_RESULT.space = UnityEngine.Space.Self
+        package.loaded.lua_enter = nil
+        C_RESULT.required = require('lua_enter')
+        C_RESULT.missing = pcall(require, 'no_such_script')
     ";
 
     [Fact]
@@ -53,6 +56,9 @@ public class C_LuaTests
             Assert.Equal(1, result["space"]);
             // lua_enter was loaded through LoadLUAFile and left its entry function.
             Assert.Equal("function", result["main"]);
+            // require goes through the same loader.
+            Assert.Equal(true, result["required"]);
+            Assert.Equal(false, result["missing"]);
 
             // The entry script again: it posts what the C# side waits for, in order.
             List<string> commands = new List<string>();
