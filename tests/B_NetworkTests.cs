@@ -36,7 +36,7 @@ public class B_NetworkTests
     {
         DBoot.Prepare(fresh: true);
         StartServer();
-        Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+        Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
         Assert.True(StaticModuleFunc.Connect(ListedHost, ListedPort, false));
         Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
     }
@@ -113,7 +113,7 @@ public class B_NetworkTests
                 B_LUA = {}
                 BF.Core.StaticModuleFunc.RegistNetworkEventListener(22, function(code, ba) B_LUA.code = code; B_LUA.len = ba.Length end)
                 BF.Core.StaticModuleFunc.PostNetworkEvent(21, nil)");
-            Assert.True(DBoot.RunUntil(() => csharp.Count == 1, 10), "no AuthRsp: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            Assert.True(DBoot.RunUntil(() => csharp.Count == 1, 10), "no AuthRsp: " + string.Join(",", GameServer.Requests.Select(r => r.Code)) + " " + DBoot.Dump());
             string session = GameServer.Accounts.Single().Session;
             Assert.Equal("22:" + session, csharp[0]);
             LuaTable lua = LuaManager.Instance.GetLua("B_LUA");
@@ -163,7 +163,7 @@ public class B_NetworkTests
             Assert.False(StaticModuleFunc.IsConnect());
             GameServer.ClearRecords();
             GameServer.Start(port, System.IO.Path.Combine(DBoot.Repo, "data"));
-            Assert.True(DBoot.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20), "no reconnect: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            Assert.True(DBoot.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20), "no reconnect: " + DBoot.Dump());
             // The heartbeat runs again on the new link.
             Assert.True(DBoot.RunUntil(() => Got(EProtocol.HeartbeatReq), 20));
 
@@ -187,7 +187,7 @@ public class B_NetworkTests
             // The role list before login: non-zero errCode, ignored by LoginStage.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, null);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, new ByteArray(new byte[] { 10, 3, 97, 98, 99 }));
-            Assert.True(DBoot.RunUntil(() => !string.IsNullOrEmpty(UserDataManager.Instance.Session), 10), "no session: " + string.Join(" | ", DBoot.Logs.Take(10)));
+            Assert.True(DBoot.RunUntil(() => !string.IsNullOrEmpty(UserDataManager.Instance.Session), 10), "no session: " + DBoot.Dump());
             Account account = GameServer.Accounts.Single();
             Assert.Equal(account.Session, UserDataManager.Instance.Session);
 
@@ -195,7 +195,7 @@ public class B_NetworkTests
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
             Role role = null;
             Assert.True(DBoot.RunUntil(() => (role = GameServer.Accounts.Single().Roles.FirstOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
-                "no RoleInitRsp: " + string.Join(" | ", DBoot.Logs.Take(10)));
+                "no RoleInitRsp: " + DBoot.Dump());
             Assert.Equal(role.PlayerId, UserDataManager.Instance.DBID);
             Assert.Equal(role.Career, UserDataManager.Instance.roleType);
             Assert.Equal(role.Level, UserDataManager.Instance.Level);
@@ -205,7 +205,7 @@ public class B_NetworkTests
             Assert.InRange(ahead, 3600 * 1000L - 5000, 3600 * 1000L + 5000);
             // The server sent the role to a scene the tables hold; the client took it.
             Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10),
-                "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + string.Join(" | ", DBoot.Logs.Take(10)));
+                "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + DBoot.Dump());
 
             // A transfer to a scene no table holds is refused with an errCode; the client stays.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 999999 }.PSerialize()));
