@@ -16,7 +16,11 @@
 //   "Material" ("shader": name), "Shader", "Mesh", "Font", "AudioClip" ("length" in s), "AnimationClip",
 //   "RuntimeAnimatorController" ...: a blank placeholder of that engine type
 //   any other name: a class of the game (full name, e.g. "EVVONEX.Core.SpriteAsset"), usually a ScriptableObject
-//                 subclass, filled from "json": {...} by JsonUtility.FromJsonOverwrite
+//                 subclass, filled from "json": {...} by JsonUtility.FromJsonOverwrite. In that JSON a field that
+//                 holds an engine object (Texture2D, Material, GameObject, a game ScriptableObject...) takes null,
+//                 a name (a blank placeholder of the field's type, or a new object of a game type) or an asset
+//                 object as above; serialized strings, arrays, lists and [Serializable] classes the JSON leaves
+//                 out are "", empty or new, as the engine loads them.
 // Resources.Load("a/b") reads data/Resources/a/b.<ext> (Application.dataPath/Resources):
 //   .asset             one asset object as above ("name" defaults to b)
 //   .prefab            one asset object as above, type GameObject unless given
@@ -79,6 +83,12 @@ namespace UnityEngine
                 o = AudioClip.Create(name, (int)(len * 44100), 1, 44100, false);
             }
             else if (type == typeof(TextAsset)) o = new TextAsset("");
+            else if (type == typeof(GameObject)) o = GameObject.CreateAsset(name);
+            else if (typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject go = GameObject.CreateAsset(name);
+                return type.IsAssignableFrom(go.transform.GetType()) ? go.transform : go.AddComponent(type);
+            }
             else o = Create(type);
             o.name = name;
             return o;
@@ -120,7 +130,7 @@ namespace UnityEngine
             string path = StrOr(e, "name", defaultName);
             string name = Path.GetFileNameWithoutExtension(path);
             string typeName = StrOr(e, "type", defaultType);
-            if (typeName == "GameObject") return Prefab(e, name);
+            if (typeName == "GameObject" || typeName == "UnityEngine.GameObject") return Prefab(e, name);
             if (typeName == "TextAsset")
             {
                 string b64 = StrOr(e, "base64", null);

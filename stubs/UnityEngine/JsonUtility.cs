@@ -64,6 +64,31 @@ namespace UnityEngine
                 if (!e.TryGetProperty(f.Name, out v) || !Serializable(f.FieldType)) continue;
                 f.SetValue(obj, Read(v, f.FieldType, f.GetValue(obj)));
             }
+            // assets (objects of the engine) load as the engine's serializer leaves them
+            if (obj is Object) FillNulls(obj, 0);
+        }
+
+        // As the engine's asset serializer: a serialized string, array, list or [Serializable] class of a
+        // loaded asset is never null ("" / empty / a new instance), to a depth of 7.
+        static void FillNulls(object obj, int depth)
+        {
+            if (depth > 7) return;
+            foreach (FieldInfo f in Fields(obj.GetType()))
+            {
+                Type t = f.FieldType;
+                if (!Serializable(t) || typeof(Object).IsAssignableFrom(t)) continue;
+                object v = f.GetValue(obj);
+                if (v == null)
+                {
+                    if (t == typeof(string)) v = "";
+                    else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
+                    else if (t.IsClass && !t.IsAbstract && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                        v = Activator.CreateInstance(t, true);
+                    else continue;
+                    f.SetValue(obj, v);
+                }
+                if (t.IsClass && t != typeof(string) && !t.IsArray && !(v is IList) && t.Namespace != "UnityEngine") FillNulls(v, depth + 1);
+            }
         }
 
         static bool Serializable(Type t)
@@ -82,7 +107,7 @@ namespace UnityEngine
             if (t.IsEnum) return Enum.ToObject(t, (long)Number(e));
             if (t.IsPrimitive) return Convert.ChangeType(Number(e), t, CultureInfo.InvariantCulture);
             if (t == typeof(decimal)) return (decimal)Number(e);
-            if (typeof(Object).IsAssignableFrom(t)) return existing; // object references are not in the text
+            if (typeof(Object).IsAssignableFrom(t)) return Reference(e, t, existing);
             if (t == typeof(Rect))
                 return new Rect(F(e, "x"), F(e, "y"), F(e, "width"), F(e, "height"));
             if (t.IsArray)
@@ -107,6 +132,23 @@ namespace UnityEngine
             Populate(o, e); // boxed structs are filled in place
             return o;
         }
+        // An object reference: null; a name (a blank placeholder of an engine type, or a new object of a
+        // game type); or an asset object as in the asset file format (stubs/UnityEngine/Assets.cs).
+        static object Reference(JsonElement e, Type t, object existing)
+        {
+            if (e.ValueKind == JsonValueKind.Null) return null;
+            if (e.ValueKind == JsonValueKind.String)
+            {
+                if (t.IsAbstract && t != typeof(Object)) return existing;
+                Type pt = t == typeof(Object) ? typeof(TextAsset) : t;
+                return Assets.Placeholder(pt, e.GetString(), default(JsonElement));
+            }
+            if (e.ValueKind != JsonValueKind.Object || e.TryGetProperty("instanceID", out _)) return existing;
+            string typeName = e.TryGetProperty("type", out JsonElement tn) && tn.ValueKind == JsonValueKind.String ? tn.GetString() : t.FullName;
+            object o = Assets.FromJson(e, "", typeName);
+            return t.IsInstanceOfType(o) ? o : existing;
+        }
+
         static float F(JsonElement e, string name)
         {
             JsonElement v;
