@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using EVVONEX.Core;
 using ResServerStandIn;
+using UnityEngine;
 using Xunit;
 
 public class D_BootTests
@@ -38,10 +39,11 @@ public class D_BootTests
     public void MissingTableFile_IsReported_AndLuaNeverStarts()
     {
         DBoot.Prepare(fresh: true);
+        // A package without one table file.
+        string package = DBoot.CopyPackage();
         string hashed = DBoot.Hashed("exlfile/babystageecont.bytes");
-        string file = Path.Combine(DBoot.Repo, "data", "assets", "res", hashed);
-        string aside = file + ".aside";
-        File.Move(file, aside);
+        File.Delete(Path.Combine(package, "assets", "res", hashed));
+        Application.dataPath = package;
         try
         {
             DBoot.Start();
@@ -54,8 +56,8 @@ public class D_BootTests
         }
         finally
         {
-            File.Move(aside, file);
             DBoot.Stop();
+            Directory.Delete(package, true);
         }
     }
 }

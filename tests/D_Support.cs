@@ -65,10 +65,8 @@ static class DBoot
             DataGen.Program.Generate(Repo);
             generated = true;
         }
-        if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("UNITY_DATA_PATH")))
-        {
-            Application.dataPath = Path.Combine(Repo, "data");
-        }
+        string dataEnv = Environment.GetEnvironmentVariable("UNITY_DATA_PATH");
+        Application.dataPath = string.IsNullOrEmpty(dataEnv) ? Path.Combine(Repo, "data") : dataEnv;
         if (fresh)
         {
             string p = Application.persistentDataPath;
@@ -269,6 +267,23 @@ static class DBoot
             string to = Path.Combine(dst, Path.GetRelativePath(Www, f));
             Directory.CreateDirectory(Path.GetDirectoryName(to));
             File.Copy(f, to);
+        }
+        return dst;
+    }
+
+    /// <summary>A copy of the device package (assets and Resources) to change in a test.</summary>
+    public static string CopyPackage()
+    {
+        string dst = Path.Combine(Path.GetTempPath(), "d-data-" + Guid.NewGuid().ToString("N"));
+        foreach (string sub in new[] { "assets", "Resources" })
+        {
+            string src = Path.Combine(Repo, "data", sub);
+            foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(dst, sub, Path.GetRelativePath(src, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
         }
         return dst;
     }

@@ -14,7 +14,10 @@
 //                               Resources/lua/<hash>.txt, where LoadLuaSyn reads the package copy.
 //   data/package/<path>         any other package file by its plain relative path (bundles ...).
 //   data/hot/<ver>/flags.txt    second line of a server version (default 000002000000)
-//   data/hot/<ver>/tables, lua, package   that version's hot files, same forms as above
+//   data/hot/<ver>/tables, lua, package   that version's hot files, same forms as above; a hot
+//                               table lists only the rows that change: each replaces the package
+//                               row with the same first cell (id=...) or is added, and the whole
+//                               merged table is the hot file
 //   data/hot/<ver>/optional/<path>        that version's optional files
 //   data/Resources/...          engine Resources items (Loading/* ...), used as they are.
 // Outputs (generated, rewritten on every run):
@@ -98,8 +101,9 @@ namespace DataGen
             try
             {
                 // The package.
-                string res = Path.Combine(data, "assets", "res");
-                string resLua = Path.Combine(data, "Resources", "lua");
+                string stage = Path.Combine(Path.GetTempPath(), "datagen-" + Guid.NewGuid().ToString("N"));
+                string res = Path.Combine(stage, "res");
+                string resLua = Path.Combine(stage, "lua");
                 Reset(res);
                 Reset(resLua);
                 var list = new List<KeyValuePair<string, string>>();
@@ -113,10 +117,10 @@ namespace DataGen
                 AddPackage(Path.Combine(data, "package"), res, list);
                 File.WriteAllText(Path.Combine(res, "info.txt"), ListText(PackageVersion, Flags, list, false));
                 File.WriteAllText(Path.Combine(res, "opinfo.txt"), ListText(PackageVersion, Flags, new List<KeyValuePair<string, string>>(), true));
-                Console.WriteLine("package: " + list.Count + " files in " + res);
+                Console.WriteLine("package: " + list.Count + " files");
 
                 // The resource server's folder.
-                string www = Path.Combine(repo, "stubs", "ResServer", "www");
+                string www = Path.Combine(stage, "www");
                 Reset(www);
                 string hot = Path.Combine(data, "hot");
                 if (Directory.Exists(hot))
@@ -138,7 +142,10 @@ namespace DataGen
                                 string src = Path.Combine(tables, TableTypes[i, 0] + ".txt");
                                 if (File.Exists(src))
                                 {
-                                    hotList.Add(Write(hotRes, PathManager.ExcelPath(TableTypes[i, 0]), SerializeTable(TableTypes[i, 1], src)));
+                                    string merged = Path.Combine(Path.GetTempPath(), "datagen-" + TableTypes[i, 0] + ".txt");
+                                    File.WriteAllLines(merged, MergeRows(Path.Combine(data, "tables", TableTypes[i, 0] + ".txt"), src));
+                                    hotList.Add(Write(hotRes, PathManager.ExcelPath(TableTypes[i, 0]), SerializeTable(TableTypes[i, 1], merged)));
+                                    File.Delete(merged);
                                 }
                             }
                         }
@@ -156,6 +163,12 @@ namespace DataGen
                         Console.WriteLine("server " + ver + ": " + hotList.Count + " hot files");
                     }
                 }
+                // Only changed files are written and stale ones removed, so that a game reading the
+                // folders meanwhile never misses a file that stays.
+                Sync(res, Path.Combine(data, "assets", "res"));
+                Sync(resLua, Path.Combine(data, "Resources", "lua"));
+                Sync(www, Path.Combine(repo, "stubs", "ResServer", "www"));
+                Directory.Delete(stage, true);
             }
             finally
             {
@@ -171,6 +184,38 @@ namespace DataGen
                 Directory.Delete(dir, true);
             }
             Directory.CreateDirectory(dir);
+        }
+
+        static void Sync(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            var keep = new HashSet<string>(StringComparer.Ordinal);
+            foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string rel = Path.GetRelativePath(from, f);
+                keep.Add(rel);
+                string dst = Path.Combine(to, rel);
+                byte[] bytes = File.ReadAllBytes(f);
+                if (!File.Exists(dst) || !File.ReadAllBytes(dst).AsSpan().SequenceEqual(bytes))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(dst));
+                    File.WriteAllBytes(dst, bytes);
+                }
+            }
+            foreach (string f in Directory.GetFiles(to, "*", SearchOption.AllDirectories))
+            {
+                if (!keep.Contains(Path.GetRelativePath(to, f)))
+                {
+                    File.Delete(f);
+                }
+            }
+            foreach (string d in Directory.GetDirectories(to, "*", SearchOption.AllDirectories).OrderByDescending(x => x.Length))
+            {
+                if (Directory.Exists(d) && !Directory.EnumerateFileSystemEntries(d).Any())
+                {
+                    Directory.Delete(d);
+                }
+            }
         }
 
         /// <summary>Writes bytes under the hashed name of a plain relative path; returns (hashed path, md5).</summary>
@@ -277,6 +322,31 @@ namespace DataGen
                 ProtoBuf.Meta.RuntimeTypeModel.Default.Serialize(ms, assemble);
                 return ms.ToArray();
             }
+        }
+
+        /// <summary>The package rows with a version's changed rows put over them (same first cell).</summary>
+        static List<string> MergeRows(string packageFile, string hotFile)
+        {
+            List<string> rows = File.Exists(packageFile) ? File.ReadAllLines(packageFile).ToList() : new List<string>();
+            foreach (string raw in File.ReadAllLines(hotFile))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string key = SplitCells(line).First();
+                int at = rows.FindIndex(r => r.Trim().Length > 0 && !r.Trim().StartsWith("#") && SplitCells(r.Trim()).First() == key);
+                if (at >= 0)
+                {
+                    rows[at] = line;
+                }
+                else
+                {
+                    rows.Add(line);
+                }
+            }
+            return rows;
         }
 
         static IEnumerable<string> SplitCells(string line)

@@ -68,9 +68,11 @@ namespace EVVONEX.InfoCollect
             dic.Add("type", pointType);
             wf.AddField("uuid", Consult.GetDeviceIDInfo(), System.Text.Encoding.UTF8);
             dic.Add("uuid", Consult.GetDeviceIDInfo());
-            wf.AddField("logTime", "" + Help.GetCurrentTimeStamp(), System.Text.Encoding.UTF8);
+            // One reading for the form and the sign, so that the server finds the same logTime.
+            string logTime = "" + Help.GetCurrentTimeStamp();
+            wf.AddField("logTime", logTime, System.Text.Encoding.UTF8);
 
-            dic.Add("logTime", "" + Help.GetCurrentTimeStamp());
+            dic.Add("logTime", logTime);
             wf.AddField("gamePkg", NativeInterfaceHelp.GetGamePkg(), System.Text.Encoding.UTF8);
             dic.Add("gamePkg", NativeInterfaceHelp.GetGamePkg());
 
