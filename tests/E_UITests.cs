@@ -75,7 +75,7 @@ public class E_UITests
             Assert.True(ins.IsResLoaded);
             Assert.NotNull(ins.CompGO);
             Assert.NotNull(ins.CompGO.GetComponent<Canvas>());
-            Assert.Equal(80, ins.CompGO.GetComponent<Canvas>().sortingOrder);
+            Assert.Equal(100, ins.CompGO.GetComponent<Canvas>().sortingOrder);
             Assert.NotNull(ins.GetPanelViewByID());
             Assert.NotNull(ins.GetDynamicListViewByID("item_list"));
             Assert.NotNull(ins.GetInputfieldViewByID("name_input"));
@@ -237,6 +237,202 @@ public class E_UITests
             Assert.False(called);
             Assert.False(ins.IsResLoaded);
             Assert.Contains(DBoot.Logs, l => l.Contains("no_such_group") && l.Contains("ui组装不成功"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void WarningText_Shows_AndTimesOut()
+    {
+        EUI.Boot();
+        try
+        {
+            WarningTextManager.Instance.Show("too far away");
+            UICompInstance tip = null;
+            Assert.True(DBoot.RunUntil(() => (tip = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip")) != null && tip.IsResLoaded, 30));
+            Assert.Equal("too far away", tip.GetTextViewByID("warning_txt").textComp.text);
+
+            // A new warning replaces the text on the same instance; by id from the text table.
+            WarningTextManager.Instance.Show(218038);
+            Assert.Same(tip, UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip"));
+            Assert.Equal("确定", tip.GetTextViewByID("warning_txt").textComp.text);
+
+            float shown = Time.time;
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip") == null, 30));
+            Assert.InRange(Time.time - shown, 1.9f, 2.5f);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void ScreenText_Shows_Rises_AndTimesOut()
+    {
+        EUI.Boot();
+        try
+        {
+            // Entering a scene starts the HUD; the experience text then comes as ActorEventListener
+            // posts it.
+            HUDManager.Instance.OnEnter();
+            NotificationManager.Instance.PostNotification(ENotificationInfo.ShowScreenText, "exp +120");
+            UICompInstance exp = null;
+            Assert.True(DBoot.RunUntil(() => (exp = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext")) != null && exp.IsResLoaded
+                && exp.GetTextViewByID("showexptext").textComp.text == "exp +120", 30));
+            float y0 = exp.GetPosByID("showexptext").y;
+            for (int i = 0; i < 10; i++)
+            {
+                EngineLoop.Frame();
+            }
+            Assert.True(exp.GetPosByID("showexptext").y > y0);
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext") == null, 30));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void RedDot_ShowsOnAView_AndHides()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_list_view");
+            ins.Show();
+            ins.SetPoint("close_btn", new[] { 1, 5 });
+            UICompInstance dot = null;
+            Assert.True(DBoot.RunUntil(() => (dot = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("point_tip")) != null && dot.IsResLoaded
+                && dot.GetTextViewByID("num_txt").textComp.text == "5", 30));
+            Assert.Same(ins.GetButtonViewByID("close_btn").transform, dot.CompGO.transform.parent);
+            Assert.True(dot.isShow);
+
+            ins.SetPoint("close_btn", new[] { 0 });
+            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("point_tip"));
+            Assert.False(dot.IsResLoaded);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void DynamicList_FillsFromDDataUpdateReqRows()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_list_view");
+            ins.Show();
+            DynamicListView list = ins.GetDynamicListViewByID("item_list");
+            List<int> clicked = new List<int>();
+            list.SetDynamicStyle("sample_list_item");
+            list.InitDynamicContent((index, id) => clicked.Add(index));
+            for (int i = 0; i < 8; i++)
+            {
+                // As Lua builds a row: requests from the pool, one per element view.
+                DDataUpdateReq req = StaticModuleFunc.CreateDDataUpdateReq();
+                req.SetChangeContentReq("item_txt", "row " + i);
+                list.AddDynamicContent(new[] { req });
+            }
+            // The list's element instances load as elements and show the first rows.
+            Assert.True(DBoot.RunUntil(() =>
+            {
+                UICompInstance first = ins.FindSubCompInstance("sample_list_item", 0);
+                return first != null && first.IsResLoaded && first.GetTextViewByID("item_txt").textComp.text == "row 0";
+            }, 30));
+            UICompInstance second = ins.FindSubCompInstance("sample_list_item", 1);
+            Assert.NotNull(second);
+            Assert.Equal("row 1", second.GetTextViewByID("item_txt").textComp.text);
+            Assert.Null(second.CompGO.GetComponent<Canvas>());
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void InputField_TakesText_WithItsLimit()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_list_view");
+            InputFieldView input = ins.GetInputfieldViewByID("name_input");
+            Assert.NotNull(input.inputFieldCom);
+            input.SetText("hero");
+            Assert.Equal("hero", input.GetInputTextContent());
+            // A limit of 3 words is 6 characters.
+            input.SetMaxLength(3);
+            input.SetText("abcdefghij");
+            Assert.Equal("abcdef", input.GetInputTextContent());
+            input.ClearText();
+            Assert.Equal("", input.GetInputTextContent());
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void BlackImg_DimsBehindAModalUI_AndClearsWhenItCloses()
+    {
+        EUI.Boot();
+        try
+        {
+            // As Lua does once its main view is up; then a window whose buttons sit at level 30
+            // (canvas depth 1 of 0..7, a modal window) opens.
+            BlackImgManager.Instance.StartCheck();
+            UICompInstance view = EUI.Open("sample_list_view");
+            view.RegistButtonTrigger("close_btn", 30, null, null, (id, p) => { });
+            view.Show();
+
+            Assert.True(DBoot.RunUntil(() => BlackImgManager.Instance.CanvasGO != null && BlackImgManager.Instance.CanvasGO.GetComponent<Canvas>().enabled, 10));
+            Canvas dimCanvas = BlackImgManager.Instance.CanvasGO.GetComponent<Canvas>();
+            Image dim = BlackImgManager.Instance.CanvasGO.GetComponentInChildren<Image>();
+            // Sorted just under canvas depth 1 (order 120), and faded in to 0.706.
+            Assert.Equal(119, dimCanvas.sortingOrder);
+            Assert.True(DBoot.RunUntil(() => dim.color.a > 0.7f, 10));
+
+            UICompInstanceManager.Instance.Recycle(view);
+            Assert.True(DBoot.RunUntil(() => !dimCanvas.enabled, 10));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void GuideOverlays_OpenTheirGroups()
+    {
+        EUI.Boot();
+        try
+        {
+            bool skipped = false;
+            SkipContainer skip = new SkipContainer();
+            skip.ShowSkipButton(b => skipped = b);
+            UICompInstance skipIns = null;
+            Assert.True(DBoot.RunUntil(() => (skipIns = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_skip_the_boot")) != null && skipIns.IsResLoaded, 30));
+            EUI.Tap(skipIns, "skip_img");
+            Assert.True(skipped);
+
+            GuideImgContainer img = new GuideImgContainer();
+            img.ShowGuideImg(2, "tap here", new Vector2(400, 300), new Vector2(200, 80));
+            UICompInstance word = null;
+            Assert.True(DBoot.RunUntil(() => (word = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up")) != null && word.IsResLoaded, 30));
+            Assert.Equal("tap here", word.GetTextViewByID("text").textComp.text);
+            Assert.True(word.isShow);
+            img.HideGuideButton();
+            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up"));
         }
         finally
         {

@@ -33,6 +33,11 @@ namespace EVVONEX.UI
 
         Dictionary<CompInsanceKey, Queue<UICompInstance>> poolDic;
         List<UICompInstance> inUseList;
+        /// <summary>
+        /// The instances in use whose object has been built; one of them that loses its object was
+        /// destroyed by its owner and is dropped from the list.
+        /// </summary>
+        HashSet<UICompInstance> builtSet;
         List<UIAniVO> aniList;
         FullScreenUIWatcher fullScreenUIWatcher;
 
@@ -40,6 +45,7 @@ namespace EVVONEX.UI
         {
             poolDic = new Dictionary<CompInsanceKey, Queue<UICompInstance>>();
             inUseList = new List<UICompInstance>();
+            builtSet = new HashSet<UICompInstance>();
             aniList = new List<UIAniVO>();
         }
 
@@ -119,6 +125,7 @@ namespace EVVONEX.UI
             if (inUseList != null)
             {
                 inUseList.Remove(ins);
+                builtSet.Remove(ins);
             }
             RemoveAni(ins, false);
 
@@ -180,8 +187,8 @@ namespace EVVONEX.UI
         }
 
         /// <summary>
-        /// The shown instance of a group that is on screen (the latest one when there are several),
-        /// else the latest in use; null when none is.
+        /// The shown instance of a group that is in the scene (the latest one when there are
+        /// several), else the latest one in the scene; null when none is.
         /// </summary>
         public UICompInstance FindCompInstanceInSceneByID(string id)
         {
@@ -193,7 +200,7 @@ namespace EVVONEX.UI
             for (int i = inUseList.Count - 1; i >= 0; i--)
             {
                 UICompInstance ins = inUseList[i];
-                if (ins.compName != id)
+                if (ins.compName != id || ins.CompGO == null)
                 {
                     continue;
                 }
@@ -227,6 +234,8 @@ namespace EVVONEX.UI
 
         public void Update()
         {
+            DropDestroyed();
+
             if (aniList != null && aniList.Count > 0)
             {
                 // Ended tweens call back after the pass, so a callback may start a new tween.
@@ -271,6 +280,26 @@ namespace EVVONEX.UI
             }
         }
 
+        void DropDestroyed()
+        {
+            if (inUseList == null)
+            {
+                return;
+            }
+            for (int i = inUseList.Count - 1; i >= 0; i--)
+            {
+                UICompInstance ins = inUseList[i];
+                if (ins.CompGO != null)
+                {
+                    builtSet.Add(ins);
+                }
+                else if (builtSet.Remove(ins))
+                {
+                    inUseList.RemoveAt(i);
+                }
+            }
+        }
+
         static void CallAniBack(UIAniVO vo, bool finished)
         {
             if (vo.Callback != null)
@@ -291,6 +320,7 @@ namespace EVVONEX.UI
                     inUseList[i].Destroy();
                 }
                 inUseList = null;
+                builtSet = null;
             }
             if (poolDic != null)
             {

@@ -106,11 +106,18 @@ namespace EVVONEX.UI
         public GameObject GetInsGO()
         {
             GameObject root = new GameObject(groupID);
-            if (root.GetComponent<RectTransform>() == null)
+            RectTransform rootRT = root.GetComponent<RectTransform>();
+            if (rootRT == null)
             {
-                root.AddComponent<RectTransform>();
+                rootRT = root.AddComponent<RectTransform>();
             }
             UIRoot.Instance.AddUIChild(root);
+            // The root covers the screen where its canvas will place it (bottom-left at 0,0), so the
+            // world positions the views take in Init match their anchored positions and stay put
+            // once the canvas is added.
+            rootRT.pivot = new Vector2(0.5f, 0.5f);
+            rootRT.sizeDelta = new Vector2(Screen.width, Screen.height);
+            rootRT.position = new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0);
 
             List<ButtonView> buttons = new List<ButtonView>();
             List<ImageView> images = new List<ImageView>();
