@@ -28,14 +28,19 @@ public class D_ResourceTests
             string md5 = ResServer.Md5Hex(File.ReadAllBytes(served));
             Assert.StartsWith("1.0.1|1.0.0\n", File.ReadAllText(hotInfo));
             Assert.Contains(text + " " + md5, File.ReadAllText(hotInfo));
+            // The version's optional file comes down in the background.
+            string optional = DBoot.Hashed("audio/9901.unity3d");
+            Assert.True(DBoot.RunUntil(() => LoadResPolicy.GetOptionalProgress() == "1/1", 20), LoadResPolicy.GetOptionalProgress());
+            Assert.Equal(File.ReadAllBytes(Path.Combine(DBoot.Www, "1.0.1", "optional", "res", optional)), File.ReadAllBytes(Path.Combine(DBoot.PersistentRes, optional)));
 
             // Second start: current, nothing downloaded.
             DBoot.Prepare(fresh: false);
             Assert.True(DBoot.BootToLua(), DBoot.Dump());
-            Assert.DoesNotContain(ResServer.Downloads, p => p.Contains("/hot/res/"));
+            Assert.DoesNotContain(ResServer.Downloads, p => p.Contains("/res/"));
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
 
             // Third start: the local record of the file no longer matches the server's MD5.
+            DBoot.Quit();
             File.WriteAllText(hotInfo, File.ReadAllText(hotInfo).Replace(text + " " + md5, text + " 0123456789abcdef0123456789abcdef"));
             File.WriteAllText(local, "broken");
             DBoot.Prepare(fresh: false);

@@ -144,7 +144,7 @@ static class DBoot
     /// </summary>
     public static void Restart()
     {
-        EngineLoop.Shutdown();
+        Quit();
         Assembly game = typeof(MainUpdate).Assembly;
         if (pristine == null)
         {
@@ -191,6 +191,13 @@ static class DBoot
                 f.SetValue(null, null);
             }
         }
+    }
+
+    /// <summary>The end of a run: the player quits (OnApplicationQuit), every object goes.</summary>
+    public static void Quit()
+    {
+        EngineLoop.SendToAll("OnApplicationQuit");
+        EngineLoop.Shutdown();
     }
 
     sealed class Plain { public object Value; }
