@@ -54,7 +54,7 @@ namespace UnityEngine
                 if (s_DataPath == null) s_DataPath = Path.GetFullPath(Env("UNITY_DATA_PATH", Path.Combine(Directory.GetCurrentDirectory(), "data")));
                 return s_DataPath;
             }
-            set { s_DataPath = value == null ? null : Path.GetFullPath(value); }
+            set { s_DataPath = value == null ? null : Path.GetFullPath(value); Resources.ClearCache(); }
         }
         public static string persistentDataPath
         {

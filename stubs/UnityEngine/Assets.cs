@@ -418,6 +418,9 @@ namespace UnityEngine
             return new TextAsset(bytes) { name = name };
         }
 
+        // The data folder changed (tests): load from the new one.
+        internal static void ClearCache() { lock (s_Cache) s_Cache.Clear(); }
+
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type systemTypeInstance)
