@@ -1,0 +1,77 @@
+// Part G, job 31 (newbie guide): from the start, logged in to the game server stand-in, whose role
+// finished guide 101 in an earlier session: GuideInitRsp marks 101 finished and, through its skip
+// list, 104 (each finish is reported back with GuideCompleteReq). Guide 103 waits for task 1002: once
+// the task module reports it in progress, then done, and its UI (sample_list_view) is open, the guide
+// shows its overlay (a copy of close_btn above the dimming, its text, frame and skip button) and
+// plays its sound; a tap on the button ends it and GuideCompleteReq 103 goes to the server.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CusProtobuf;
+using EVVONEX.Core;
+using EVVONEX.Net;
+using EVVONEX.UI;
+using GameServerStandIn;
+using SLua;
+using Xunit;
+
+public class G_GuideTests
+{
+    static List<int> Completed()
+    {
+        return GameServer.Requests.Where(r => r.Code == (int)EProtocol.GuideCompleteReq)
+            .Select(r => r.Body.PDeserialize<GuideCompleteReq>().guideId).ToList();
+    }
+
+    [Fact]
+    public void GuideInit_MarksFinished_AndAMetGuideShowsItsOverlay_AndReportsItsEnd()
+    {
+        DBoot.Prepare(fresh: true);
+        GameServer.Start(0, System.IO.Path.Combine(DBoot.Repo, "data"));
+        GameServer.ResetState();
+        GameServer.ClearRecords();
+        Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(StaticModuleFunc.Connect("s1.game.example", 9101, false));
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, new ByteArray(new byte[] { 10, 3, 103, 117, 105 }));
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.CreateRoleReq, null);
+            Assert.True(DBoot.RunUntil(() => GameServer.Accounts.Count == 1 && GameServer.Accounts[0].Roles.Count == 1, 10));
+            GameServer.Accounts[0].Roles[0].Guides.Add(101);
+
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
+            Assert.True(DBoot.RunUntil(() => Completed().Count == 2, 10), "guides reported: " + string.Join(",", Completed()));
+            Assert.Equal(new[] { 101, 104 }, Completed().OrderBy(i => i).ToArray());
+
+            // The task module (Lua) reports task 1002 in progress: guide 103 starts checking.
+            TaskManager.Instance.ResetList(new[] { new TaskItem { taskID = 1002, taskState = 1, npcID = 7, mapId = 1 } });
+            // The UI the scripts open and show, with the button the guide waits for.
+            UICompInstance ins = EUI.Open("sample_list_view");
+            ins.Show();
+            ins.RegistButtonTrigger("close_btn", 1, null, null, (id, p) => { });
+            DBoot.RunFor(0.3);
+            Assert.Equal(EDspType.None, GuideDspManager.Instance.CurrentGuideState);
+
+            // Done: the guide shows on the open UI.
+            TaskManager.Instance.UpdateItem(new TaskItem { taskID = 1002, taskState = 2, npcID = 7, mapId = 1 });
+            Assert.True(DBoot.RunUntil(() => GuideDspManager.Instance.CurrentGuideState == EDspType.Guide, 20), "the guide did not show: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            // The copy of the button above the dimming, on the guide canvas.
+            UnityEngine.Transform copy = BlackImgManager.Instance.CanvasGO.transform.Find("GuideObj");
+            Assert.NotNull(copy);
+            Assert.Contains(copy.GetComponentsInChildren<UnityEngine.Transform>(true), t => t.name.StartsWith("close_btn"));
+
+            EUI.Tap(ins, "close_btn");
+            Assert.True(DBoot.RunUntil(() => Completed().Contains(103), 10), "no GuideCompleteReq 103: " + string.Join(",", Completed()));
+            Assert.NotEqual(EDspType.Guide, GuideDspManager.Instance.CurrentGuideState);
+            Assert.DoesNotContain(102, Completed());
+        }
+        finally
+        {
+            StaticModuleFunc.DisConnect();
+            DBoot.Stop();
+            GameServer.Stop();
+            Environment.SetEnvironmentVariable("GAME_SERVER", null);
+        }
+    }
+}
