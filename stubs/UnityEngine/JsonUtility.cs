@@ -70,7 +70,7 @@ namespace UnityEngine
 
         // As the engine's asset serializer: a serialized string, array, list or [Serializable] class of a
         // loaded asset is never null ("" / empty / a new instance), to a depth of 7.
-        static void FillNulls(object obj, int depth)
+        internal static void FillNulls(object obj, int depth)
         {
             if (depth > 7) return;
             foreach (FieldInfo f in Fields(obj.GetType()))
