@@ -45,6 +45,31 @@ static class EUI
         }
     }
 
+    /// <summary>
+    /// A dropped item in the world (as ItemEntityCreater makes one from its prop set), at a point
+    /// the main camera sees, dist ahead and right to its right.
+    /// </summary>
+    public static Actor ItemActor(uint uid, float right = 0f, float dist = 10f)
+    {
+        Actor actor = new Actor(uid);
+        actor.ActData = new OnLineItemData(uid, new CusProtobuf.PActorPropSet());
+        PlaceBeforeCamera(actor, right, dist);
+        return actor;
+    }
+
+    public static void PlaceBeforeCamera(Actor actor, float right, float dist = 10f)
+    {
+        Transform cam = CamManager.Instance.MainCam.transform;
+        actor.Pos = cam.position + cam.forward * dist + cam.right * right - new Vector3(0, actor.ActData.Height, 0);
+    }
+
+    /// <summary>Where the HUD puts the overhead point of an actor on screen.</summary>
+    public static Vector2 OverHead(Actor actor)
+    {
+        Vector3 p = HUDManager.Instance.ChangeWorldPosToScreenPos(actor.Pos + new Vector3(0, actor.ActData.Height, 0));
+        return new Vector2(p.x, p.y);
+    }
+
     /// <summary>A finger pressed and released at the centre of a view, a frame apart.</summary>
     public static void Tap(UICompInstance ins, string viewID)
     {
@@ -433,6 +458,90 @@ public class E_UITests
             Assert.True(word.isShow);
             img.HideGuideButton();
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void NamePlate_FollowsItsActor_AndIsRecycledOffScreen()
+    {
+        EUI.Boot();
+        try
+        {
+            // Entering a scene starts the HUD; an item creator then asks for the item's name.
+            HUDManager.Instance.OnEnter();
+            Actor item = EUI.ItemActor(501, right: -1f);
+            HUDManager.Instance.ShowHUDName(item, EHUDType.DropItemOverheadName);
+            UICompInstance plate = null;
+            Assert.True(DBoot.RunUntil(() => (plate = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud")) != null && plate.IsResLoaded, 30));
+            EngineLoop.Frame();
+            Assert.Equal("<color=#fcf7f6>--</color>", plate.GetTextViewByID("playerhudtext").textComp.text);
+            Vector2 at = plate.GetPosByID("playerhudtext");
+            Assert.True(Vector2.Distance(EUI.OverHead(item), at) < 0.5f, at + " vs " + EUI.OverHead(item));
+            Assert.InRange(at.x, 0, Screen.width);
+
+            // The actor moves right: the plate follows on the next frame.
+            EUI.PlaceBeforeCamera(item, 2f);
+            EngineLoop.Frame();
+            Vector2 moved = plate.GetPosByID("playerhudtext");
+            Assert.True(moved.x > at.x + 10);
+            Assert.True(Vector2.Distance(EUI.OverHead(item), moved) < 0.5f);
+
+            // Far off screen: the 0.2 s check recycles the plate; back in view, it shows again.
+            EUI.PlaceBeforeCamera(item, 500f);
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud") == null, 10));
+            EUI.PlaceBeforeCamera(item, 0f);
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud") != null, 10));
+            HUDManager.Instance.HideHUDName(item);
+            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void DamageNumbers_QueuePerType_AndRecycleToTheirPools()
+    {
+        EUI.Boot();
+        try
+        {
+            HUDManager.Instance.OnEnter();
+            Actor target = EUI.ItemActor(502);
+            // As ActorEventListener does on a damage message: one cast and one received number.
+            FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageCast, EHurtType.Normal, 123, Vector3.right));
+            FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageReceive, EHurtType.Normal, 45, Vector3.zero));
+            UICompInstance cast = null, received = null;
+            Assert.True(DBoot.RunUntil(() =>
+            {
+                cast = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum");
+                received = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("hurtnum");
+                return cast != null && cast.IsResLoaded && received != null && received.IsResLoaded;
+            }, 30));
+            Assert.Equal("-123", cast.GetTextViewByID("numtext").textComp.text);
+            Assert.Contains("45", received.GetTextViewByID("numtext").textComp.text);
+
+            // Each number flies its course, then goes back to its type's pool.
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum") == null
+                && UICompInstanceManager.Instance.FindCompInstanceInSceneByID("hurtnum") == null, 30));
+
+            // The next cast number reuses the pooled one.
+            FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageCast, EHurtType.Normal, 7, Vector3.right));
+            UICompInstance again = null;
+            Assert.True(DBoot.RunUntil(() => (again = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum")) != null && again.IsResLoaded, 30));
+            Assert.Same(cast, again);
+            Assert.Equal("-7", again.GetTextViewByID("numtext").textComp.text);
+
+            // An actor off screen gets no number.
+            EUI.PlaceBeforeCamera(target, 500f);
+            FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageReceive, EHurtType.Normal, 9, Vector3.zero));
+            EngineLoop.Frame();
+            EngineLoop.Frame();
+            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("hurtnum"));
         }
         finally
         {
