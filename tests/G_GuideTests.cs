@@ -1,7 +1,7 @@
 // Part G, job 31 (newbie guide): from the start, logged in to the game server stand-in, whose role
 // finished guide 101 in an earlier session: GuideInitRsp marks 101 finished and, through its skip
 // list, 104 (each finish is reported back with GuideCompleteReq). Guide 103 waits for task 1002: once
-// the task module reports it in progress, then done, and its UI (sample_list_view) is open, the guide
+// the Lua task module reports it through TaskManager in progress, then done, and its UI (sample_list_view) is open, the guide
 // shows its overlay (a copy of close_btn above the dimming, its text, frame and skip button) and
 // plays its sound; a tap on the button ends it and GuideCompleteReq 103 goes to the server.
 using System;
@@ -45,7 +45,14 @@ public class G_GuideTests
             Assert.Equal(new[] { 101, 104 }, Completed().OrderBy(i => i).ToArray());
 
             // The task module (Lua) reports task 1002 in progress: guide 103 starts checking.
-            TaskManager.Instance.ResetList(new[] { new TaskItem { taskID = 1002, taskState = 1, npcID = 7, mapId = 1 } });
+            LuaManager.Instance.DoString(@"
+                local t = BF.Core.TaskItem()
+                t.taskID = 1002
+                t.taskState = 1
+                t.npcID = 7
+                BF.Core.TaskManager.Instance:ResetList({ t })");
+            Assert.Equal(1002, TaskManager.Instance.GetInProgressTask().Single().taskID);
+            Assert.True(TaskManager.Instance.IsNPCGotProcessingTask(7));
             // The UI the scripts open and show, with the button the guide waits for.
             UICompInstance ins = EUI.Open("sample_list_view");
             ins.Show();
@@ -54,7 +61,13 @@ public class G_GuideTests
             Assert.Equal(EDspType.None, GuideDspManager.Instance.CurrentGuideState);
 
             // Done: the guide shows on the open UI.
-            TaskManager.Instance.UpdateItem(new TaskItem { taskID = 1002, taskState = 2, npcID = 7, mapId = 1 });
+            LuaManager.Instance.DoString(@"
+                local t = BF.Core.TaskItem()
+                t.taskID = 1002
+                t.taskState = 2
+                t.npcID = 7
+                BF.Core.TaskManager.Instance:UpdateItem(t)");
+            Assert.True(TaskManager.Instance.CheckFinishTaskByID(1002));
             Assert.True(DBoot.RunUntil(() => GuideDspManager.Instance.CurrentGuideState == EDspType.Guide, 20), "the guide did not show: " + string.Join(" | ", DBoot.Logs.Take(20)));
             // The copy of the button above the dimming, on the guide canvas.
             UnityEngine.Transform copy = BlackImgManager.Instance.CanvasGO.transform.Find("GuideObj");
