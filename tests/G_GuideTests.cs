@@ -1,9 +1,10 @@
 // Part G, job 31 (newbie guide): from the start, logged in to the game server stand-in, whose role
 // finished guide 101 in an earlier session: GuideInitRsp marks 101 finished and, through its skip
-// list, 104 (each finish is reported back with GuideCompleteReq). Guide 103 waits for task 1002: once
-// the Lua task module reports it through TaskManager in progress, then done, and its UI (sample_list_view) is open, the guide
-// shows its overlay (a copy of close_btn above the dimming, its text, frame and skip button) and
-// plays its sound; a tap on the button ends it and GuideCompleteReq 103 goes to the server.
+// list, 104 (each finish is reported back with GuideCompleteReq). Guide 103 waits for task 1002:
+// once the Lua task module reports it through TaskManager in progress, then done, and its UI
+// (sample_list_view) is open, the guide shows its overlay (a copy of close_btn above the dimming,
+// its text, frame and skip button) and plays its sound; a tap on the button ends it and
+// GuideCompleteReq 103 goes to the server.
 using System;
 using System.Collections.Generic;
 using System.Linq;
