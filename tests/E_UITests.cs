@@ -376,6 +376,23 @@ public class E_UITests
             Assert.NotNull(second);
             Assert.Equal("row 1", second.GetTextViewByID("item_txt").textComp.text);
             Assert.Null(second.CompGO.GetComponent<Canvas>());
+            Assert.Null(ins.FindSubCompInstance("sample_list_item", 6));
+
+            // A drag upward scrolls the list: the cells that leave the top wrap round to show
+            // the later rows.
+            Vector2 from = ins.GetRectByID("item_list").center;
+            list.StartMoveContent(from);
+            for (int i = 1; i <= 20; i++)
+            {
+                list.MoveContent(from + new Vector2(0, i * 20));
+                EngineLoop.Frame();
+            }
+            list.EndMoveContent(from + new Vector2(0, 400));
+            Assert.True(DBoot.RunUntil(() =>
+            {
+                UICompInstance later = ins.FindSubCompInstance("sample_list_item", 6);
+                return later != null && later.GetTextViewByID("item_txt").textComp.text == "row 6";
+            }, 10));
         }
         finally
         {
@@ -542,6 +559,65 @@ public class E_UITests
             EngineLoop.Frame();
             EngineLoop.Frame();
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("hurtnum"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void FullScreenUI_StopsTheHUD_WhileItIsShown()
+    {
+        EUI.Boot();
+        try
+        {
+            HUDManager.Instance.OnEnter();
+            Assert.True(FlynumManager.Instance.isRunning);
+            // sample_list_view carries a PanelView: a full-screen view.
+            UICompInstance view = EUI.Open("sample_list_view");
+            view.Show();
+            EngineLoop.Frame();
+            Assert.True(UIManager.Instance.IsFullScreenUIOpen());
+            Assert.False(FlynumManager.Instance.isRunning);
+
+            view.Hide();
+            EngineLoop.Frame();
+            Assert.False(UIManager.Instance.IsFullScreenUIOpen());
+            Assert.True(FlynumManager.Instance.isRunning);
+
+            // A view without a panel is not full screen.
+            UICompInstance tip = EUI.Open("exptext");
+            tip.Show();
+            EngineLoop.Frame();
+            Assert.False(UIManager.Instance.IsFullScreenUIOpen());
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void LerpPosition_MovesTheInstance_AndCallsBackAtTheEnd()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance tip = EUI.Open("exptext");
+            tip.Show();
+            Vector2 start = tip.GetPosByID("showexptext");
+            List<bool> done = new List<bool>();
+            tip.LerpPosition(Vector2.zero, new Vector2(0, 100), 0.5f, done.Add);
+            Assert.True(tip.IsMoving());
+            EngineLoop.Frame();
+            EngineLoop.Frame();
+            float y = tip.GetPosByID("showexptext").y;
+            Assert.InRange(y, start.y + 1, start.y + 99);
+            Assert.True(DBoot.RunUntil(() => done.Count > 0, 10));
+            Assert.Equal(new[] { true }, done);
+            Assert.Equal(start.y + 100, tip.GetPosByID("showexptext").y, 1);
+            Assert.False(tip.IsMoving());
         }
         finally
         {
