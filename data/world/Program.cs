@@ -113,7 +113,9 @@ namespace WorldGen
             PrefabAndDependRes pdr = new PrefabAndDependRes();
             pdr.prefabName = "scene_ground";
             pdr.prefabPath = "scene/go/scene_ground.unity3d";
-            pdr.meshPath = new string[0];
+            // Every dependency-loaded asset carries at least one dependency: DependenceInfo only
+            // reports done from a dependency's callback.
+            pdr.meshPath = new[] { "scene/mesh/scene_ground.unity3d" };
             pdr.shaderPath = new string[0];
             pdr.texturePath = new string[0];
             pdr.materialPath = new string[0];
@@ -128,7 +130,10 @@ namespace WorldGen
             map.mapCamPos = new Vector3(size / 2, 50, size / 2);
             info.mapVO = map;
             WriteObject(PathManager.ScenePrefabInfoRelatePath(scene), info);
-            Write(pdr.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\", \"UnityEngine.MeshRenderer\"]");
+            // No renderer: the format cannot point a renderer at a material, and GOWithLOD reads
+            // the renderer's material (a renderer without one is refused, as in the engine).
+            Write(pdr.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\"]");
+            Write(pdr.meshPath[0], "Mesh", null);
 
             SceneLightmap lm = ScriptableObject.CreateInstance<SceneLightmap>();
             lm.lightMapMode = LightmapsMode.NonDirectional;
@@ -269,7 +274,9 @@ namespace WorldGen
             Write(PathManager.ActorTypeNameToBoneRelatePath(bone), "GameObject", null,
                 "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}]}]");
             AnimatorAndDependRes aadr = ScriptableObject.CreateInstance<AnimatorAndDependRes>();
-            aadr.aniClipArray = new string[0];
+            string clip = "actor/clip/" + bone + "_idle.unity3d";
+            aadr.aniClipArray = new[] { clip };
+            Write(clip, "AnimationClip", null);
             Write(PathManager.ActorTypeNameToAnimatorConfigRelatePath(bone), typeof(AnimatorAndDependRes).FullName,
                 JsonUtility.ToJson(aadr), null, bone);
             Write(PathManager.ActorTypeNameToAnimatorRelatePath(bone), "RuntimeAnimatorController", null);
@@ -282,7 +289,8 @@ namespace WorldGen
                 Write(PathManager.ActorMeshNameToRelatePath(part), "Mesh", null);
                 MatAndDependRes mat = ScriptableObject.CreateInstance<MatAndDependRes>();
                 mat.shaderArray = new string[0];
-                mat.textureArray = new string[0];
+                mat.textureArray = new[] { "actor/tex/" + part + ".unity3d" };
+                Write(mat.textureArray[0], "Texture2D", null);
                 Write(PathManager.ActorMatConfigToRelatePath(part), typeof(MatAndDependRes).FullName, JsonUtility.ToJson(mat), null, part);
                 Write(PathManager.ActorMatToRelatePath(part), "Material", null);
             }
