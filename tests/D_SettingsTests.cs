@@ -1,6 +1,7 @@
 // Part D, jobs 1 and 8: player options saved through PlayerPrefs come back after a restart; pause,
 // focus loss and quit save the resource lists, end the SDK session and disconnect.
 using System.IO;
+using EVVONEX.UI;
 using EVVONEX.Core;
 using EVVONEX.Net;
 using UnityEngine;
@@ -59,6 +60,32 @@ public class D_SettingsTests
         finally
         {
             DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void LowDeviceMemory_ShowsTheMemoryBox()
+    {
+        DBoot.Prepare(fresh: true);
+        // A package whose ConstTable 26001 asks for more memory than the device's 4096 MB.
+        string package = DBoot.CopyPackage();
+        CusProtobuf.ConstECont_Assemble consts = new CusProtobuf.ConstECont_Assemble();
+        consts.constEContList.Add(new CusProtobuf.ConstECont { id = 26001, content = "8192" });
+        File.WriteAllBytes(Path.Combine(package, "assets", "res", DBoot.Hashed("exlfile/constecont.bytes")), ProtobufTool.PSerialize(consts));
+        Application.dataPath = package;
+        try
+        {
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            UICompInstance box = null;
+            Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30), DBoot.Dump());
+            Assert.Equal(TextTable.GetTextByID(7054), box.GetTextViewByID("content_txt").textComp.text);
+            Assert.Equal("温馨提示", box.GetTextViewByID("title_txt").textComp.text);
+            Assert.Equal("确定", box.GetButtonViewByID("mid_ok_btn").textComp.text);
+        }
+        finally
+        {
+            DBoot.Stop();
+            Directory.Delete(package, true);
         }
     }
 }
