@@ -62,6 +62,9 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
 
+        // The renderer this material was copied for (Renderer.material).
+        internal Renderer m_Owner;
+
         public Material(Shader shader)
         {
             this.shader = shader;
@@ -159,24 +162,53 @@ namespace UnityEngine
         }
     }
 
+    // Reading material(s) gives the renderer its own copy of a material it doesn't own yet, as the
+    // engine does. A renderer starts with one blank material: the game's art always gives its
+    // renderers one, and a placeholder prefab carries none.
     public class Renderer : Component
     {
-        Material[] m_Materials = new Material[0];
+        static Material s_Default;
+
+        Material[] m_Materials;
+
+        public Renderer()
+        {
+            if (s_Default == null)
+                s_Default = new Material(Shader.Find("Standard")) { name = "Default-Material" };
+            m_Materials = new Material[] { s_Default };
+        }
 
         public bool enabled { get; set; } = true;
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
         public int sortingOrder { get; set; }
 
+        Material Own(int i)
+        {
+            Material m = m_Materials[i];
+            if (m != null && !ReferenceEquals(m.m_Owner, this))
+            {
+                m = new Material(m) { name = m.name + " (Instance)" };
+                m.m_Owner = this;
+                m_Materials[i] = m;
+            }
+            return m;
+        }
+
         public Material[] materials
         {
-            get { return (Material[])m_Materials.Clone(); }
+            get
+            {
+                for (int i = 0; i < m_Materials.Length; i++)
+                    Own(i);
+                return (Material[])m_Materials.Clone();
+            }
             set { m_Materials = value != null ? (Material[])value.Clone() : new Material[0]; }
         }
 
         public Material material
         {
-            get { return m_Materials.Length > 0 ? m_Materials[0] : null; }
+            get { return m_Materials.Length > 0 ? Own(0) : null; }
             set
             {
                 if (m_Materials.Length == 0)
