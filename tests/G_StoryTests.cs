@@ -2,8 +2,8 @@
 // 9001; the server's DupActiveNodeRsp for it reaches ActiveStoryDealer, which starts the story:
 // StoryManager loads the story prefab (story/story_9001.unity3d), whose nodes create the two story
 // actors, put the main camera on the story camera node, start the story music, and show a dialog
-// bubble when the dungeon's play counts name it. StopStory (from Lua) gives the camera, the UI
-// camera and the hidden players back. A story id the tables don't hold plays nothing.
+// bubble when the dungeon's play counts name it. StopStory (from Lua) removes the story and gives
+// the camera and the UI camera back. A story id the tables don't hold plays nothing.
 using System.Collections.Generic;
 using System.Linq;
 using CusProtobuf;
