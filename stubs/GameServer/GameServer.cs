@@ -35,7 +35,8 @@
 // first scene is GAME_SERVER_SCENE when set, else the first Outdoor row (dupType 1), else the first
 // row. The spawn point is GAME_SERVER_SPAWN ("x,y,z", default 10,0,10). The monster in view is the
 // first row of data/tables/monsterecont.txt.
-// In-process (tests): Start(port)/Stop(), Requests (every request received), Accounts, and the
+// In-process (tests): Start(port)/Stop(), Requests (every request received), Accounts,
+// PushToScene(scene, code, msg) (a push to every player in a scene), and the
 // knobs PartLength (split answers into smaller parts), ClockOffset (ms the server clock runs
 // ahead) and HeartbeatDelay (ms before a heartbeat is answered).
 // Run: dotnet run --project stubs/GameServer [port] [--data <data dir>]; the port also comes from
@@ -133,6 +134,21 @@ namespace GameServerStandIn
         public static int ConnectionCount
         {
             get { lock (locker) { return connections.Count; } }
+        }
+
+        /// <summary>
+        /// Pushes a message to every connection whose player is in the scene, as the server does
+        /// for what happens around them (tests drive the other actors with it: view, move, skill,
+        /// damage, death, relive).
+        /// </summary>
+        public static void PushToScene<T>(int sceneId, EProtocol code, T msg) where T : class
+        {
+            List<Connection> targets;
+            lock (locker)
+            {
+                targets = connections.Where(o => o.Role != null && o.InScene && o.Role.SceneId == sceneId).ToList();
+            }
+            foreach (Connection o in targets) o.Push(code, msg);
         }
 
         public static void ClearRecords()
