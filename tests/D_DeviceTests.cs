@@ -39,6 +39,15 @@ public class D_DeviceTests
             Assert.Contains("Common.startApplication", IgaworksUnityPluginAOS.Calls);
             StaticModuleFunc.ShowIgaNanoo("https://nanoo.example/fan");
             Assert.Equal("https://nanoo.example/fan", IgaworksUnityPluginAOS.Nanoo.LastUrl);
+
+            // The live-ops user (ROLE_INIT's handler) and the popup bridge to the Java side.
+            IgaWorksManager.Instance.initLiveOps("player42");
+            Assert.Contains("Common.setUserId(player42)", IgaworksUnityPluginAOS.Calls);
+            Assert.Contains("LiveOps.initialize", IgaworksUnityPluginAOS.Calls);
+            lock (AndroidDevice.Calls)
+            {
+                Assert.Contains(AndroidDevice.Calls, c => c.StartsWith("com.igaworks.unity.plugin.IgawLiveOpsPopupEventManager.<init>(") && c.Contains("AJPLiveOpsPopupUnityEventListener"));
+            }
         }
         finally
         {
