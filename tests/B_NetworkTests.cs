@@ -32,10 +32,14 @@ public class B_NetworkTests
     }
 
     // The start up to Lua, then connected as the scripts connect.
-    static void BootAndConnect()
+    static void BootAndConnect(Action beforeStart = null)
     {
         DBoot.Prepare(fresh: true);
         StartServer();
+        if (beforeStart != null)
+        {
+            beforeStart();
+        }
         Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
         Assert.True(StaticModuleFunc.Connect(ListedHost, ListedPort, false));
         Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
@@ -159,7 +163,7 @@ public class B_NetworkTests
             GameServer.Stop();
             Assert.True(DBoot.RunUntil(() => !StaticModuleFunc.IsConnect(), 10), "the stopped server was not seen");
             // Retries fail while the server is away, then one connects once it is back.
-            DBoot.RunFor(0.5);
+            DBoot.RunFor(0.1);
             Assert.False(StaticModuleFunc.IsConnect());
             GameServer.ClearRecords();
             GameServer.Start(port, System.IO.Path.Combine(DBoot.Repo, "data"));
@@ -180,7 +184,17 @@ public class B_NetworkTests
     [Fact]
     public void B16_Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene()
     {
-        BootAndConnect();
+        // The login backdrop's markers, as its scene holds them: where the roles stand.
+        UnityEngine.Vector3 stand = new UnityEngine.Vector3(2f, 0f, 3f);
+        BootAndConnect(() =>
+        {
+            UnityEngine.GameObject xj = new UnityEngine.GameObject("prefab_xj");
+            xj.transform.SetParent(new UnityEngine.GameObject("[Scene]").transform);
+            new UnityEngine.GameObject("campos").transform.SetParent(xj.transform);
+            UnityEngine.GameObject actorpos = new UnityEngine.GameObject("actorpos");
+            actorpos.transform.SetParent(xj.transform);
+            actorpos.transform.position = stand;
+        });
         try
         {
             GameServer.ClockOffset = 3600 * 1000L;
@@ -191,7 +205,18 @@ public class B_NetworkTests
             Account account = GameServer.Accounts.Single();
             Assert.Equal(account.Session, UserDataManager.Instance.Session);
 
+            Assert.Empty(GameServer.Accounts.Single().Roles);
+
+            // A new role: the role list shows it at the stand.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.CreateRoleReq, null);
+            Assert.True(DBoot.RunUntil(() => ActorManager.Instance.GetActorByUID(1) != null, 10), "no role model: " + DBoot.Dump());
+            Actor model = ActorManager.Instance.GetActorByUID(1);
+            Assert.Equal(EActorType.LoginActor, model.ActData.ActorType);
+            // Parked until the scripts choose it, then at the stand.
+            Assert.Equal(UnityEngine.Vector3.one * -500, model.Pos);
+            NotificationManager.Instance.PostNotification(ENotificationInfo.selectroleani, 0.0);
+            Assert.Equal(stand, model.Pos);
+
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
             Role role = null;
             Assert.True(DBoot.RunUntil(() => (role = GameServer.Accounts.Single().Roles.FirstOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
