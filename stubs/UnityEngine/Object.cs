@@ -379,8 +379,6 @@ namespace UnityEngine
             if (componentType == typeof(RectTransform) || componentType.IsSubclassOf(typeof(RectTransform)))
                 return EnsureRectTransform();
             Component c = (Component)Activator.CreateInstance(componentType, true);
-            // a script's serialized fields start as the engine's serializer makes them ("" / empty / new)
-            if (c is MonoBehaviour && componentType.Assembly != typeof(GameObject).Assembly) JsonUtility.FillNulls(c, 0);
             c.m_GameObject = this;
             m_Components.Add(c);
             if (m_IsAsset) return c;
