@@ -624,4 +624,49 @@ public class E_UITests
             DBoot.Stop();
         }
     }
+
+    [Fact]
+    public void TargetHealthBar_FollowsTheBattleTarget()
+    {
+        EUI.Boot();
+        try
+        {
+            HUDManager.Instance.OnEnter();
+            // As Lua's SetUICanShow once the main view is up.
+            BloodUIManager.Instance.CanShow = true;
+            UICompInstance bar = null;
+            Assert.True(DBoot.RunUntil(() => (bar = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("targetblood")) != null, 30));
+            Assert.False(bar.isShow);
+
+            // A boss in view (monster 2009: four HP layers) becomes the battle target.
+            CusProtobuf.PActorPropSet set = new CusProtobuf.PActorPropSet();
+            set.monsterProp = new CusProtobuf.PMonsterProp();
+            set.monsterProp.monsterId = 2009;
+            set.fighterProp = new CusProtobuf.PFighterProp();
+            set.fighterProp.hpmax = 10000;
+            set.fighterProp.hp = 6200;
+            Actor boss = new Actor(601);
+            boss.ActData = new OnLineMonsterData(601, set);
+            BattleTargetManager.Instance.HandSelectLockedTarget(boss);
+            Assert.True(DBoot.RunUntil(() => bar.isShow, 10));
+            // 6200 of 10000 in layers of 2500: the third layer, 1200 of 2500 left in it.
+            Assert.Equal("X3", bar.GetTextViewByID("hptext").textComp.text);
+            Assert.Equal(0.48f, bar.GetImageViewByID("targethp").imageMat.GetFloat("_Float1"), 3);
+            Assert.Equal("30", bar.GetTextViewByID("targetlvl").textComp.text);
+
+            // The bar follows the target's HP.
+            boss.ActData.HP = 3000;
+            EngineLoop.Frame();
+            Assert.Equal("X2", bar.GetTextViewByID("hptext").textComp.text);
+            Assert.Equal(0.2f, bar.GetImageViewByID("targethp").imageMat.GetFloat("_Float1"), 3);
+
+            // No target, no bar.
+            BattleTargetManager.Instance.HandSelectLockedTarget(null);
+            Assert.True(DBoot.RunUntil(() => !bar.isShow, 10));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
 }
