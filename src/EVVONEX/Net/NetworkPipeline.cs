@@ -112,14 +112,14 @@ namespace EVVONEX.Net
 					{
 						this.StartReceive(s);
 					}
+					this.reconnectResults.Enqueue(s != null);
 				}
-				this.reconnectResults.Enqueue(s != null);
 			});
 		}
 
 		/// <summary>
-		/// Closes the socket and drops what was received but not yet handed on. The address is
-		/// kept for Reconnect.
+		/// Closes the socket and drops what was received but not yet handed on, and any reconnect
+		/// under way. The address is kept for Reconnect.
 		/// </summary>
 		public void Close()
 		{
@@ -128,6 +128,8 @@ namespace EVVONEX.Net
 				this.generation++;
 				this.CloseSocket();
 				this.receiveQueue = new MessageQueues<KeyValuePair<EProtocol, byte[]>>();
+				// A reconnect that finished before this close no longer reports.
+				this.reconnectResults = new MessageQueues<bool>();
 				this.lost = false;
 			}
 			this.IsConnect = false;
