@@ -32,4 +32,26 @@ public class D_InfoCollectTests
             DBoot.Stop();
         }
     }
+
+    [Fact]
+    public void LuaPhpPost_ReachesTheResourceServer_AndTheReplyComesBack()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            object reply = null;
+            EVVONEX.Core.NotificationManager.Instance.AddListener(EVVONEX.Core.ENotificationInfo.PhpResponse, (id, obj) => reply = obj);
+            EVVONEX.Core.LuaManager.Instance.DoString("BF.Core.PHPTool.Post('Notice.index', {'zone'}, {'3'})");
+            Assert.True(DBoot.RunUntil(() => reply != null, 10), DBoot.Dump());
+            ResServerStandIn.Record post = ResServer.Posts("Notice.index")[0];
+            Assert.Equal("3", post.Fields["zone"]);
+            Assert.True(post.SignOk);
+            Assert.Contains("unknown method", (string)reply);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
 }
