@@ -669,4 +669,46 @@ public class E_UITests
             DBoot.Stop();
         }
     }
+
+    [Fact]
+    public void Joystick_OpensOnSceneEntry_AndItsKnobFollowsTheFinger()
+    {
+        EUI.Boot();
+        try
+        {
+            // As a scene's progress does once the player may move.
+            BattleInputManager.Instance.CanShow = true;
+            BattleInputManager.Instance.EnterScene();
+            UICompInstance stick = null;
+            Assert.True(DBoot.RunUntil(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
+            EngineLoop.Frame();
+            Vector2 center = stick.GetPosByID("joystrict_bg");
+            Assert.NotEqual(Vector2.zero, center);
+
+            // A press in the lower-left square (22% of the screen width) brings the knob under
+            // the finger and lights the direction; a move drags it; the release puts it back.
+            Vector2 press = new Vector2(Screen.width * 0.1f, Screen.width * 0.08f);
+            EUI.Selection.OnPress(press, 0);
+            EngineLoop.Frame();
+            Assert.Equal(press, stick.GetPosByID("joystrick"));
+            Assert.True(stick.GetImageViewByID("jst_light").IsShouldShow);
+            Vector2 drag = press + new Vector2(60, 40);
+            EUI.Selection.OnMove(drag, 0);
+            EngineLoop.Frame();
+            Assert.NotEqual(press, stick.GetPosByID("joystrick"));
+            EUI.Selection.OnRelease(drag, 0);
+            EngineLoop.Frame();
+            Assert.Equal(center, stick.GetPosByID("joystrick"));
+            Assert.False(stick.GetImageViewByID("jst_light").IsShouldShow);
+
+            // A press outside the square leaves it alone.
+            EUI.Selection.OnPress(new Vector2(Screen.width * 0.6f, Screen.height * 0.5f), 0);
+            EngineLoop.Frame();
+            Assert.Equal(center, stick.GetPosByID("joystrick"));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
 }
