@@ -24,6 +24,8 @@
 //   the scene             =  TransferSceneRsp 32, EnterDupRsp 102 (the player: uid, position, props),
 //                            EnterViewRsp 104 (a guard player kept by the server, a monster, and the
 //                            players of other connections in that scene, who get this one in turn)
+//   TeleportReq 175       -> TeleportRsp 176 {errCode, pointId, dupId}, and the scene (below) when
+//                            dupId is another scene the tables hold
 //   WaitForStartReq 33    -> WaitForStartRsp 34
 //   GuideCompleteReq 73   -> GuideCompleteRsp 74 {guideId}, kept for the next GuideInitRsp
 //   StartMoveReq 107      -> StartMoveRsp 108 to everyone in the scene; the position is kept
@@ -389,6 +391,9 @@ namespace GameServerStandIn
                     case EProtocol.TransferSceneReq:
                         OnTransfer(c, index, body.PDeserialize<TransferSceneReq>().sceneId);
                         break;
+                    case EProtocol.TeleportReq:
+                        OnTeleport(c, index, body.PDeserialize<TeleportReq>());
+                        break;
                     case EProtocol.WaitForStartReq:
                         c.Answer(index, EProtocol.WaitForStartRsp, new WaitForStartRsp());
                         break;
@@ -511,6 +516,20 @@ namespace GameServerStandIn
                 return;
             }
             EnterScene(c, index, sceneId);
+        }
+
+        // To a point of this scene (the client places the player) or of another scene the tables
+        // hold, which is entered as a transfer.
+        static void OnTeleport(Connection c, ushort index, TeleportReq req)
+        {
+            int sceneId = req.dupIdSpecified ? req.dupId : (c.Role != null ? c.Role.SceneId : 0);
+            bool ok = c.Role != null && scenes.ContainsKey(sceneId);
+            TeleportRsp rsp = new TeleportRsp { errCode = ok ? 0 : 1, pointId = req.pointId, dupId = sceneId };
+            c.Answer(index, EProtocol.TeleportRsp, rsp);
+            if (ok && sceneId != c.Role.SceneId)
+            {
+                EnterScene(c, 0, sceneId);
+            }
         }
 
         // TransferSceneRsp, then the player and what it sees. The others in the old scene see it
