@@ -24,6 +24,10 @@ public class D_BootTests
             Assert.NotNull(dup);
             Assert.Equal(3, (int)dup.dupType);
             Assert.Same(dup, DupTable.GetDupConfigByID((int)dup.id));
+            // The startup bundle's assets, by name.
+            Assert.IsType<UnityEngine.Material>(ResourcesHelper.Load("AlarmMat"));
+            Assert.IsType<UnityEngine.Shader>(ResourcesHelper.Load("pActorShader"));
+            Assert.IsType<UnityEngine.Mesh>(ResourcesHelper.Load("rawimgbg/Mesh/mesh_ground"));
             foreach (string point in new[] { "ActiveGame", "HotResBegin", "HotResEnd", "LuaStart" })
             {
                 Assert.Contains(point, DBoot.Points());
