@@ -93,6 +93,41 @@ static class FWorld
         return text;
     }
 
+    /// <summary>A monster of the table's row 2001 (camp 2, the player's enemy) at pos.</summary>
+    public static PActor Monster(uint uid, Vector3 pos)
+    {
+        PActorPropSet props = new PActorPropSet
+        {
+            monsterProp = new PMonsterProp { monsterId = 2001, level = 1 },
+            fighterProp = new PFighterProp { hp = 500, hpmax = 500, movespeed = 3f, camp = 2 },
+        };
+        return new PActor
+        {
+            uid = uid, actorType = (int)EActorType.Monster, props = props,
+            pos = P(pos), des = P(pos), dir = P(new Vector3(0, 0, 1)), buffInfo = new PFighterBuffInfo(),
+        };
+    }
+
+    public static PVector3 P(Vector3 v)
+    {
+        return ProtobufTool.ChangeVector3ToPVector3(v);
+    }
+
+    public static void Push<T>(EProtocol code, T msg) where T : class
+    {
+        GameServer.PushToScene(Scene, code, msg);
+    }
+
+    public static bool Run(Func<bool> done, double seconds = 10)
+    {
+        return DBoot.RunUntil(done, seconds);
+    }
+
+    public static ECharactorStateECont State(Actor a)
+    {
+        return a.ActStateControl == null ? ECharactorStateECont.NoneState : a.ActStateControl.currentState;
+    }
+
     public static void Leave()
     {
         StaticModuleFunc.DisConnect();
@@ -123,6 +158,147 @@ public class F_WorldTests
             Assert.Equal(1f, LevelManager.Instance.LoadingProgress);
             Assert.True(FWorld.Got(EProtocol.WaitForStartReq));
             Assert.Equal(EPlayerInputModel.OnLineBattle, PlayerIToAController.Instance.CurrentPlayerInputModel);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+    [Fact]
+    public void F18_ActorsInView_AreCreatedWithTheirVisuals_AndRemovedOnLeaveView()
+    {
+        try
+        {
+            FWorld.EnterScene();
+            Actor guard = null, monster = null;
+            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated
+                && (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated), "not in view: " + FWorld.LogText);
+            Assert.Equal(EActorType.OnLinePlayer, guard.ActData.ActorType);
+            Assert.Equal(EActorType.Monster, monster.ActData.ActorType);
+            Assert.Equal(2u, monster.EntityID);
+            Assert.Equal(new Vector3(13, 0, 13), guard.Pos);
+            Assert.NotNull(monster.ActStateControl);
+            GameObject monsterGO = monster.ActEntity;
+
+            FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { FWorld.Monster(777, new Vector3(20, 0, 20)) } });
+            Actor another = null;
+            Assert.True(FWorld.Run(() => (another = ActorManager.Instance.GetActorByUID(777)) != null && another.IsEntityCreated), "777 not in view: " + FWorld.LogText);
+
+            LeaveViewRsp leave = new LeaveViewRsp();
+            leave.uidList.Add(GameServer.MonsterUid);
+            leave.uidList.Add(777);
+            FWorld.Push(EProtocol.LeaveViewRsp, leave);
+            Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(GameServer.MonsterUid) == null && ActorManager.Instance.GetActorByUID(777) == null));
+            Assert.True(FWorld.Run(() => monsterGO == null, 3), "the monster's object stayed");
+            Assert.NotNull(ActorManager.Instance.GetActorByUID(GameServer.GuardUid));
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    [Fact]
+    public void F19_RemoteActor_MoveSkillDamageDieRelive_FromTheServer()
+    {
+        try
+        {
+            FWorld.EnterScene();
+            Actor guard = null;
+            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated));
+            uint uid = GameServer.GuardUid;
+
+            // Move: the guard walks toward the destination along the navmesh, then stops there.
+            FWorld.Push(EProtocol.StartMoveRsp, new StartMoveRsp { uid = uid, pos = FWorld.P(new Vector3(13, 0, 13)), des = FWorld.P(new Vector3(20, 0, 13)), timestamp = 1 });
+            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.MoveState), "no move state: " + FWorld.LogText);
+            Assert.True(FWorld.Run(() => guard.Pos.x > 14f), "did not walk: " + guard.Pos);
+            FWorld.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = FWorld.P(new Vector3(16, 0, 13)), timestamp = 2 });
+            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 13)) < 0.01f), "did not stop: " + guard.Pos);
+
+            // Skill: the guard casts skill 46001 (motion 4600101) from the server.
+            FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = uid, pos = FWorld.P(guard.Pos), dir = FWorld.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 3 });
+            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.SkillState), "no skill: " + FWorld.LogText);
+            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState), "skill did not end");
+
+            // Damage numbers the guard dealt: shown without fault.
+            SyncActorDamageRsp dmg = new SyncActorDamageRsp();
+            PActorDamageList list = new PActorDamageList { uid = uid };
+            list.damageList.Add(new PActorDamageInfo { damage = 120, damageType = 0, skillId = 46001 });
+            dmg.actorDamages.Add(list);
+            int errors = FWorld.Errors.Count;
+            FWorld.Push(EProtocol.SyncActorDamageRsp, dmg);
+            DBoot.RunFor(0.3);
+            Assert.Equal(errors, FWorld.Errors.Count);
+
+            // Death and relive.
+            FWorld.Push(EProtocol.SyncActorDieRsp, new SyncActorDieRsp { uid = uid, killerId = 0 });
+            Assert.True(FWorld.Run(() => guard.IsDead && FWorld.State(guard) == ECharactorStateECont.DieState), "not dead: " + FWorld.LogText);
+            FWorld.Push(EProtocol.SyncActorReliveRsp, new SyncActorReliveRsp { uid = uid, pos = FWorld.P(new Vector3(12, 0, 12)), dir = FWorld.P(new Vector3(0, 0, 1)) });
+            Assert.True(FWorld.Run(() => !guard.IsDead && FWorld.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(12, 0, 12)) < 0.01f),
+                "not relived: " + guard.Pos + " " + FWorld.State(guard));
+
+            // An update for a uid nobody holds is dropped.
+            FWorld.Push(EProtocol.StartMoveRsp, new StartMoveRsp { uid = 424242, pos = FWorld.P(new Vector3(1, 0, 1)), des = FWorld.P(new Vector3(2, 0, 2)), timestamp = 4 });
+            FWorld.Push(EProtocol.SyncActorDieRsp, new SyncActorDieRsp { uid = 424242 });
+            DBoot.RunFor(0.3);
+            Assert.Null(ActorManager.Instance.GetActorByUID(424242));
+            Assert.Equal(errors, FWorld.Errors.Count);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    [Fact]
+    public void F20_Joystick_MovesThePlayerOnTheNavmesh_AndSendsStartAndStopMove()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            GameServer.ClearRecords();
+            Vector3 start = player.Pos;
+            PlayerIToAController.Instance.PressJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(0, 1));
+                return Vector3.Distance(player.Pos, start) > 2f;
+            }), "did not move: " + player.Pos + " " + FWorld.LogText);
+            Assert.Equal(ECharactorStateECont.MoveState, FWorld.State(player));
+            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StartMoveReq)), "no StartMoveReq");
+            StartMoveReq move = FWorld.Sent<StartMoveReq>(EProtocol.StartMoveReq).First();
+            Assert.Equal(player.GUID, move.uid);
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StopMoveReq)), "no StopMoveReq");
+            Assert.True(FWorld.Run(() => FWorld.State(player) == ECharactorStateECont.IdleState));
+            StopMoveReq stop = FWorld.Sent<StopMoveReq>(EProtocol.StopMoveReq).Last();
+            Assert.True(Vector3.Distance(ProtobufTool.ChangePVector3ToVector3(stop.pos), player.Pos) < 0.5f);
+            // On the navmesh (y 0) and inside the scene.
+            Assert.Equal(0f, player.Pos.y, 3);
+            Assert.InRange(player.Pos.z, 10.5f, 64f);
+            // The server kept the position the client sent.
+            Role role = GameServer.Accounts.Single().Roles.Single();
+            Assert.True(FWorld.Run(() => Math.Abs(role.Z - player.Pos.z) < 0.5f));
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    [Fact]
+    public void F17_ErrorPath_TransferToASceneTheTablesDoNotHold()
+    {
+        try
+        {
+            FWorld.EnterScene();
+            Actor player = ActorManager.Instance.Player;
+            FWorld.Push(EProtocol.TransferSceneRsp, new TransferSceneRsp { sceneId = 999999, errCode = 0 });
+            DBoot.RunFor(0.5);
+            Assert.Equal(FWorld.Scene, LevelManager.Instance.CurrentDupID);
+            Assert.True(LevelManager.Instance.IsRunning);
+            Assert.Same(player, ActorManager.Instance.Player);
+            Assert.Contains(DBoot.Logs, l => l.Contains("999999"));
         }
         finally
         {

@@ -87,7 +87,9 @@ namespace WorldGen
         {
             const float size = 64f;
             OCTree tree = ScriptableObject.CreateInstance<OCTree>();
-            tree.firstLevelSize = size;
+            // The tree first refreshes once the player stands a quarter of this from the origin
+            // (OCTreeManager.InitTree): 8 units here.
+            tree.firstLevelSize = size / 2;
             OCNodeObj ground = new OCNodeObj();
             ground.prefabName = "scene_ground";
             ground.ojInSceneName = "ground";
