@@ -182,7 +182,7 @@ public class B_NetworkTests
     }
 
     [Fact]
-    public void B16_Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene()
+    public void B16_Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene_CrossServer()
     {
         // The login backdrop's markers, as its scene holds them: where the roles stand.
         UnityEngine.Vector3 stand = new UnityEngine.Vector3(2f, 0f, 3f);
@@ -237,6 +237,18 @@ public class B_NetworkTests
             Assert.True(DBoot.RunUntil(() => Got(EProtocol.TransferSceneReq), 10));
             DBoot.RunFor(0.3);
             Assert.Equal(GameServer.FirstScene, LevelManager.Instance.CurrentDupID);
+
+            // A cross-server scene (a table row with cross): the server names its server; back
+            // from it, the cross-server state is cleared and the role is home again.
+            Assert.Equal(0, CrossManager.Instance.serverType);
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1003 }.PSerialize()));
+            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == 1003, 10), "no cross scene: " + DBoot.Dump());
+            Assert.Equal(GameServer.ServerId, CrossManager.Instance.serverId);
+            Assert.Equal(1, CrossManager.Instance.serverType);
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.BackServerReq, null);
+            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10), "not back: " + DBoot.Dump());
+            Assert.Equal(0, CrossManager.Instance.serverId);
+            Assert.Equal(0, CrossManager.Instance.serverType);
         }
         finally
         {

@@ -21,11 +21,14 @@
 //                            a role is created first when the account has none
 //   TransferSceneReq 31   -> TransferSceneRsp 32 {sceneId, errCode 0} and the scene (below) when the
 //                            tables hold the scene, else errCode 1 and nothing more
-//   the scene             =  TransferSceneRsp 32, EnterDupRsp 102 (the player: uid, position, props),
+//   the scene             =  TransferSceneRsp 32, EnterServerRsp 204 {serverId 1, serverType = the
+//                            row's cross} for a cross-server scene, EnterDupRsp 102 (the player: uid, position, props),
 //                            EnterViewRsp 104 (a guard player kept by the server, a monster, and the
 //                            players of other connections in that scene, who get this one in turn)
 //   TeleportReq 175       -> TeleportRsp 176 {errCode, pointId, dupId}, and the scene (below) when
 //                            dupId is another scene the tables hold
+//   BackServerReq 205     -> BackServerRsp 206 {errCode 0} and the last scene of this server, from a
+//                            cross-server scene (a row with cross); errCode 1 elsewhere
 //   WaitForStartReq 33    -> WaitForStartRsp 34
 //   GuideCompleteReq 73   -> GuideCompleteRsp 74 {guideId}, kept for the next GuideInitRsp
 //   StartMoveReq 107      -> StartMoveRsp 108 to everyone in the scene; the position is kept
@@ -75,6 +78,8 @@ namespace GameServerStandIn
         public long Exp;
         public int CreateTime;
         public int SceneId;
+        // The last scene of this server, where BackServerReq returns from a cross-server scene.
+        public int HomeScene;
         public float X, Y, Z;
         public readonly List<int> Guides = new List<int>();
     }
@@ -91,6 +96,8 @@ namespace GameServerStandIn
         public const int HeaderSize = 12;
         public const int MaxPartLength = 65536 - HeaderSize;
         public const int DefaultPort = 9101;
+        // This server's id, as EnterServerRsp names the server of a cross-server scene.
+        public const int ServerId = 1;
         public const uint GuardUid = 900001;
         public const uint MonsterUid = 900002;
 
@@ -106,6 +113,7 @@ namespace GameServerStandIn
         static readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
         static readonly List<Connection> connections = new List<Connection>();
         static readonly Dictionary<int, int> scenes = new Dictionary<int, int>();
+        static readonly Dictionary<int, int> crossScenes = new Dictionary<int, int>();
         static TcpListener listener;
         static Thread thread;
         static long nextPlayerId = 10000001;
@@ -250,6 +258,7 @@ namespace GameServerStandIn
             lock (locker)
             {
                 scenes.Clear();
+                crossScenes.Clear();
                 Monster = 0;
                 string monsters = Path.Combine(dataRoot, "tables", "monsterecont.txt");
                 if (File.Exists(monsters))
@@ -275,7 +284,7 @@ namespace GameServerStandIn
                         {
                             continue;
                         }
-                        int id = 0, dupType = 0;
+                        int id = 0, dupType = 0, cross = 0;
                         foreach (string pair in line.Split('|'))
                         {
                             int eq = pair.IndexOf('=');
@@ -286,12 +295,14 @@ namespace GameServerStandIn
                             string key = pair.Substring(0, eq).Trim(), value = pair.Substring(eq + 1).Trim();
                             if (key == "id") int.TryParse(value, out id);
                             if (key == "dupType") int.TryParse(value, out dupType);
+                            if (key == "cross") int.TryParse(value, out cross);
                         }
                         if (id == 0)
                         {
                             continue;
                         }
                         scenes[id] = dupType;
+                        if (cross != 0) crossScenes[id] = cross;
                         if (firstRow == 0) firstRow = id;
                         if (firstOutdoor == 0 && dupType == (int)EdupTypeECont.Outdoor) firstOutdoor = id;
                     }
@@ -390,6 +401,9 @@ namespace GameServerStandIn
                         break;
                     case EProtocol.TransferSceneReq:
                         OnTransfer(c, index, body.PDeserialize<TransferSceneReq>().sceneId);
+                        break;
+                    case EProtocol.BackServerReq:
+                        OnBackServer(c, index);
                         break;
                     case EProtocol.TeleportReq:
                         OnTeleport(c, index, body.PDeserialize<TeleportReq>());
@@ -518,6 +532,17 @@ namespace GameServerStandIn
             EnterScene(c, index, sceneId);
         }
 
+        // From a cross-server scene back to the last scene of this server; errCode 1 elsewhere.
+        static void OnBackServer(Connection c, ushort index)
+        {
+            bool cross = c.Role != null && crossScenes.ContainsKey(c.Role.SceneId);
+            c.Answer(index, EProtocol.BackServerRsp, new BackServerRsp { errCode = cross ? 0 : 1 });
+            if (cross)
+            {
+                EnterScene(c, 0, c.Role.HomeScene != 0 ? c.Role.HomeScene : FirstScene);
+            }
+        }
+
         // To a point of this scene (the client places the player) or of another scene the tables
         // hold, which is entered as a transfer.
         static void OnTeleport(Connection c, ushort index, TeleportReq req)
@@ -549,10 +574,16 @@ namespace GameServerStandIn
                 r.X = spawn[0]; r.Y = spawn[1]; r.Z = spawn[2];
             }
             r.SceneId = sceneId;
+            if (!crossScenes.ContainsKey(sceneId)) r.HomeScene = sceneId;
             c.InScene = true;
             TransferSceneRsp rsp = new TransferSceneRsp { sceneId = sceneId, errCode = 0 };
             if (index != 0) c.Answer(index, EProtocol.TransferSceneRsp, rsp);
             else c.Push(EProtocol.TransferSceneRsp, rsp);
+            int crossType;
+            if (crossScenes.TryGetValue(sceneId, out crossType))
+            {
+                c.Push(EProtocol.EnterServerRsp, new EnterServerRsp { serverId = ServerId, serverType = crossType });
+            }
             c.Push(EProtocol.EnterDupRsp, new EnterDupRsp { role = PlayerActor(r, (int)EActorType.OnLinePlayer) });
             EnterViewRsp view = new EnterViewRsp();
             view.actors.Add(Guard(r));
@@ -569,7 +600,7 @@ namespace GameServerStandIn
         {
             PActorPropSet props = new PActorPropSet
             {
-                playerProp = new PPlayerProp { playerId = r.PlayerId, nick = r.Nick, level = r.Level, roleType = r.Career, avatar = new PAvatar() },
+                playerProp = new PPlayerProp { playerId = r.PlayerId, nick = r.Nick, level = r.Level, roleType = r.Career, serverId = ServerId, avatar = new PAvatar() },
                 fighterProp = new PFighterProp { hp = 1000, hpmax = 1000, mp = 100, mpmax = 100, movespeed = 5f, atkspeed = 1f, camp = 1 },
             };
             return new PActor
