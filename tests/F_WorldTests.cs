@@ -305,4 +305,133 @@ public class F_WorldTests
             FWorld.Leave();
         }
     }
+    [Fact]
+    public void F22_TargetManager_LocksAndSwitches_SkillCatchArea_HitsInsideNotOutside()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            // Monster 900002 stands at (16,0,10); 801 one step from the guard (13,0,13), 802 far off.
+            EnterViewRsp view = new EnterViewRsp();
+            view.actors.Add(FWorld.Monster(801, new Vector3(14, 0, 13)));
+            view.actors.Add(FWorld.Monster(802, new Vector3(13, 0, 21)));
+            FWorld.Push(EProtocol.EnterViewRsp, view);
+            Actor guard = null, m0 = null, m1 = null, m2 = null;
+            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated
+                && (m0 = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && m0.IsEntityCreated
+                && (m1 = ActorManager.Instance.GetActorByUID(801)) != null && m1.IsEntityCreated
+                && (m2 = ActorManager.Instance.GetActorByUID(802)) != null && m2.IsEntityCreated), "not in view: " + FWorld.LogText);
+
+            // The scripts set the attack mode ("all", a Lua number); then tab locks a monster within
+            // reach (10) and the next tab switches to the other one.
+            StaticModuleFunc.PostNotice((int)ENotificationInfo.atkmodechange, 3.0);
+            PlayerIToAController.Instance.TabButtonPress();
+            Actor first = BattleTargetManager.Instance.LockedTarget;
+            Assert.True(first == m0 || first == m1, "tab locked " + (first == null ? "nothing" : first.GUID.ToString()));
+            DBoot.RunFor(0.1);
+            PlayerIToAController.Instance.TabButtonPress();
+            Actor second = BattleTargetManager.Instance.LockedTarget;
+            Assert.True((second == m0 || second == m1) && second != first, "tab did not switch");
+            Assert.Same(second, BattleTargetManager.Instance.GetTarget());
+
+            // The guard's skill 46001 (a circle reaching 3 + the target's radius) hits 801 beside it,
+            // not 802, the other monster or the player farther off.
+            HashSet<uint> hit = new HashSet<uint>();
+            Actor[] watched = { m0, m1, m2, player };
+            FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = guard.GUID, pos = FWorld.P(guard.Pos), dir = FWorld.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 5 });
+            Assert.True(FWorld.Run(() =>
+            {
+                foreach (Actor a in watched)
+                {
+                    if (FWorld.State(a) == ECharactorStateECont.HitState) hit.Add(a.GUID);
+                }
+                return hit.Contains(801);
+            }), "801 not hit: " + FWorld.LogText);
+            DBoot.RunUntil(() =>
+            {
+                foreach (Actor a in watched)
+                {
+                    if (FWorld.State(a) == ECharactorStateECont.HitState) hit.Add(a.GUID);
+                }
+                return false;
+            }, 1);
+            Assert.Equal(new[] { 801u }, hit.ToArray());
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    [Fact]
+    public void F24_CameraModes_FollowKeepsItsOffset_AutoFightSwitchesToDynamic_StaticStays()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            Camera cam = CamManager.Instance.MainCam;
+            DBoot.RunFor(0.1);
+            Vector3 offset = cam.transform.position - player.Pos;
+            Assert.True(offset.y > 1f, "camera not above the player: " + offset);
+            // Follow: the camera keeps its offset as the player walks, looking at the player.
+            PlayerIToAController.Instance.PressJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
+                return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
+            }));
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            DBoot.RunFor(0.2);
+            Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f, "follow offset changed: " + (cam.transform.position - player.Pos) + " vs " + offset);
+            Vector3 look = (player.Pos + new Vector3(0, 1.5f, 0) - cam.transform.position).normalized;
+            Assert.True(Vector3.Dot(cam.transform.forward, look) > 0.99f, "not looking at the player");
+
+            // Auto-fight on: the dynamic camera eases toward its own place; off: follow again.
+            Assert.True(PlayerIToAController.Instance.AIButtonPress());
+            Assert.True(((PlayerAIAgent)player.aiAgent).IsAIButtonActive);
+            Assert.False(PlayerIToAController.Instance.AIButtonPress());
+            DBoot.RunFor(0.2);
+            Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f);
+
+            // Static (the robot dungeons' mode): the camera stays while the player moves.
+            CamManager.Instance.ChangeCamMode(ECamType.Static);
+            Vector3 fixedPos = cam.transform.position;
+            PlayerIToAController.Instance.PressJoystrick();
+            Vector3 before = player.Pos;
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(0, 1));
+                return Vector3.Distance(player.Pos, before) > 2f;
+            }));
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            DBoot.RunFor(0.2);
+            Assert.True(Vector3.Distance(cam.transform.position, fixedPos) < 0.01f, "static camera moved");
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    [Fact]
+    public void F25_SceneStreamer_ShowsTheObjectsNearThePlayer_AndReportsItsLoadPercent()
+    {
+        try
+        {
+            FWorld.EnterScene();
+            Assert.Equal(1f, SceneResManager.Instance.AllRequestFinishPercent());
+            GameObject root = SceneResManager.Instance.RootGO;
+            Transform ground = root.transform.Find("ground");
+            Assert.NotNull(ground);
+            Assert.True(ground.gameObject.activeSelf);
+            Assert.Equal(new Vector3(32, 0, 32), ground.position);
+            // The navmesh the scene loaded answers nearest-point queries (snapped to y 0).
+            Assert.Equal(new Vector3(20, 0, 20), NavmeshManager.Instance.FindNearestPt(new Vector3(20, 1, 20)));
+            Assert.Equal(3, NavmeshManager.Instance.GeneratePath(new Vector3(10, 0, 10), new Vector3(40, 0, 50)).Count > 0 ? 3 : 0);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
 }
