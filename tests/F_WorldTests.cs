@@ -434,4 +434,41 @@ public class F_WorldTests
             FWorld.Leave();
         }
     }
+    [Fact]
+    public void F23_NavigationTask_WalksALegHere_ThenChangesSceneAndArrives()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            GameServer.ClearRecords();
+            List<bool> results = new List<bool>();
+            List<Vector3> firstLegEnd = new List<Vector3>();
+            // Two legs, as the scripts give them: virtual point 3 (50,0,12) in this scene, then
+            // virtual point 2 (30,0,30) in scene 1002.
+            StaticModuleFunc.AddNavigationTask(new[] { FWorld.Scene, 3, 1002, 2 }, ok => results.Add(ok));
+            Assert.True(FWorld.Run(() =>
+            {
+                Actor p = ActorManager.Instance.Player;
+                if (firstLegEnd.Count == 0 && p != null && LevelManager.Instance.CurrentDupID == FWorld.Scene && Vector3.Distance(p.Pos, new Vector3(50, 0, 12)) < 2f)
+                {
+                    firstLegEnd.Add(p.Pos);
+                }
+                return FWorld.Got(EProtocol.TransferSceneReq);
+            }, 30), "no transfer after the first leg: " + ActorManager.Instance.Player.Pos + " " + FWorld.LogText);
+            Assert.Single(firstLegEnd);
+            Assert.True(FWorld.Got(EProtocol.StartMoveReq));
+            Assert.Equal(1002, FWorld.Sent<TransferSceneReq>(EProtocol.TransferSceneReq).Single().sceneId);
+
+            Assert.True(FWorld.Run(() => results.Count > 0, 40),
+                "not arrived: dup " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
+            Assert.Equal(new[] { true }, results.ToArray());
+            Assert.Equal(1002, LevelManager.Instance.CurrentDupID);
+            player = ActorManager.Instance.Player;
+            Assert.True(Vector3.Distance(player.Pos, new Vector3(30, 0, 30)) < 2f, "at " + player.Pos);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
 }
