@@ -600,7 +600,7 @@ namespace GameServerStandIn
         {
             PActorPropSet props = new PActorPropSet
             {
-                playerProp = new PPlayerProp { playerId = r.PlayerId, nick = r.Nick, level = r.Level, roleType = r.Career, serverId = ServerId, avatar = new PAvatar() },
+                playerProp = new PPlayerProp { playerId = r.PlayerId, nick = r.Nick, level = r.Level, roleType = r.Career, avatar = new PAvatar() },
                 fighterProp = new PFighterProp { hp = 1000, hpmax = 1000, mp = 100, mpmax = 100, movespeed = 5f, atkspeed = 1f, camp = 1 },
             };
             return new PActor
