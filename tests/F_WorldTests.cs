@@ -471,4 +471,32 @@ public class F_WorldTests
             FWorld.Leave();
         }
     }
+    [Fact]
+    public void F21_AutoFight_PicksATarget_WalksInRange_AndAttacks()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            Actor monster = null;
+            Assert.True(FWorld.Run(() => (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated));
+            // The scripts' part: the attack mode and the unlocked skills.
+            StaticModuleFunc.PostNotice((int)ENotificationInfo.atkmodechange, 3.0);
+            SkillsOnPlayerManager.Instance.UpdateUnlockSkills(new[] { 46001, 46002 });
+            GameServer.ClearRecords();
+            float startDis = Vector3.Distance(player.Pos, monster.Pos);
+
+            Assert.True(PlayerIToAController.Instance.AIButtonPress());
+            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.CastSkillReq), 20), "no cast: " + player.Pos + " " + FWorld.LogText);
+            CastSkillReq cast = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
+            Assert.Equal(player.GUID, cast.uid);
+            Assert.Contains(cast.skillId, new[] { 46001, 46002 });
+            Assert.Equal(GameServer.MonsterUid, cast.targetId);
+            Assert.True(Vector3.Distance(player.Pos, monster.Pos) < startDis, "did not close in");
+            Assert.Same(monster, BattleTargetManager.Instance.GetTarget());
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
 }

@@ -253,7 +253,8 @@ namespace WorldGen
             {
                 State(0, Group(b + 0, 1, Motion(b + 1, "born", 0.5f, 0.25f, 1, 0))),
                 State(1, Group(b + 10, 0, Motion(b + 11, "idle", 1f, 0.5f, 0, 0))),
-                State(2, Group(b + 20, 0, Motion(b + 21, "run", 1f, 0.5f, 0, 0))),
+                // Move: group 0 walks, group 1 is the rush (dash) a double tap or auto-fight uses.
+                State(2, Group(b + 20, 0, Motion(b + 21, "run", 1f, 0.5f, 0, 0)), Group(b + 25, 1, Motion(b + 26, "rush", 0.5f, 0.25f, 1, 0))),
                 State(3, Group(b + 30, 2, Motion(b + 31, "hit", 0.4f, 0.2f, 2, 0))),
                 State(4, Group(b + 40, 3, Motion(b + 41, "dizzy", 1f, 0.5f, 3, 3))),
                 State(5,
