@@ -427,7 +427,10 @@ public class F_WorldTests
             Assert.Equal(new Vector3(32, 0, 32), ground.position);
             // The navmesh the scene loaded answers nearest-point queries (snapped to y 0).
             Assert.Equal(new Vector3(20, 0, 20), NavmeshManager.Instance.FindNearestPt(new Vector3(20, 1, 20)));
-            Assert.Equal(3, NavmeshManager.Instance.GeneratePath(new Vector3(10, 0, 10), new Vector3(40, 0, 50)).Count > 0 ? 3 : 0);
+            // A path across the open square is the straight segment to the end point.
+            Assert.Equal(new[] { new Vector3(40, 0, 50) }, NavmeshManager.Instance.GeneratePath(new Vector3(10, 0, 10), new Vector3(40, 0, 50)).ToArray());
+            // A point off the mesh snaps to its edge.
+            Assert.Equal(new Vector3(64, 0, 30), NavmeshManager.Instance.FindNearestPt(new Vector3(65, 0, 30)));
         }
         finally
         {
