@@ -68,7 +68,7 @@ namespace UnityEngine.UI
                 if (m_Material != null)
                     return m_Material;
                 if (s_DefaultUI == null)
-                    s_DefaultUI = new Material(Shader.Find("UI/Default"));
+                    s_DefaultUI = new Material(Shader.Find("UI/Default")) { name = "Default UI Material" };
                 return s_DefaultUI;
             }
             set { m_Material = value; }
