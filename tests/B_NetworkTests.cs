@@ -226,6 +226,7 @@ public class B_NetworkTests
             Assert.Equal(role.Level, UserDataManager.Instance.Level);
             Assert.Equal(role.CreateTime, UserDataManager.Instance.CreateTime);
             // The server clock, an hour ahead of the machine's.
+            Assert.True(DBoot.RunUntil(() => TimeManager.Instance.NowTime - Help.GetCurrentTimeStamp() > 1800 * 1000L, 10), "no server time");
             long ahead = TimeManager.Instance.NowTime - Help.GetCurrentTimeStamp();
             Assert.InRange(ahead, 3600 * 1000L - 5000, 3600 * 1000L + 5000);
             // The server sent the role to a scene the tables hold; the client took it.
@@ -242,7 +243,7 @@ public class B_NetworkTests
             // from it, the cross-server state is cleared and the role is home again.
             Assert.Equal(0, CrossManager.Instance.serverType);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1003 }.PSerialize()));
-            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == 1003, 10), "no cross scene: " + DBoot.Dump());
+            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == 1003 && CrossManager.Instance.serverType != 0, 10), "no cross scene: " + DBoot.Dump());
             Assert.Equal(GameServer.ServerId, CrossManager.Instance.serverId);
             Assert.Equal(1, CrossManager.Instance.serverType);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.BackServerReq, null);
