@@ -1,0 +1,60 @@
+// Job 10, the GM / debug panel: GMComp on a scene object of the started game (no code adds it; the
+// scene did), connected to the game server stand-in in-process on loopback as B's tests connect.
+// The test draws the panel in the engine's place (OnGUI) and taps and types through the engine
+// stand-in's GUIInput. A GM command goes out as a chat request; "打开LuaInputView" opens the script
+// table CommonLuaInputView, which no shipped script defines, so the test defines it as a script would.
+using System;
+using System.IO;
+using System.Linq;
+using CusProtobuf;
+using EVVONEX.Core;
+using EVVONEX.Net;
+using GameServerStandIn;
+using UnityEngine;
+using Xunit;
+
+public class D_GMTests
+{
+    [Fact]
+    public void GMPanel_SendsACommandAsChatToTheGameServer_AndOpensTheLuaInputView()
+    {
+        DBoot.Prepare(fresh: true);
+        GameServer.Start(0, Path.Combine(DBoot.Repo, "data"));
+        GameServer.ResetState();
+        GameServer.ClearRecords();
+        Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
+            Assert.True(StaticModuleFunc.Connect("s1.game.example", 9101, false));
+            Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
+            GMComp gm = new GameObject("GMComp").AddComponent<GMComp>();
+            EngineLoop.Frame();
+
+            // Show GM, the "角色" tab, 10 typed into the first command's field (#lvl {0}), its "请求".
+            GUIInput.Click("显示GM");
+            gm.OnGUI();
+            GUIInput.Click("角色");
+            gm.OnGUI();
+            GUIInput.Type("10");
+            GUIInput.Click("请求");
+            gm.OnGUI();
+            Assert.True(DBoot.RunUntil(() => GameServer.Requests.Any(r => r.Code == (int)EProtocol.ChannelChatReq), 10), DBoot.Dump());
+            ChannelChatReq chat = GameServer.Requests.Single(r => r.Code == (int)EProtocol.ChannelChatReq).Body.PDeserialize<ChannelChatReq>();
+            Assert.Equal("#lvl 10", chat.content.text);
+            Assert.Equal(1, chat.channelType);
+
+            LuaManager.Instance.DoString("CommonLuaInputView = { open = function() CommonLuaInputView.opened = (CommonLuaInputView.opened or 0) + 1 end }");
+            GUIInput.Click("打开LuaInputView");
+            gm.OnGUI();
+            Assert.Equal(1, LuaManager.Instance.GetLua("CommonLuaInputView")["opened"]);
+        }
+        finally
+        {
+            StaticModuleFunc.DisConnect();
+            DBoot.Stop();
+            GameServer.Stop();
+            Environment.SetEnvironmentVariable("GAME_SERVER", null);
+        }
+    }
+}
