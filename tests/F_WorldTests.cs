@@ -251,7 +251,7 @@ public class F_WorldTests
     }
 
     [Fact]
-    public void F20_Joystick_MovesThePlayerOnTheNavmesh_AndSendsStartAndStopMove()
+    public void F20_Joystick_MovesThePlayerOnTheNavmesh_SendsStartAndStopMove_SkillPressCasts()
     {
         try
         {
@@ -279,6 +279,22 @@ public class F_WorldTests
             // The server kept the position the client sent.
             Role role = GameServer.Accounts.Single().Roles.Single();
             Assert.True(FWorld.Run(() => Math.Abs(role.Z - player.Pos.z) < 0.5f));
+
+            // A skill press (the scripts set the attack mode and fill the skill bar): the player
+            // closes in on the monster, casts, and the cast is sent.
+            StaticModuleFunc.PostNotice((int)ENotificationInfo.atkmodechange, 3.0);
+            SkillsOnPlayerManager.Instance.UpdateUnlockSkills(new[] { 46001, 46002 });
+            SkillsOnPlayerManager.Instance.SetSingleSkillID(1, 46001);
+            Assert.True(PlayerIToAController.Instance.PressButtonDown(1));
+            bool sawSkill = false;
+            Assert.True(FWorld.Run(() =>
+            {
+                sawSkill |= FWorld.State(player) == ECharactorStateECont.SkillState;
+                return FWorld.Got(EProtocol.CastSkillReq) && sawSkill;
+            }), "no cast: " + FWorld.LogText);
+            CastSkillReq cast = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
+            Assert.Equal(46001, cast.skillId);
+            Assert.Equal(GameServer.MonsterUid, cast.targetId);
         }
         finally
         {
