@@ -220,14 +220,15 @@ public class F_WorldTests
             Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.SkillState), "no skill: " + FWorld.LogText);
             Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState), "skill did not end");
 
-            // Damage numbers the guard dealt: shown without fault.
+            // Damage the guard dealt: a number flies.
             SyncActorDamageRsp dmg = new SyncActorDamageRsp();
             PActorDamageList list = new PActorDamageList { uid = uid };
             list.damageList.Add(new PActorDamageInfo { damage = 120, damageType = 0, skillId = 46001 });
             dmg.actorDamages.Add(list);
             int errors = FWorld.Errors.Count;
             FWorld.Push(EProtocol.SyncActorDamageRsp, dmg);
-            DBoot.RunFor(0.3);
+            GameObject numbers = null;
+            Assert.True(FWorld.Run(() => (numbers = GameObject.Find("HUD_FlyNumRoot")) != null && numbers.transform.childCount > 0, 3), "no damage number");
             Assert.Equal(errors, FWorld.Errors.Count);
 
             // Death and relive.
