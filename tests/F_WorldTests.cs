@@ -519,4 +519,43 @@ public class F_WorldTests
             FWorld.Leave();
         }
     }
+    [Fact]
+    public void F21_RobotPvP_BothSidesFightOnTheClient_TheLoserLiesDown()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            List<string> ends = new List<string>();
+            NotificationManager.Instance.AddCommandListener(RobPVPManager.RobFightEnd, c => ends.Add(c), EListenerPriority.Low);
+            // The scripts' part: the opponent (combat power 1000 against the player's 200), then
+            // the transfer to the robot dup 1004.
+            StaticModuleFunc.SetCurrentRobInfo(new[] { 0, 0, 0, 0, 0, 0 }, new[] { 200, 1000, 1000, 5000, 1, 10 }, new[] { "Rival" });
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1004 }.PSerialize()));
+            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1004 && LevelManager.Instance.IsRunning, 20),
+                "not in the robot dup: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
+            player = ActorManager.Instance.Player;
+            Actor rival = null;
+            Assert.True(FWorld.Run(() => (rival = ActorManager.Instance.GetAllActor().FirstOrDefault(a => a.ActData.NickName == "Rival")) != null && rival.IsEntityCreated),
+                "no rival: " + string.Join(",", ActorManager.Instance.GetAllActor().Select(a => a.GUID + ":" + a.ActData.NickName + ":" + a.IsEntityCreated)) + " " + FWorld.LogText);
+            Assert.Equal(new Vector3(12, 0, 10), rival.Pos);
+            Assert.IsType<RobotAIAgent>(player.aiAgent);
+            Assert.IsType<RobotAIAgent>(rival.aiAgent);
+            Assert.Equal(EPlayerInputModel.Disable, PlayerIToAController.Instance.CurrentPlayerInputModel);
+
+            // Damage is the caster's combat power x 0.5: 500 a hit on the player, 100 on the rival.
+            Assert.True(FWorld.Run(() => ends.Count > 0, 20), "no end: " + string.Join(",", StaticModuleFunc.GetRobHpArray()) + " " + FWorld.LogText);
+            ulong[] hp = StaticModuleFunc.GetRobHpArray();
+            Assert.Equal(0ul, hp[0]);
+            Assert.Equal(1000ul, hp[2]);
+            Assert.Equal(5000ul, hp[3]);
+            Assert.True(hp[1] < 5000ul && hp[1] % 100 == 0, "rival hp " + hp[1]);
+            StaticModuleFunc.SetRobPVPLoserDie();
+            Assert.True(FWorld.Run(() => player.IsDead && FWorld.State(player) == ECharactorStateECont.DieState));
+            Assert.False(rival.IsDead);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
 }

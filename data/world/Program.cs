@@ -33,6 +33,8 @@ namespace WorldGen
             }
             WriteDup("dup_1001", new Vector3(10, 0, 10));
             WriteDup("dup_1002", new Vector3(12, 0, 50));
+            // Robot PvP: the opponent stands two steps from the spawn point, facing it.
+            WriteDup("dup_1004", new Vector3(10, 0, 10), new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 });
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
             Console.WriteLine("world bundles written to " + outDir);
@@ -179,7 +181,7 @@ namespace WorldGen
         }
 
         // ---- dungeon config ----
-        static void WriteDup(string configName, Vector3 born)
+        static void WriteDup(string configName, Vector3 born, params ClientBornPositionVO[] clientBorn)
         {
             CopyConfig cc = ScriptableObject.CreateInstance<CopyConfig>();
             CopyVOData d = new CopyVOData();
@@ -189,7 +191,7 @@ namespace WorldGen
             d.mapSizeVOArray = new[] { new MapSizeVO { id = 9, minVector = Vector3.zero, maxVector = new Vector3(64, 0, 64), angle = 0 } };
             d.playBGMVOArray = new PlayBGMVO[0];
             d.stopBGMVOArray = new StopBGMVO[0];
-            d.clientBornPositionVOArray = new ClientBornPositionVO[0];
+            d.clientBornPositionVOArray = clientBorn;
             d.showGuideVOArray = new ShowGuideVO[0];
             d.virtualPointArray = new[]
             {
