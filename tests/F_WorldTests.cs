@@ -52,8 +52,9 @@ static class FWorld
     }
 
     /// <summary>
-    /// The start up to Lua, the link, the login the scripts do (auth, create and select a role),
-    /// then the server's scene: runs until the player is in and ReallyStart has turned input on.
+    /// The start up to Lua, the link, the login the scripts do (auth, then select a role, which the
+    /// server creates for a new account), then the server's scene: runs until the player is in and
+    /// ReallyStart has turned input on.
     /// </summary>
     public static Actor EnterScene()
     {
