@@ -159,6 +159,7 @@ public class F_WorldTests
             Assert.Equal(1f, LevelManager.Instance.LoadingProgress);
             Assert.True(FWorld.Got(EProtocol.WaitForStartReq));
             Assert.Equal(EPlayerInputModel.OnLineBattle, PlayerIToAController.Instance.CurrentPlayerInputModel);
+            Assert.Empty(FWorld.Errors);
         }
         finally
         {

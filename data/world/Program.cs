@@ -281,7 +281,9 @@ namespace WorldGen
             AnimatorAndDependRes aadr = ScriptableObject.CreateInstance<AnimatorAndDependRes>();
             string clip = "actor/clip/" + bone + "_idle.unity3d";
             aadr.aniClipArray = new[] { clip };
-            Write(clip, "AnimationClip", null);
+            // A blank clip: the engine stand-in has no AnimationClip type, and the game only
+            // counts the clip as loaded.
+            Write(clip, "Object", null);
             Write(PathManager.ActorTypeNameToAnimatorConfigRelatePath(bone), typeof(AnimatorAndDependRes).FullName,
                 JsonUtility.ToJson(aadr), null, bone);
             Write(PathManager.ActorTypeNameToAnimatorRelatePath(bone), "RuntimeAnimatorController", null);
