@@ -405,9 +405,16 @@ public class F_WorldTests
             Vector3 look = (player.Pos + new Vector3(0, 1.5f, 0) - cam.transform.position).normalized;
             Assert.True(Vector3.Dot(cam.transform.forward, look) > 0.99f, "not looking at the player");
 
-            // Auto-fight on: the dynamic camera eases toward its own place; off: follow again.
+            // Auto-fight on with the setting "dynamic view" off: the camera stays on follow.
             Assert.True(PlayerIToAController.Instance.AIButtonPress());
             Assert.True(((PlayerAIAgent)player.aiAgent).IsAIButtonActive);
+            DBoot.RunFor(0.3);
+            Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f);
+            // With the setting on (the settings view's part): dynamic, settling 7 units above the
+            // player; turned off again: follow.
+            GameSetting.SetUseDynamicView(1);
+            Assert.True(FWorld.Run(() => Math.Abs(cam.transform.position.y - (player.Pos.y + 7f)) < 0.05f, 5), "dynamic height " + cam.transform.position);
+            GameSetting.SetUseDynamicView(0);
             Assert.False(PlayerIToAController.Instance.AIButtonPress());
             DBoot.RunFor(0.2);
             Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f);
