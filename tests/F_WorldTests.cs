@@ -567,4 +567,25 @@ public class F_WorldTests
             FWorld.Leave();
         }
     }
+    [Fact]
+    public void F23_WalkingIntoAPortal_AsksTheServer_AndTakesThePlayerToItsScene()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            GameServer.ClearRecords();
+            // World01's portal 5 stands at (4,0,40) and leads to 1002; the player walks there.
+            StaticModuleFunc.NavPos(new Vector3(4, 0, 40), ok => { });
+            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.TransPortalReq), 20), "no portal request: " + player.Pos + " " + FWorld.LogText);
+            Assert.Equal(5, FWorld.Sent<TransPortalReq>(EProtocol.TransPortalReq).Single().portalId);
+            Assert.True(Vector2.Distance(new Vector2(player.Pos.x, player.Pos.z), new Vector2(4, 40)) <= 1.5f);
+            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1002 && LevelManager.Instance.IsRunning, 20),
+                "not in 1002: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
+            Assert.Equal(new Vector3(10, 0, 10), ActorManager.Instance.Player.Pos);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
 }

@@ -31,10 +31,11 @@ namespace WorldGen
             {
                 WriteScene(scene);
             }
-            WriteDup("dup_1001", new Vector3(10, 0, 10));
+            // world01's portal 5 at (4,0,40) leads to dup 1002.
+            WriteDup("dup_1001", new Vector3(10, 0, 10), null, new TransferOutPointVO { id = 5, position = new Vector3(4, 0, 40), radius = 1.5f, toCopyID = 1002, toBornPointID = 1 });
             WriteDup("dup_1002", new Vector3(12, 0, 50));
             // Robot PvP: the opponent stands two steps from the spawn point, facing it.
-            WriteDup("dup_1004", new Vector3(10, 0, 10), new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 });
+            WriteDup("dup_1004", new Vector3(10, 0, 10), new[] { new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 } });
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
             Console.WriteLine("world bundles written to " + outDir);
@@ -181,7 +182,7 @@ namespace WorldGen
         }
 
         // ---- dungeon config ----
-        static void WriteDup(string configName, Vector3 born, params ClientBornPositionVO[] clientBorn)
+        static void WriteDup(string configName, Vector3 born, ClientBornPositionVO[] clientBorn = null, params TransferOutPointVO[] portals)
         {
             CopyConfig cc = ScriptableObject.CreateInstance<CopyConfig>();
             CopyVOData d = new CopyVOData();
@@ -191,7 +192,7 @@ namespace WorldGen
             d.mapSizeVOArray = new[] { new MapSizeVO { id = 9, minVector = Vector3.zero, maxVector = new Vector3(64, 0, 64), angle = 0 } };
             d.playBGMVOArray = new PlayBGMVO[0];
             d.stopBGMVOArray = new StopBGMVO[0];
-            d.clientBornPositionVOArray = clientBorn;
+            d.clientBornPositionVOArray = clientBorn ?? new ClientBornPositionVO[0];
             d.showGuideVOArray = new ShowGuideVO[0];
             d.virtualPointArray = new[]
             {
@@ -204,7 +205,7 @@ namespace WorldGen
             d.fogSettingVOArray = new FogSettingVO[0];
             d.snareVOArray = new SnareVO[0];
             d.camVOArray = new[] { new CameraVO { id = 8, fieldOfView = 40, offsetPos = new Vector3(0, 12, -10), angle = new Vector3(45, 0, 0) } };
-            d.transferOutVOArray = new TransferOutPointVO[0];
+            d.transferOutVOArray = portals;
             d.refreshTerminalVOArray = new RefreshTerminalVO[0];
             cc.copyVOData = d;
             WriteObject(PathManager.DupConfigRelatePath(configName), cc);

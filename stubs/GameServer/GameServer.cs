@@ -35,6 +35,8 @@
 //   StopMoveReq 109       -> StopMoveRsp 110 to everyone in the scene
 //   CastSkillReq 111      -> CastSkillRsp 112 to the caster, SyncCastSkillRsp 114 to everyone
 //   RushReq 133           -> SyncRushRsp 134 to everyone in the scene
+//   TransPortalReq 145    -> the scene of the portal's toCopyID (the player's dup config in
+//                            data/package/dup/info, transferOutVOArray), as a transfer
 // Anything else is recorded and not answered.
 // Scenes come from the data tables (data/tables/dupconfigecont.txt, rows "id=..|dupType=.."). The
 // first scene is GAME_SERVER_SCENE when set, else the first Outdoor row (dupType 1), else the first
@@ -113,6 +115,9 @@ namespace GameServerStandIn
         static readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
         static readonly List<Connection> connections = new List<Connection>();
         static readonly Dictionary<int, int> scenes = new Dictionary<int, int>();
+        // Scene id to its dup config name, and the data folder the portals are read from.
+        static readonly Dictionary<int, string> sceneConfigs = new Dictionary<int, string>();
+        static string sceneDataRoot;
         static readonly Dictionary<int, int> crossScenes = new Dictionary<int, int>();
         static TcpListener listener;
         static Thread thread;
@@ -274,6 +279,8 @@ namespace GameServerStandIn
                     }
                 }
                 int firstRow = 0, firstOutdoor = 0;
+                sceneDataRoot = dataRoot;
+                sceneConfigs.Clear();
                 string path = Path.Combine(dataRoot, "tables", "dupconfigecont.txt");
                 if (File.Exists(path))
                 {
@@ -285,6 +292,7 @@ namespace GameServerStandIn
                             continue;
                         }
                         int id = 0, dupType = 0, cross = 0;
+                        string configName = null;
                         foreach (string pair in line.Split('|'))
                         {
                             int eq = pair.IndexOf('=');
@@ -296,12 +304,14 @@ namespace GameServerStandIn
                             if (key == "id") int.TryParse(value, out id);
                             if (key == "dupType") int.TryParse(value, out dupType);
                             if (key == "cross") int.TryParse(value, out cross);
+                            if (key == "configName") configName = value;
                         }
                         if (id == 0)
                         {
                             continue;
                         }
                         scenes[id] = dupType;
+                        if (configName != null) sceneConfigs[id] = configName;
                         if (cross != 0) crossScenes[id] = cross;
                         if (firstRow == 0) firstRow = id;
                         if (firstOutdoor == 0 && dupType == (int)EdupTypeECont.Outdoor) firstOutdoor = id;
@@ -427,6 +437,9 @@ namespace GameServerStandIn
                         break;
                     case EProtocol.RushReq:
                         OnRush(c, body.PDeserialize<RushReq>());
+                        break;
+                    case EProtocol.TransPortalReq:
+                        OnPortal(c, body.PDeserialize<TransPortalReq>().portalId);
                         break;
                 }
             }
@@ -677,6 +690,31 @@ namespace GameServerStandIn
             Keep(c.Role, req.des);
             SyncRushRsp rsp = new SyncRushRsp { uid = c.Role.Uid, pos = req.pos, des = req.des, speed = req.speed, timestamp = Now() };
             foreach (Connection o in InScene(c, true)) o.Push(EProtocol.SyncRushRsp, rsp);
+        }
+
+        // A portal of the player's scene (its dup config's transferOutVOArray, the bundle the client
+        // loads from data/package) takes the player to the portal's scene.
+        static void OnPortal(Connection c, int portalId)
+        {
+            string configName;
+            if (c.Role == null || !sceneConfigs.TryGetValue(c.Role.SceneId, out configName)) return;
+            string file = Path.Combine(sceneDataRoot, "package", "dup", "info", configName + ".unity3d");
+            if (!File.Exists(file)) return;
+            using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(File.ReadAllText(file)))
+            {
+                System.Text.Json.JsonElement portals;
+                System.Text.Json.JsonElement data = doc.RootElement.GetProperty("assets")[0].GetProperty("json").GetProperty("copyVOData");
+                if (!data.TryGetProperty("transferOutVOArray", out portals)) return;
+                foreach (System.Text.Json.JsonElement portal in portals.EnumerateArray())
+                {
+                    if (portal.GetProperty("id").GetInt32() == portalId)
+                    {
+                        int target = portal.GetProperty("toCopyID").GetInt32();
+                        if (scenes.ContainsKey(target)) EnterScene(c, 0, target);
+                        return;
+                    }
+                }
+            }
         }
 
         static void Keep(Role r, PVector3 pos)
