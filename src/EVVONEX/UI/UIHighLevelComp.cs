@@ -271,76 +271,16 @@ namespace EVVONEX.UI
                     entries.Add(new ViewEntry(kindPanel, i, int.MinValue));
                 }
             }
-            if (groupVO.buttonVOArray != null)
-            {
-                for (int i = 0; i < groupVO.buttonVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindButton, i, groupVO.buttonVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.imageVOArray != null)
-            {
-                for (int i = 0; i < groupVO.imageVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindImage, i, groupVO.imageVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.rawImageVOArray != null)
-            {
-                for (int i = 0; i < groupVO.rawImageVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindRawImage, i, groupVO.rawImageVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.textVOArray != null)
-            {
-                for (int i = 0; i < groupVO.textVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindText, i, groupVO.textVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.scrollViewVOArray != null)
-            {
-                for (int i = 0; i < groupVO.scrollViewVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindScroll, i, groupVO.scrollViewVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.dynamicListVOArray != null)
-            {
-                for (int i = 0; i < groupVO.dynamicListVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindDynamicList, i, groupVO.dynamicListVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.dynamicQueueVOArray != null)
-            {
-                for (int i = 0; i < groupVO.dynamicQueueVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindDynamicQueue, i, groupVO.dynamicQueueVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.inputFieldVOArray != null)
-            {
-                for (int i = 0; i < groupVO.inputFieldVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindInputField, i, groupVO.inputFieldVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.layoutVOArray != null)
-            {
-                for (int i = 0; i < groupVO.layoutVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindLayout, i, groupVO.layoutVOArray[i].rTransInfo.order));
-                }
-            }
-            if (groupVO.toggleVOArray != null)
-            {
-                for (int i = 0; i < groupVO.toggleVOArray.Length; i++)
-                {
-                    entries.Add(new ViewEntry(kindToggle, i, groupVO.toggleVOArray[i].rTransInfo.order));
-                }
-            }
+            AddEntries(entries, kindButton, groupVO.buttonVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindImage, groupVO.imageVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindRawImage, groupVO.rawImageVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindText, groupVO.textVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindScroll, groupVO.scrollViewVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindDynamicList, groupVO.dynamicListVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindDynamicQueue, groupVO.dynamicQueueVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindInputField, groupVO.inputFieldVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindLayout, groupVO.layoutVOArray, vo => vo.rTransInfo);
+            AddEntries(entries, kindToggle, groupVO.toggleVOArray, vo => vo.rTransInfo);
 
             // Insertion sort keeps equal orders in config order.
             for (int i = 1; i < entries.Count; i++)
@@ -355,6 +295,18 @@ namespace EVVONEX.UI
                 entries[j + 1] = e;
             }
             return entries;
+        }
+
+        static void AddEntries<T>(List<ViewEntry> entries, int kind, T[] voArray, Func<T, RectTransInfo> info)
+        {
+            if (voArray == null)
+            {
+                return;
+            }
+            for (int i = 0; i < voArray.Length; i++)
+            {
+                entries.Add(new ViewEntry(kind, i, info(voArray[i]).order));
+            }
         }
 
         /// <summary>
