@@ -56,10 +56,10 @@ static class FWorld
     /// server creates for a new account), then the server's scene: runs until the player is in and
     /// ReallyStart has turned input on.
     /// </summary>
-    public static Actor EnterScene()
+    public static Actor EnterScene(int scene = Scene)
     {
         Environment.SetEnvironmentVariable("GAME_SERVER_SPAWN", "10,0,10");
-        Environment.SetEnvironmentVariable("GAME_SERVER_SCENE", Scene.ToString());
+        Environment.SetEnvironmentVariable("GAME_SERVER_SCENE", scene.ToString());
         DBoot.Prepare(fresh: true);
         Application.logMessageReceived -= OnLog;
         Application.logMessageReceived += OnLog;
@@ -582,6 +582,124 @@ public class F_WorldTests
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1002 && LevelManager.Instance.IsRunning, 20),
                 "not in 1002: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
             Assert.Equal(new Vector3(10, 0, 10), ActorManager.Instance.Player.Pos);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+    [Fact]
+    public void F25_SceneAmbience_WeatherFogAndMusic_FromTheSceneConfig()
+    {
+        try
+        {
+            // World02: its table row names the weather fx_rain, its dup config a fog node and a
+            // music node.
+            Actor player = FWorld.EnterScene(1002);
+            Color fog = CamManager.Instance.MainCam.backgroundColor;
+            Assert.True(Math.Abs(fog.r - 0.2f) < 1e-4f && Math.Abs(fog.g - 0.3f) < 1e-4f && Math.Abs(fog.b - 0.4f) < 1e-4f, "fog " + fog);
+            Assert.Equal("bgm_camp", AudioManager.Instance.bgName);
+            AudioSource music = GameObject.Find("AudioSource").GetComponents<AudioSource>()[0];
+            Assert.True(FWorld.Run(() => music.clip != null && music.clip.name == "bgm_camp" && music.loop), "no music: " + FWorld.LogText);
+            GameObject rain = null;
+            Assert.True(FWorld.Run(() => (rain = GameObject.Find("fx_rain")) != null), "no weather effect: " + FWorld.LogText);
+            // The weather goes with the player.
+            PlayerIToAController.Instance.PressJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
+                return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
+            }));
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            DBoot.RunFor(0.2);
+            Assert.True(Vector3.Distance(rain.transform.position, player.Pos) < 0.01f, "rain at " + rain.transform.position + ", player at " + player.Pos);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+    [Fact]
+    public void F25_MapRender_MakesTheMapTexture_AndPlacesThePlayersMark()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            // The small-map raw image's part (RawImageView.GetRenderImage): its size and state.
+            MapRenderManager.Instance.SetSize(256, 200);
+            MapRenderManager.Instance.ChangeState(MapRenderManager.EMapState.SmallMap);
+            DBoot.RunFor(0.1);
+            RenderTexture texture = MapRenderManager.Instance.MapRenderTexture;
+            Assert.NotNull(texture);
+            Assert.Equal(256, texture.width);
+            Assert.Equal(200, texture.height);
+            Camera mapCam = GameObject.Find("smallmapCam").GetComponent<Camera>();
+            Assert.Same(texture, mapCam.targetTexture);
+            Assert.True(mapCam.orthographic);
+            Material markMat = (Material)ResourcesHelper.Load("Map/content/playerdirMat");
+            Assert.NotNull(markMat);
+            // The map camera hangs over the player at the scene's map height (50); the player's
+            // mark is queued for it on the Map layer, 2 below the map plane (49.6).
+            Action checkMark = () =>
+            {
+                Assert.True(Vector3.Distance(mapCam.transform.position, new Vector3(player.Pos.x, 50, player.Pos.z)) < 0.01f, "map camera at " + mapCam.transform.position);
+                Graphics.Draw mark = Graphics.Queued.Single(d => d.material == markMat);
+                Assert.Same(mapCam, mark.camera);
+                Assert.Equal(LayerMask.NameToLayer("Map"), mark.layer);
+                Vector3 at = mark.matrix.MultiplyPoint(Vector3.zero);
+                Assert.True(Vector3.Distance(at, new Vector3(player.Pos.x, 47.6f, player.Pos.z)) < 0.01f, "mark at " + at + ", player at " + player.Pos);
+            };
+            checkMark();
+            PlayerIToAController.Instance.PressJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(0, 1));
+                return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
+            }));
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            DBoot.RunFor(0.2);
+            checkMark();
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+    [Fact]
+    public void F21_Follower_FromThePlayersProps_FollowsThePlayer()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            // The server syncs the player's props with follower stage 1 (shown with entity 2).
+            SyncActorPropRsp sync = new SyncActorPropRsp();
+            sync.updateList.Add(new PActorPropUpdate { uid = player.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { followerId = 1 } } });
+            FWorld.Push(EProtocol.SyncActorPropRsp, sync);
+            Actor follower = null;
+            Assert.True(FWorld.Run(() => (follower = player.follower) != null && follower.IsEntityCreated), "no follower: " + FWorld.LogText);
+            Assert.Equal(EActorType.Follower, follower.ActData.ActorType);
+            Assert.Equal(player.GUID, ((FollowerData)follower.ActData).BelongID);
+            Assert.Equal(2u, follower.EntityID);
+            Assert.IsType<FollowerAIAgent>(follower.aiAgent);
+            Assert.True(Vector3.Distance(follower.Pos, player.Pos) <= 4f, "follower at " + follower.Pos);
+
+            // The player walks off; the follower walks after it and stops within its idle range (4).
+            Vector3 start = player.Pos;
+            bool walked = false;
+            PlayerIToAController.Instance.PressJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
+                walked |= FWorld.State(follower) == ECharactorStateECont.MoveState;
+                return Vector3.Distance(player.Pos, start) > 10f;
+            }));
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                walked |= FWorld.State(follower) == ECharactorStateECont.MoveState;
+                return walked && FWorld.State(follower) == ECharactorStateECont.IdleState && Vector3.Distance(follower.Pos, player.Pos) <= 4f;
+            }), "did not follow: follower " + follower.Pos + " " + FWorld.State(follower) + ", player " + player.Pos + " " + FWorld.LogText);
+            Assert.True(Vector3.Distance(follower.Pos, start) > 5f);
         }
         finally
         {

@@ -5,7 +5,8 @@
 //
 // Scenes: world01 (dup 1001) and world02 (dup 1002), both flat 64 x 64 squares at y = 0 with a
 // navmesh over the whole square, one streamed ground object at the centre and virtual points
-// 2 (30,0,30) and 3 (50,0,12). Actors: entity 1 (player, skeleton pl01, parts pl01_0/pl01_1) and
+// 2 (30,0,30) and 3 (50,0,12); world02's dup config also holds a fog node and a music node
+// (bgm_camp). Actors: entity 1 (player, skeleton pl01, parts pl01_0/pl01_1) and
 // entity 2 (monster, skeleton mo01, part mo01_0). Art is blank: meshes, materials and the animator
 // are engine placeholders.
 using System;
@@ -32,8 +33,13 @@ namespace WorldGen
                 WriteScene(scene);
             }
             // world01's portal 5 at (4,0,40) leads to dup 1002.
-            WriteDup("dup_1001", new Vector3(10, 0, 10), null, new TransferOutPointVO { id = 5, position = new Vector3(4, 0, 40), radius = 1.5f, toCopyID = 1002, toBornPointID = 1 });
-            WriteDup("dup_1002", new Vector3(12, 0, 50));
+            WriteDup("dup_1001", new Vector3(10, 0, 10), null, null, new TransferOutPointVO { id = 5, position = new Vector3(4, 0, 40), radius = 1.5f, toCopyID = 1002, toBornPointID = 1 });
+            // world02's ambience: a fog node (a blue-grey) and a music node (bgm_camp).
+            WriteDup("dup_1002", new Vector3(12, 0, 50), null, d =>
+            {
+                d.fogSettingVOArray = new[] { new FogSettingVO { id = 21, r = 0.2f, g = 0.3f, b = 0.4f, a = 1f } };
+                d.playBGMVOArray = new[] { new PlayBGMVO { id = 22, bgmName = "bgm_camp" } };
+            });
             // Robot PvP: the opponent stands two steps from the spawn point, facing it.
             WriteDup("dup_1004", new Vector3(10, 0, 10), new[] { new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 } });
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
@@ -182,7 +188,7 @@ namespace WorldGen
         }
 
         // ---- dungeon config ----
-        static void WriteDup(string configName, Vector3 born, ClientBornPositionVO[] clientBorn = null, params TransferOutPointVO[] portals)
+        static void WriteDup(string configName, Vector3 born, ClientBornPositionVO[] clientBorn = null, Action<CopyVOData> nodes = null, params TransferOutPointVO[] portals)
         {
             CopyConfig cc = ScriptableObject.CreateInstance<CopyConfig>();
             CopyVOData d = new CopyVOData();
@@ -207,6 +213,10 @@ namespace WorldGen
             d.camVOArray = new[] { new CameraVO { id = 8, fieldOfView = 40, offsetPos = new Vector3(0, 12, -10), angle = new Vector3(45, 0, 0) } };
             d.transferOutVOArray = portals;
             d.refreshTerminalVOArray = new RefreshTerminalVO[0];
+            if (nodes != null)
+            {
+                nodes(d);
+            }
             cc.copyVOData = d;
             WriteObject(PathManager.DupConfigRelatePath(configName), cc);
         }
@@ -269,10 +279,11 @@ namespace WorldGen
                 State(7, Group(b + 70, 9, Motion(b + 71, "die", 1f, 0.5f, 9, 9))),
                 State(8, Group(b + 80, 1, Motion(b + 81, "cheer", 1f, 0.5f, 1, 0))),
             };
+            // dir is the camera's euler angles (PreRenderModelContainer.ApplyCamData): turned to face the model.
             vo.previewCamArray = new[]
             {
-                new PreviewCamData { offsetPos = new Vector3(0, 1, 3), dir = new Vector3(0, 0, -1), camFOV = 30 },
-                new PreviewCamData { offsetPos = new Vector3(0, 1.5f, 6), dir = new Vector3(0, 0, -1), camFOV = 30 },
+                new PreviewCamData { offsetPos = new Vector3(0, 1, 3), dir = new Vector3(0, 180, 0), camFOV = 30 },
+                new PreviewCamData { offsetPos = new Vector3(0, 1.5f, 6), dir = new Vector3(0, 180, 0), camFOV = 30 },
             };
             WriteObject(PathManager.EntityMotionInfoPath(entityID), vo);
 

@@ -1,7 +1,8 @@
 // Stand-in for the engine's rendering types (UnityEngine.CoreModule): materials, shaders, meshes,
 // renderers, textures, sprites, lights, lightmaps, render settings and Graphics. They keep the
-// values set on them and draw nothing. Textures keep a pixel array: GetPixels/SetPixels hold
-// colours, EncodeToPNG writes a real PNG of them, LoadImage takes the image's size.
+// values set on them and draw nothing (Graphics keeps the current frame's queued draws). Textures
+// keep a pixel array: GetPixels/SetPixels hold colours, EncodeToPNG writes a real PNG of them,
+// LoadImage takes the image's size.
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -449,11 +450,45 @@ namespace UnityEngine
         public static Color ambientLight { get; set; }
     }
 
-    // Immediate drawing: nothing is drawn headless.
+    // Immediate drawing: nothing is drawn headless. As the engine holds a frame's queued meshes for
+    // that frame's render, the draws queued in the current frame are kept (Queued) and dropped when
+    // the next frame queues its first.
     public sealed class Graphics
     {
-        public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Material material, int layer, Camera camera) { }
-        public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer, Camera camera) { }
+        public struct Draw
+        {
+            public Mesh mesh;
+            public Matrix4x4 matrix;
+            public Material material;
+            public int layer;
+            public Camera camera;
+        }
+
+        static readonly List<Draw> s_Queued = new List<Draw>();
+        static int s_QueuedFrame = -1;
+
+        public static List<Draw> Queued
+        {
+            get { lock (s_Queued) { return s_QueuedFrame == Time.frameCount ? new List<Draw>(s_Queued) : new List<Draw>(); } }
+        }
+
+        public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Material material, int layer, Camera camera)
+        {
+            DrawMesh(mesh, Matrix4x4.TRS(position, rotation, Vector3.one), material, layer, camera);
+        }
+
+        public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer, Camera camera)
+        {
+            lock (s_Queued)
+            {
+                if (s_QueuedFrame != Time.frameCount)
+                {
+                    s_Queued.Clear();
+                    s_QueuedFrame = Time.frameCount;
+                }
+                s_Queued.Add(new Draw { mesh = mesh, matrix = matrix, material = material, layer = layer, camera = camera });
+            }
+        }
     }
 }
 
