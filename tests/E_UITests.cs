@@ -711,4 +711,108 @@ public class E_UITests
             DBoot.Stop();
         }
     }
+
+    [Fact]
+    public void RichText_PutsItsEmojiOverThePlaceholders_AndATapOnTheLinkPostsIt()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_rich_view");
+            ins.Show();
+            InlineText text = Assert.IsType<InlineText>(ins.GetTextViewByID("chat_txt").textComp);
+            // The emoji groups come from the expression table once tex_emoji has loaded; the text
+            // adds its sprite child on Start.
+            Assert.True(DBoot.RunUntil(() => InlineManager.Instance.GetSpriteInfoGroup("smile") != null && text.GetComponentInChildren<SpriteGraphic>() != null, 10));
+            SpriteGraphic sprite = text.GetComponentInChildren<SpriteGraphic>();
+            List<object> links = new List<object>();
+            NotificationManager.Instance.AddListener(ENotificationInfo.hrefClickMsg, (id, o) => links.Add(o));
+
+            // As Lua sets a chat line: emoji 01 (tag smile, two characters wide) and link -1
+            // (name Castle, argument 1002). It shows as "Hi WW go Castle now".
+            ins.SetTextByID("chat_txt", "Hi [012#01#smile] go [018#-1#Castle#1002] now");
+            EngineLoop.Frame();
+            Assert.True(sprite.enabled);
+            Assert.Same(UIManager.Instance.GetSpriteByName("tex_emoji/blank", null).texture, sprite.mainTexture);
+
+            // One sprite quad over the placeholders (characters 3 and 4, four vertices each).
+            IList<UIVertex> v = text.cachedTextGenerator.verts;
+            Mesh quad = (Mesh)typeof(SpriteGraphic).GetField("m_mesh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sprite);
+            Assert.Equal(new[] { v[12].position, v[17].position, v[18].position, v[15].position }, quad.vertices);
+            Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, quad.triangles);
+            Assert.Equal(new[] { new Vector2(0, 1), new Vector2(1, 1), new Vector2(1, 0), new Vector2(0, 0) }, quad.uv);
+
+            // A tap (press and release, as TouchInput posts them) on "Hi" is no link; one on
+            // "Castle" (characters 9 to 14) posts the link's id, name and argument.
+            Camera uiCam = CamManager.Instance.UICam;
+            Func<int, int, Vector2> screenAt = (first, last) =>
+                uiCam.WorldToScreenPoint(text.rectTransform.TransformPoint((v[first * 4].position + v[last * 4 + 2].position) * 0.5f));
+            foreach (Vector2 p in new[] { screenAt(0, 1), screenAt(9, 14) })
+            {
+                NotificationManager.Instance.PostNotification(ENotificationInfo.OnFingerPress, p);
+                EngineLoop.Frame();
+                NotificationManager.Instance.PostNotification(ENotificationInfo.OnFingerRelease, p);
+                EngineLoop.Frame();
+            }
+            object link = Assert.Single(links);
+            Assert.Equal(-1, link.GetType().GetField("_ID").GetValue(link));
+            Assert.Equal("Castle", link.GetType().GetField("_Name").GetValue(link));
+            Assert.Equal("1002", link.GetType().GetField("_Arg").GetValue(link));
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void RawImage_ShowsTheTextureTheModelPreviewCameraRendersInto()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_rich_view");
+            ins.Show();
+            RawImage raw = ins.GetRawImageViewByID("model_img").GetComponent<RawImage>();
+            Assert.Equal(0f, raw.color.a);
+
+            // As Lua asks for a monster preview (Type3): 150 x 200, entity 2, turned 30 degrees.
+            ins.SetRawImageProp("model_img", new[] { 150, 200, (int)LoadRawImageType.Type3, 2, 3000 });
+            // The first preview slot renders at (-100, 0, 100); the monster's model loads there.
+            Vector3 slot = new Vector3(-100, 0, 100);
+            GameObject model = null;
+            Assert.True(DBoot.RunUntil(() => (model = EngineLoop.RootObjects().FirstOrDefault(g => g.GetComponent<Animator>() != null
+                && Vector3.Distance(g.transform.position, slot) < 0.01f && g.activeInHierarchy)) != null, 30), DBoot.Dump());
+            EngineLoop.Frame();
+            Camera cam = GameObject.Find("PrerenderCamGO_0").GetComponent<Camera>();
+
+            // The image shows the camera's render texture, at twice the image's size, opaque.
+            RenderTexture rt = Assert.IsType<RenderTexture>(raw.texture);
+            Assert.Same(cam.targetTexture, rt);
+            Assert.Equal(300, rt.width);
+            Assert.Equal(400, rt.height);
+            Assert.Equal(1f, raw.color.a);
+            Assert.Equal(30f, model.transform.eulerAngles.y, 3);
+            // The far preview camera (entity 2's second camera) frames the model.
+            Assert.Equal(slot + new Vector3(0, 1.5f, 6), cam.transform.position);
+            Assert.Equal(30f, cam.fieldOfView);
+            foreach (Vector3 p in new[] { slot, slot + new Vector3(0, 1.6f, 0) })
+            {
+                Vector3 vp = cam.WorldToViewportPoint(p);
+                Assert.InRange(vp.x, 0f, 1f);
+                Assert.InRange(vp.y, 0f, 1f);
+                Assert.InRange(vp.z, cam.nearClipPlane, cam.farClipPlane);
+            }
+
+            // Hidden, the image gives its camera back to the pool and turns transparent.
+            ins.Hide();
+            EngineLoop.Frame();
+            Assert.False(cam.gameObject.activeSelf);
+            Assert.Equal(0f, raw.color.a);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop, coroutine scheduler and clock (UnityEngine.Time, Coroutine,
 // YieldInstruction and the Wait* instructions). The loop's owner (example/, tests) drives it:
 //   EngineLoop.Frame(dt)       one frame: Time advances; Start for components that have not started; Update;
-//                              coroutines whose wait is over; LateUpdate; WaitForEndOfFrame; end-of-frame destroys.
+//                              coroutines whose wait is over; LateUpdate; the canvas update (dirty UI graphics
+//                              populate their meshes); WaitForEndOfFrame; end-of-frame destroys.
 //   EngineLoop.RunFrames(n), EngineLoop.RunUntil(done, maxFrames)
 //   EngineLoop.SendToAll(msg, arg)  OnApplicationPause/Focus/Quit to every live script.
 //   EngineLoop.Shutdown()     destroys everything and clears the loop's state (between tests).
@@ -132,6 +133,7 @@ namespace UnityEngine
                     MonoBehaviour mb = c as MonoBehaviour;
                     if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "LateUpdate");
                 }
+                UI.Graphic.RebuildDirty();
                 s_InEndOfFrame = true;
                 RunCoroutines(Coroutine.Wait.EndOfFrame);
                 s_InEndOfFrame = false;

@@ -2,8 +2,9 @@
 // masks and effects, with the protected members the game's subclasses (InlineText, SpriteGraphic,
 // MaskImage, OverWriteInputField) build on. They keep the values set on them and draw nothing.
 // What the game's logic sees is kept: setting a Text's text (or a graphic's colour) marks its
-// vertices dirty through the virtual SetVerticesDirty; an InputField's text, Append and deselect
-// raise onValueChanged and onEndEdit.
+// vertices dirty through the virtual SetVerticesDirty, and the canvas update at the end of the frame
+// has each dirty graphic populate its mesh (OnPopulateMesh); an InputField's text, Append and
+// deselect raise onValueChanged and onEndEdit.
 using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -99,9 +100,45 @@ namespace UnityEngine.UI
             }
         }
 
-        // The engine would rebuild the mesh at the next canvas update; nothing is drawn headless.
+        bool m_VertsDirty;
+
+        // Queued for the canvas update at the end of the frame (EngineLoop runs it after
+        // LateUpdate), as the engine's CanvasUpdateRegistry does; nothing is drawn headless.
         public virtual void SetVerticesDirty()
         {
+            if (!IsActive())
+                return;
+            m_VertsDirty = true;
+            lock (s_Dirty)
+                if (!s_Dirty.Contains(this))
+                    s_Dirty.Add(this);
+        }
+
+        static readonly List<Graphic> s_Dirty = new List<Graphic>();
+
+        // The canvas update: each graphic still active whose vertices are dirty populates its mesh.
+        internal static void RebuildDirty()
+        {
+            Graphic[] dirty;
+            lock (s_Dirty)
+            {
+                dirty = s_Dirty.ToArray();
+                s_Dirty.Clear();
+            }
+            foreach (Graphic g in dirty)
+            {
+                if (g.m_Destroyed || !g.m_VertsDirty || !g.IsActive())
+                    continue;
+                g.m_VertsDirty = false;
+                try
+                {
+                    g.OnPopulateMesh(new VertexHelper());
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            }
         }
 
         protected override void OnEnable()
@@ -225,6 +262,8 @@ namespace UnityEngine.UI
         protected string m_Text = string.Empty;
         protected bool m_DisableFontTextureRebuiltCallback;
 
+        // Serialized, so a text prefab carries its font.
+        [SerializeField]
         Font m_Font;
         int m_FontSize = 14;
         float m_LineSpacing = 1f;
