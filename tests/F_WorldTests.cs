@@ -160,6 +160,14 @@ public class F_WorldTests
             Assert.True(FWorld.Got(EProtocol.WaitForStartReq));
             Assert.Equal(EPlayerInputModel.OnLineBattle, PlayerIToAController.Instance.CurrentPlayerInputModel);
             Assert.Empty(FWorld.Errors);
+
+            // The single-player dungeon 1005 (dupType 2) runs the Single progress.
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1005 }.PSerialize()));
+            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1005 && LevelManager.Instance.IsRunning, 20),
+                "not in 1005: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
+            Assert.Equal(EdupTypeECont.BadgeHunting, LevelManager.Instance.CurDupType);
+            Assert.True(ActorManager.Instance.Player.IsEntityCreated);
+            Assert.Empty(FWorld.Errors);
         }
         finally
         {

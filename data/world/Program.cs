@@ -42,6 +42,8 @@ namespace WorldGen
             });
             // Robot PvP: the opponent stands two steps from the spawn point, facing it.
             WriteDup("dup_1004", new Vector3(10, 0, 10), new[] { new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 } });
+            // The single-player dungeon (dup 1005).
+            WriteDup("dup_1005", new Vector3(10, 0, 10));
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
             Console.WriteLine("world bundles written to " + outDir);
