@@ -10,6 +10,7 @@ using System.Linq;
 using CusProtobuf;
 using EVVONEX.Core;
 using EVVONEX.Net;
+using EVVONEX.UI;
 using GameServerStandIn;
 using SLua;
 using Xunit;
@@ -276,6 +277,12 @@ public class B_NetworkTests
             GameServer.Stop();
             Assert.False(StaticModuleFunc.Connect(ListedHost, ListedPort, false));
             Assert.False(StaticModuleFunc.IsConnect());
+            // The connect-failure box comes up with its three texts from the text table.
+            UICompInstance box = null;
+            Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30));
+            Assert.Equal("网络错误", box.GetTextViewByID("title_txt").textComp.text);
+            Assert.Equal("无法连接到服务器，请检查网络后重试", box.GetTextViewByID("content_txt").textComp.text);
+            Assert.Equal("确定", box.GetButtonViewByID("mid_ok_btn").textComp.text);
         }
         finally
         {

@@ -7,7 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using CusProtobuf;
 using EVVONEX.Core;
+using EVVONEX.Net;
 using EVVONEX.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -301,13 +303,16 @@ public class E_UITests
         EUI.Boot();
         try
         {
-            // Entering a scene starts the HUD; the experience text then comes as ActorEventListener
-            // posts it.
+            // Entering a scene starts the HUD; the experience text then comes from an AddExpRsp
+            // through ActorEventListener, with the text table's prefix.
             HUDManager.Instance.OnEnter();
-            NotificationManager.Instance.PostNotification(ENotificationInfo.ShowScreenText, "exp +120");
+            ActorEventListener listener = new ActorEventListener();
+            listener.Init();
+            NetworkEventManager.Instance.InvokeCallBack(EProtocol.AddExpRsp, new AddExpRsp { addExp = 350, expRate = 1550 }.PSerialize());
+            listener.Destroy();
             UICompInstance exp = null;
             Assert.True(DBoot.RunUntil(() => (exp = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext")) != null && exp.IsResLoaded
-                && exp.GetTextViewByID("showexptext").textComp.text == "exp +120", 30));
+                && exp.GetTextViewByID("showexptext").textComp.text == "经验+350(+15%)", 30));
             float y0 = exp.GetPosByID("showexptext").y;
             for (int i = 0; i < 10; i++)
             {
@@ -475,6 +480,12 @@ public class E_UITests
             Assert.True(word.isShow);
             img.HideGuideButton();
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up"));
+
+            // The new-function banner formats text 7025 with the module's title.
+            img.ShowOpenModuleImg(7032);
+            UICompInstance banner = null;
+            Assert.True(DBoot.RunUntil(() => (banner = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_new_function_open")) != null && banner.IsResLoaded, 30));
+            Assert.Equal("新功能开启：公会", banner.GetTextViewByID("moduletext").textComp.text);
         }
         finally
         {
