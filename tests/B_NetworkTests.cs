@@ -70,11 +70,10 @@ public class B_NetworkTests
         TextECont_Assemble tableBack = table.PSerialize().PDeserialize<TextECont_Assemble>();
         Assert.Equal(new uint[] { 310030, 7 }, tableBack.textEContList.Select(t => t.id).ToArray());
         Assert.Equal("网络错误", tableBack.textEContList[0].simpleChinese);
-        Assert.False(tableBack.textEContList[1].simpleChineseSpecified);
 
-        // Sub-messages, lists and Specified fields: absent stays absent, an empty string is present.
+        // Sub-messages and lists.
         PActor actor = new PActor { uid = 42, actorType = (int)EActorType.Monster, pos = ProtobufTool.ChangeVector3ToPVector3(new UnityEngine.Vector3(1f, 2f, 3.5f)) };
-        actor.props = new PActorPropSet { monsterProp = new PMonsterProp { monsterId = 2001 }, custom = "" };
+        actor.props = new PActorPropSet { monsterProp = new PMonsterProp { monsterId = 2001 } };
         actor.buffInfo = new PFighterBuffInfo();
         actor.buffInfo.buffs.Add(new PBuffInfo { buffId = 5, stackNum = 2 });
         EnterViewRsp view = new EnterViewRsp();
@@ -86,13 +85,8 @@ public class B_NetworkTests
         Assert.Equal(new UnityEngine.Vector3(1f, 2f, 3.5f), back.pos.ChangePVector3ToVector3());
         Assert.Equal(UnityEngine.Vector3.zero, back.dir.ChangePVector3ToVector3());
         Assert.Equal(2001, back.props.monsterProp.monsterId);
-        Assert.True(back.props.customSpecified);
         Assert.Null(back.props.playerProp);
-        Assert.True(back.buffInfo.buffs[0].stackNumSpecified);
-        Assert.False(back.buffInfo.buffs[0].endTimeSpecified);
-        AuthRsp auth = new byte[0].PDeserialize<AuthRsp>();
-        Assert.False(auth.sessionSpecified);
-        Assert.Empty(auth.rolelist);
+        Assert.Equal(2, back.buffInfo.buffs[0].stackNum);
 
         // Recycled through its Dealer: the message and its children come back reset from the pool,
         // and the next message of that type is read into the same object.

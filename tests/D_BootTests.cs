@@ -20,6 +20,7 @@ public class D_BootTests
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
             Assert.Equal("确定", TextTable.GetTextByID(218038));
             Assert.Equal("800", ConstTable.GetContentByID(26001));
+            Assert.Equal(218038u, MarryTable.GetWeddingCheerECont(1).des);
             CusProtobuf.DupConfigECont dup = DupTable.GetNewUserDupConfig();
             Assert.NotNull(dup);
             Assert.Equal(3, (int)dup.dupType);

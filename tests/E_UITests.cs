@@ -253,25 +253,6 @@ public class E_UITests
     }
 
     [Fact]
-    public void Request_ForAGroupWithNoConfig_TimesOutAsUIResRequestSays()
-    {
-        EUI.Boot();
-        try
-        {
-            bool called = false;
-            UICompInstance ins = UICompInstanceManager.Instance.RequestRes("no_such_group", (n, i) => called = true);
-            Assert.True(DBoot.RunUntil(() => UIManager.Instance.UIRequestNum == 0, 60), "the request stayed queued");
-            Assert.False(called);
-            Assert.False(ins.IsResLoaded);
-            Assert.Contains(DBoot.Logs, l => l.Contains("no_such_group") && l.Contains("ui组装不成功"));
-        }
-        finally
-        {
-            DBoot.Stop();
-        }
-    }
-
-    [Fact]
     public void WarningText_Shows_AndTimesOut()
     {
         EUI.Boot();

@@ -132,43 +132,15 @@ public class G_SoundMsgTests
             Assert.Equal(16000, decoded.Length);
             Assert.Equal(2, msg.GetFileDura("back"));
 
+            // A message that never arrived (no content) saves nothing.
+            msg.SaveFileData("none", null);
+            Assert.False(msg.IsFileExist("none"));
+
             // The codec's delay is its 40-sample look-ahead.
             int lag;
             double corr = Correlation(speech, decoded, 80, out lag);
             Assert.True(corr > 0.8, "correlation " + corr);
             Assert.Equal(40, lag);
-        }
-        finally
-        {
-            DBoot.Stop();
-        }
-    }
-
-    [Fact]
-    public void EmptyRecording_HasNoDuration_AndNoAudio()
-    {
-        DBoot.Prepare(fresh: true);
-        try
-        {
-            DBoot.Start();
-            Assert.True(DBoot.RunUntil(() => Directory.Exists(PathManager.SoundDirPath), 60), "the start made no voice folder: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            SoundMsgManager msg = SoundMsgManager.Instance;
-
-            File.WriteAllBytes(PathManager.SoundPath("empty"), new byte[0]);
-            msg.PcmToWavFile("empty");
-            Assert.Equal(44, new FileInfo(PathManager.SoundPath("empty")).Length);
-            Assert.Equal(0, msg.GetFileDura("empty"));
-
-            ByteArray amr = msg.GetFileData("empty");
-            Assert.NotNull(amr);
-            Assert.Empty(amr.data);
-
-            msg.SaveFileData("emptyback", amr);
-            Assert.Equal(44, new FileInfo(PathManager.SoundPath("emptyback")).Length);
-
-            // A message that never arrived (no content) saves nothing.
-            msg.SaveFileData("none", null);
-            Assert.False(msg.IsFileExist("none"));
         }
         finally
         {

@@ -128,10 +128,10 @@ namespace EVVONEX.Core
 
         public static uint GetStoneID()
         {
-            // No wrap here, so after 500 calls stone IDs run into the baby block that starts 500
-            // higher.
             uint id = currentStoneID;
             currentStoneID++;
+            if (currentStoneID == BabyIDRange)
+                currentStoneID = StoneIDRange;
             return id;
         }
 

@@ -1035,21 +1035,7 @@ namespace EVVONEX.Core
 		for (int i = 0; i < toDeleteList.Count; i++)
 		{
 		    var inst = toDeleteList[i];
-		    // StopAudioInstance already recycles into the pool, so this instance is queued a
-		    // second time below.
 		    StopAudioInstance(inst);
- 
-		    string name = inst.AudioName;
-		    AudioPool aPool = FindPoolInList(name);
-		    if (aPool == null)
-		    {
-			string type = inst.AudioName;
-			aPool = CreatPoolToList(type);
-		    }
-		    if (aPool != null)
-		    {
-			aPool.Recycle(inst);
-		    }
 		}
 		toDeleteList.Clear();
 	    }

@@ -480,7 +480,7 @@ namespace EVVONEX.Core
                             }
                             if (jumpInfo.nodeType == ETriggerType.NPCBorn)
                             {
-                                // For NPC battle nodes, the target is a point in front of the NPC,
+                                // For NPC nodes, the target is a point in front of the NPC,
                                 // not the NPC itself.
                                 jumpInfo.position = GetPosBeforeNPCTarget(targetPos, jumpInfo.nodeID);//取NPC的签名
                             }

@@ -42,8 +42,7 @@ namespace EVVONEX.Core
         /// </summary>
         public static CusProtobuf.WeddingCheerECont GetWeddingCheerECont(int id)
         {
-            // Scanning starts at index 1, so the first row is never matched.
-            for (int i = 1; i < weddingCheerEContList.Count; i++)
+            for (int i = 0; i < weddingCheerEContList.Count; i++)
             {
                 CusProtobuf.WeddingCheerECont weddingInfo = weddingCheerEContList[i];
                 if (weddingInfo.id == id)

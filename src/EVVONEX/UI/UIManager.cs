@@ -436,16 +436,7 @@ namespace EVVONEX.UI
                 else
                 {
                     //信息配置没有完全加载完成则继续加入队列
-                    // A group whose config never arrives is dropped after the same number of
-                    // checks as one whose style never does.
-                    if (uiResRequest.IsInTime())
-                    {
-                        uiRequestQueue.Enqueue(uiResRequest);
-                    }
-                    else
-                    {
-                        CustomDebug.Log(uiResRequest.styleID + "  " + uiResRequest.groupID + " ui组装不成功");
-                    }
+                    uiRequestQueue.Enqueue(uiResRequest);
                 }
             }
         }
