@@ -225,6 +225,12 @@ public class F_WorldTests
             FWorld.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = FWorld.P(new Vector3(16, 0, 13)), timestamp = 2 });
             Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 13)) < 0.01f), "did not stop: " + guard.Pos);
 
+            // Rush: the guard dashes to the destination in the move state's rush group.
+            FWorld.Push(EProtocol.SyncRushRsp, new SyncRushRsp { uid = uid, pos = FWorld.P(guard.Pos), des = FWorld.P(new Vector3(16, 0, 18)), speed = 10, timestamp = 2 });
+            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.MoveState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 18)) < 0.1f, 3), "no rush: " + guard.Pos);
+            FWorld.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = FWorld.P(new Vector3(16, 0, 13)), timestamp = 2 });
+            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState));
+
             // Skill: the guard casts skill 46001 (motion 4600101) from the server.
             FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = uid, pos = FWorld.P(guard.Pos), dir = FWorld.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 3 });
             Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.SkillState), "no skill: " + FWorld.LogText);
@@ -292,9 +298,16 @@ public class F_WorldTests
             Assert.True(FWorld.Run(() => Math.Abs(role.Z - player.Pos.z) < 0.5f));
 
             // A skill press (the scripts set the attack mode and fill the skill bar): the player
-            // closes in on the monster, casts, and the cast is sent.
+            // closes in on the monster (rushing the last stretch), casts, and the cast is sent.
             StaticModuleFunc.PostNotice((int)ENotificationInfo.atkmodechange, 3.0);
-            SkillsOnPlayerManager.Instance.UpdateUnlockSkills(new[] { 46001, 46002 });
+            SkillsOnPlayerManager.Instance.UpdateUnlockSkills(new[] { 46001, 46002, 46003 });
+            // A double tap on the ground casts the rush skill 46003: a dash of 3 ahead.
+            GameServer.ClearRecords();
+            Vector3 from = player.Pos;
+            PlayerIToAController.Instance.DoubleClickGround(player.Pos + new Vector3(0, 0, 5));
+            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.CastSkillReq) && Vector3.Distance(player.Pos, from + new Vector3(0, 0, 3)) < 0.1f, 3), "no dash: " + player.Pos);
+            Assert.Equal(46003, FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).Single().skillId);
+            GameServer.ClearRecords();
             SkillsOnPlayerManager.Instance.SetSingleSkillID(1, 46001);
             Assert.True(PlayerIToAController.Instance.PressButtonDown(1));
             bool sawSkill = false;
@@ -306,6 +319,7 @@ public class F_WorldTests
             CastSkillReq cast = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
             Assert.Equal(46001, cast.skillId);
             Assert.Equal(GameServer.MonsterUid, cast.targetId);
+            Assert.True(FWorld.Got(EProtocol.RushReq));
         }
         finally
         {

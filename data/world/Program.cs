@@ -264,19 +264,26 @@ namespace WorldGen
             vo.boneName = bone;
             vo.partNames = new List<string>(parts);
             int b = (int)entityID * 100;
+            // The player's third skill is the rush skill (skillsumecont type 2) a double tap casts.
+            GroupInGroups[] skills =
+            {
+                Group(skillID, 2, Motion(skillID * 100 + 1, "attack01", 0.8f, 0.3f, 5, 1,
+                    new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = skillID * 100 + 1, castTime = 0.3f } })),
+                Group(skillID + 1, 2, Motion((skillID + 1) * 100 + 1, "attack02", 1f, 0.4f, 5, 1,
+                    new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = (skillID + 1) * 100 + 1, castTime = 0.4f } })),
+                Group(skillID + 2, 2, Motion((skillID + 2) * 100 + 1, "dash", 0.5f, 0.25f, 5, 1)),
+            };
             vo.groupsInStateArray = new[]
             {
                 State(0, Group(b + 0, 1, Motion(b + 1, "born", 0.5f, 0.25f, 1, 0))),
                 State(1, Group(b + 10, 0, Motion(b + 11, "idle", 1f, 0.5f, 0, 0))),
-                // Move: group 0 walks, group 1 is the rush (dash) a double tap or auto-fight uses.
-                State(2, Group(b + 20, 0, Motion(b + 21, "run", 1f, 0.5f, 0, 0)), Group(b + 25, 1, Motion(b + 26, "rush", 0.5f, 0.25f, 1, 0))),
+                // Move: group 0 walks, 1 rides, 2 is the rush (Config.rushGroupID) a server rush or
+                // auto-fight uses.
+                State(2, Group(b + 20, 0, Motion(b + 21, "run", 1f, 0.5f, 0, 0)), Group(b + 22, 0, Motion(b + 23, "ride", 1f, 0.5f, 0, 0)),
+                    Group(b + 25, 1, Motion(b + 26, "rush", 0.5f, 0.25f, 1, 0))),
                 State(3, Group(b + 30, 2, Motion(b + 31, "hit", 0.4f, 0.2f, 2, 0))),
                 State(4, Group(b + 40, 3, Motion(b + 41, "dizzy", 1f, 0.5f, 3, 3))),
-                State(5,
-                    Group(skillID, 2, Motion(skillID * 100 + 1, "attack01", 0.8f, 0.3f, 5, 1,
-                        new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = skillID * 100 + 1, castTime = 0.3f } })),
-                    Group(skillID + 1, 2, Motion((skillID + 1) * 100 + 1, "attack02", 1f, 0.4f, 5, 1,
-                        new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = (skillID + 1) * 100 + 1, castTime = 0.4f } }))),
+                State(5, entityID == 1 ? skills : new[] { skills[0], skills[1] }),
                 State(6, Group(b + 60, 4, Motion(b + 61, "story", 1f, 0.5f, 4, 4))),
                 State(7, Group(b + 70, 9, Motion(b + 71, "die", 1f, 0.5f, 9, 9))),
                 State(8, Group(b + 80, 1, Motion(b + 81, "cheer", 1f, 0.5f, 1, 0))),
