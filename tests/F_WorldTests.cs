@@ -161,11 +161,16 @@ public class F_WorldTests
             Assert.Equal(EPlayerInputModel.OnLineBattle, PlayerIToAController.Instance.CurrentPlayerInputModel);
             Assert.Empty(FWorld.Errors);
 
-            // The single-player dungeon 1005 (dupType 2) runs the Single progress.
+            // The single-player dungeon 1005 (dupType 2) runs the Single progress; its play counts
+            // arrive with it.
+            List<PPlayCount> counts = null;
+            NotificationManager.Instance.AddListener(ENotificationInfo.DupPropCount, (id, o) => counts = (List<PPlayCount>)o);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1005 }.PSerialize()));
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1005 && LevelManager.Instance.IsRunning, 20),
                 "not in 1005: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
             Assert.Equal(EdupTypeECont.BadgeHunting, LevelManager.Instance.CurDupType);
+            Assert.Equal("1005", counts.Single().key);
+            Assert.Equal(1, counts.Single().value);
             Assert.True(ActorManager.Instance.Player.IsEntityCreated);
             Assert.Empty(FWorld.Errors);
         }

@@ -23,6 +23,7 @@
 //                            tables hold the scene, else errCode 1 and nothing more
 //   the scene             =  TransferSceneRsp 32, EnterServerRsp 204 {serverId 1, serverType = the
 //                            row's cross} for a cross-server scene, EnterDupRsp 102 (the player: uid, position, props),
+//                            DupPropInitRsp 162 (play counts: key the scene id, value the times the role entered it),
 //                            EnterViewRsp 104 (a guard player kept by the server, a monster, and the
 //                            players of other connections in that scene, who get this one in turn)
 //   TeleportReq 175       -> TeleportRsp 176 {errCode, pointId, dupId}, and the scene (below) when
@@ -84,6 +85,8 @@ namespace GameServerStandIn
         public int HomeScene;
         public float X, Y, Z;
         public readonly List<int> Guides = new List<int>();
+        // Times the role entered each scene, sent as that dungeon's play count.
+        public readonly Dictionary<int, int> Plays = new Dictionary<int, int>();
     }
 
     public class Account
@@ -598,6 +601,11 @@ namespace GameServerStandIn
                 c.Push(EProtocol.EnterServerRsp, new EnterServerRsp { serverId = ServerId, serverType = crossType });
             }
             c.Push(EProtocol.EnterDupRsp, new EnterDupRsp { role = PlayerActor(r, (int)EActorType.OnLinePlayer) });
+            int plays;
+            r.Plays[sceneId] = r.Plays.TryGetValue(sceneId, out plays) ? plays + 1 : 1;
+            DupPropInitRsp dupProp = new DupPropInitRsp { createTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ClockOffset, prop = new PDupProp() };
+            dupProp.prop.playCount.Add(new PPlayCount { key = sceneId.ToString(), value = r.Plays[sceneId] });
+            c.Push(EProtocol.DupPropInitRsp, dupProp);
             EnterViewRsp view = new EnterViewRsp();
             view.actors.Add(Guard(r));
             if (Monster != 0) view.actors.Add(MonsterActor());

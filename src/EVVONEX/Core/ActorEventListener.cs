@@ -58,7 +58,7 @@ namespace EVVONEX.Core
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.SkillCdRsp, OnReceiveSkillCdRsp);
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.GetWeddingInfoRsp, OnReceiveWeddingInfoRsp);
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.WeddingCheerAllRsp,OnReceiveWeddingCheerAllRsp);
-            NetworkEventManager.Instance.RegisterEventHandler(EProtocol.PlayerDupPropInitRsp, OnReceiveDupPropInitRsp);
+            NetworkEventManager.Instance.RegisterEventHandler(EProtocol.DupPropInitRsp, OnReceiveDupPropInitRsp);
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.DupPropUpdateRsp, OnReceiveDupPropUpdateRsp);
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.PlaySpecialEffectRsp, OnReceivePlaySpecialEffectRsp);
 
@@ -123,7 +123,7 @@ namespace EVVONEX.Core
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.GetWeddingInfoRsp, OnReceiveWeddingInfoRsp);
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.WeddingCheerAllRsp,
                 OnReceiveWeddingCheerAllRsp);
-            NetworkEventManager.Instance.RemoveEventHandler(EProtocol.PlayerDupPropInitRsp, OnReceiveDupPropInitRsp);
+            NetworkEventManager.Instance.RemoveEventHandler(EProtocol.DupPropInitRsp, OnReceiveDupPropInitRsp);
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.DupPropUpdateRsp, OnReceiveDupPropUpdateRsp);
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.PlaySpecialEffectRsp, OnReceivePlaySpecialEffectRsp);
             //角色状态改变
