@@ -5,7 +5,8 @@ using SLua;
 
 /// <summary>
 /// Binds BF.UI.DDataUpdateReq for Lua. Every callback pushes true first as a success flag, then any
-/// result, and returns how many values it pushed.
+/// result, and returns how many values it pushed. A struct: a method or setter writes the changed copy
+/// back (setBack).
 /// </summary>
 public class Lua_BF_UI_DDataUpdateReq : LuaObject
 {
@@ -35,6 +36,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             string a2;
             checkType(l, 3, out a2);
             self.SetChangeContentReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -54,6 +56,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float[] a2;
             checkArray(l, 3, out a2);
             self.SetChangeAngleReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -73,6 +76,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float[] a2;
             checkArray(l, 3, out a2);
             self.SetChangeScaleReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -92,6 +96,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             bool a2;
             checkType(l, 3, out a2);
             self.SetChangeActiveReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -111,6 +116,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int[] a2;
             checkArray(l, 3, out a2);
             self.SetChangePropReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -130,6 +136,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int a2;
             checkType(l, 3, out a2);
             self.SetChangePropActiveReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -149,6 +156,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int[] a2;
             checkArray(l, 3, out a2);
             self.SetChangeRawImage(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -166,6 +174,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int a1;
             checkType(l, 2, out a1);
             self.SetChangeElementType(a1);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -185,6 +194,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             string a2;
             checkType(l, 3, out a2);
             self.SetChangeButtonTextContent(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -204,6 +214,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int a2;
             checkType(l, 3, out a2);
             self.SetChangeButtonTextByIDContent(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -223,6 +234,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float[] a2;
             checkArray(l, 3, out a2);
             self.SetChangeButtonProp(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -242,6 +254,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int a2;
             checkType(l, 3, out a2);
             self.SetChangeContentByIDReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -261,6 +274,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float a2;
             checkType(l, 3, out a2);
             self.SetChangeProgress(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -280,6 +294,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float[] a2;
             checkArray(l, 3, out a2);
             self.SetChangeColor(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -299,6 +314,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int[] a2;
             checkArray(l, 3, out a2);
             self.SetChangePointActiveReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -318,6 +334,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float a2;
             checkType(l, 3, out a2);
             self.SetChangeImageProgress(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -337,6 +354,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             bool a2;
             checkType(l, 3, out a2);
             self.SetChangeBlinkStateReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -356,6 +374,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int a2;
             checkType(l, 3, out a2);
             self.SetChangeInlineTextWidthNumReq(a1, a2);
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -378,6 +397,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
                 UnityEngine.Sprite a2;
                 checkType(l, 3, out a2);
                 self.SetChangeImageReq(a1, a2);
+                setBack(l, self);
                 pushValue(l, true);
                 return 1;
             }
@@ -389,6 +409,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
                 string a2;
                 checkType(l, 3, out a2);
                 self.SetChangeImageReq(a1, a2);
+                setBack(l, self);
                 pushValue(l, true);
                 return 1;
             }
@@ -425,6 +446,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int v;
             checkType(l, 2, out v);
             self.opertateType = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -457,6 +479,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             string v;
             checkType(l, 2, out v);
             self.compID = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -489,6 +512,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             string v;
             checkType(l, 2, out v);
             self.compContent = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -521,6 +545,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             bool v;
             checkType(l, 2, out v);
             self.boolValue = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -553,6 +578,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int v;
             checkType(l, 2, out v);
             self.intValue = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -585,6 +611,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float v;
             checkType(l, 2, out v);
             self.floatValue = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -617,6 +644,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             float[] v;
             checkArray(l, 2, out v);
             self.fArray = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -649,6 +677,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int[] v;
             checkArray(l, 2, out v);
             self.itemIconProp = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -681,6 +710,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int v;
             checkType(l, 2, out v);
             self.itemIconSelected = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -713,6 +743,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             int[] v;
             checkArray(l, 2, out v);
             self.rawImageProp = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }
@@ -745,6 +776,7 @@ public class Lua_BF_UI_DDataUpdateReq : LuaObject
             UnityEngine.Sprite v;
             checkType(l, 2, out v);
             self.sprite = v;
+            setBack(l, self);
             pushValue(l, true);
             return 1;
         }

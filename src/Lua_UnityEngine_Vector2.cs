@@ -4,9 +4,34 @@ using SLua;
 
 public class Lua_UnityEngine_Vector2 : LuaObject
 {
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int constructor(IntPtr l)
+	{
+		try
+		{
+			int argc = LuaDLL.lua_gettop(l);
+			if (matchType(l, argc, 2, typeof(float), typeof(float)))
+			{
+				float a1;
+				checkType(l, 2, out a1);
+				float a2;
+				checkType(l, 3, out a2);
+				pushValue(l, true);
+				pushValue(l, new UnityEngine.Vector2(a1, a2));
+				return 2;
+			}
+			pushValue(l, false);
+			LuaDLL.lua_pushstring(l, "No matched override function to call");
+			return 2;
+		}
+		catch (Exception e)
+		{
+			return error(l, e);
+		}
+	}
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "UnityEngine.Vector2");
-		LuaObject.createTypeMetatable(l, null, typeof(UnityEngine.Vector2));
+		LuaObject.createTypeMetatable(l, constructor, typeof(UnityEngine.Vector2));
 	}
 }

@@ -116,7 +116,7 @@ public class B_NetworkTests
             string session = GameServer.Accounts.Single().Session;
             Assert.Equal("22:" + session, csharp[0]);
             LuaTable lua = LuaManager.Instance.GetLua("B_LUA");
-            Assert.Equal(22, lua["code"]);
+            Assert.Equal(22.0, lua["code"]);
             Assert.True(Convert.ToInt32(lua["len"]) > session.Length);
 
             // A request from C# code, the same way: its index is the next one.

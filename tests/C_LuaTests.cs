@@ -52,8 +52,8 @@ public class C_LuaTests
             lua.DoString(CountTypes);
             LuaTable result = lua.GetLua("C_RESULT");
             int bound = SLua.BindUnity.GetBindList().Length + SLua.BindCustom.GetBindList().Length;
-            Assert.Equal(bound, result["types"]);
-            Assert.Equal(1, result["space"]);
+            Assert.Equal((double)bound, result["types"]);
+            Assert.Equal(1.0, result["space"]);
             // lua_enter was loaded through LoadLUAFile and left its entry function.
             Assert.Equal("function", result["main"]);
             // require goes through the same loader.
@@ -70,7 +70,7 @@ public class C_LuaTests
             // The GM panel's path: a script table's function called by name.
             lua.DoString("CommonLuaInputView = { open = function() C_RESULT.opened = (C_RESULT.opened or 0) + 1 end }");
             lua.GetLua("CommonLuaInputView").invoke("open");
-            Assert.Equal(1, lua.GetLua("C_RESULT")["opened"]);
+            Assert.Equal(1.0, lua.GetLua("C_RESULT")["opened"]);
             Assert.Null(lua.GetLua("NoSuchTable"));
         }
         finally
@@ -114,9 +114,9 @@ public class C_LuaTests
             LuaTable r = lua.GetLua("C_RESULT");
             Assert.Equal(StaticModuleFunc.GetVersion(), r["version"]);
             Assert.Equal(new[] { "C_FROM_LUA" }, fromLua.ToArray());
-            Assert.Equal(7, r["poolIndex"]);
-            Assert.Equal(3, r["stackNum"]);
-            Assert.Equal(42, r["taskID"]);
+            Assert.Equal(7.0, r["poolIndex"]);
+            Assert.Equal(3.0, r["stackNum"]);
+            Assert.Equal(42.0, r["taskID"]);
             Assert.Equal(false, r["ctorOk"]);
             Assert.Contains("No matched override function to call", (string)r["ctorErr"]);
             Assert.Equal(false, r["setOk"]);
@@ -126,12 +126,12 @@ public class C_LuaTests
             NotificationManager.Instance.PostCommand("C_TO_LUA");
             NotificationManager.Instance.PostNotification(9001, "payload");
             Assert.Equal("C_TO_LUA", r["command"]);
-            Assert.Equal(9001, r["eventId"]);
+            Assert.Equal(9001.0, r["eventId"]);
             Assert.Equal("payload", r["eventObj"]);
             // The same Lua function gives the same delegate, so Lua can remove its listener.
             lua.DoString("C_REMOVE()");
             NotificationManager.Instance.PostCommand("C_TO_LUA");
-            Assert.Equal(1, r["commands"]);
+            Assert.Equal(1.0, r["commands"]);
         }
         finally
         {

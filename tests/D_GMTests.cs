@@ -47,7 +47,7 @@ public class D_GMTests
             LuaManager.Instance.DoString("CommonLuaInputView = { open = function() CommonLuaInputView.opened = (CommonLuaInputView.opened or 0) + 1 end }");
             GUIInput.Click("打开LuaInputView");
             gm.OnGUI();
-            Assert.Equal(1, LuaManager.Instance.GetLua("CommonLuaInputView")["opened"]);
+            Assert.Equal(1.0, LuaManager.Instance.GetLua("CommonLuaInputView")["opened"]);
         }
         finally
         {

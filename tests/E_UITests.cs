@@ -11,6 +11,7 @@ using CusProtobuf;
 using EVVONEX.Core;
 using EVVONEX.Net;
 using EVVONEX.UI;
+using SLua;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -342,16 +343,23 @@ public class E_UITests
             UICompInstance ins = EUI.Open("sample_list_view");
             ins.Show();
             DynamicListView list = ins.GetDynamicListViewByID("item_list");
-            List<int> clicked = new List<int>();
-            list.SetDynamicStyle("sample_list_item");
-            list.InitDynamicContent((index, id) => clicked.Add(index));
-            for (int i = 0; i < 8; i++)
-            {
-                // As Lua builds a row: requests from the pool, one per element view.
-                DDataUpdateReq req = StaticModuleFunc.CreateDDataUpdateReq();
-                req.SetChangeContentReq("item_txt", "row " + i);
-                list.AddDynamicContent(new[] { req });
-            }
+            // A script builds the rows (requests from the pool, one per element view) and hands
+            // the list its trigger, which passes the row callback on.
+            LuaManager.Instance.DoString(@"
+                E_LIST = {}
+                function E_LIST.fill(ins)
+                    local list = ins:GetDynamicListViewByID('item_list')
+                    list:SetDynamicStyle('sample_list_item', 1)
+                    list:InitDynamicContent(function(index, id) E_LIST.clicked = index end)
+                    ins:RegistButtonTrigger('item_list', 1, nil, nil, nil)
+                    for i = 0, 7 do
+                        local req = BF.Core.StaticModuleFunc.CreateDDataUpdateReq()
+                        req:SetChangeContentReq('item_txt', 'row ' .. i)
+                        list:AddDynamicContent({ req })
+                    end
+                end");
+            LuaTable script = LuaManager.Instance.GetLua("E_LIST");
+            script.invoke("fill", ins);
             // The list's element instances load as elements and show the first rows.
             Assert.True(DBoot.RunUntil(() =>
             {
@@ -363,6 +371,13 @@ public class E_UITests
             Assert.Equal("row 1", second.GetTextViewByID("item_txt").textComp.text);
             Assert.Null(second.CompGO.GetComponent<Canvas>());
             Assert.Null(ins.FindSubCompInstance("sample_list_item", 6));
+            // A tap on a row calls the script back with its index.
+            Vector2 row = second.CompGO.transform.position;
+            EUI.Selection.OnPress(row, 0);
+            EngineLoop.Frame();
+            EUI.Selection.OnRelease(row, 0);
+            EngineLoop.Frame();
+            Assert.Equal(1.0, script["clicked"]);
 
             // A drag upward scrolls the list: the cells that leave the top wrap round to show
             // the later rows.

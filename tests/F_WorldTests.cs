@@ -283,7 +283,7 @@ public class F_WorldTests
             PlayerIToAController.Instance.PressJoystrick();
             Assert.True(FWorld.Run(() =>
             {
-                PlayerIToAController.Instance.MoveJoystrick(new Vector2(0, 1));
+                LuaManager.Instance.DoString("BF.Core.PlayerIToAController.Instance:MoveJoystrick(UnityEngine.Vector2(0, 1))");
                 return Vector3.Distance(player.Pos, start) > 2f;
             }), "did not move: " + player.Pos + " " + FWorld.LogText);
             Assert.Equal(ECharactorStateECont.MoveState, FWorld.State(player));
@@ -368,9 +368,9 @@ public class F_WorldTests
                 && (m1 = ActorManager.Instance.GetActorByUID(801)) != null && m1.IsEntityCreated
                 && (m2 = ActorManager.Instance.GetActorByUID(802)) != null && m2.IsEntityCreated), "not in view: " + FWorld.LogText);
 
-            // The scripts set the attack mode ("all", a Lua number); then tab locks a monster within
+            // The scripts set the attack mode ("all", a Lua integer); then tab locks a monster within
             // reach (10) and the next tab switches to the other one.
-            StaticModuleFunc.PostNotice((int)ENotificationInfo.atkmodechange, 3.0);
+            LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.PostNotice(41, 3)");
             PlayerIToAController.Instance.TabButtonPress();
             Actor first = BattleTargetManager.Instance.LockedTarget;
             Assert.True(first == m0 || first == m1, "tab locked " + (first == null ? "nothing" : first.GUID.ToString()));
@@ -601,8 +601,8 @@ public class F_WorldTests
         {
             Actor player = FWorld.EnterScene();
             GameServer.ClearRecords();
-            // World01's portal 5 stands at (4,0,40) and leads to 1002; the player walks there.
-            StaticModuleFunc.NavPos(new Vector3(4, 0, 40), ok => { });
+            // World01's portal 5 stands at (4,0,40) and leads to 1002; a script walks the player there.
+            LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.NavPos(UnityEngine.Vector3(4, 0, 40), function(ok) end)");
             Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.TransPortalReq), 20), "no portal request: " + player.Pos + " " + FWorld.LogText);
             Assert.Equal(5, FWorld.Sent<TransPortalReq>(EProtocol.TransPortalReq).Single().portalId);
             Assert.True(Vector2.Distance(new Vector2(player.Pos.x, player.Pos.z), new Vector2(4, 40)) <= 1.5f);
@@ -680,7 +680,7 @@ public class F_WorldTests
             PlayerIToAController.Instance.PressJoystrick();
             Assert.True(FWorld.Run(() =>
             {
-                PlayerIToAController.Instance.MoveJoystrick(new Vector2(0, 1));
+                LuaManager.Instance.DoString("BF.Core.PlayerIToAController.Instance:MoveJoystrick(UnityEngine.Vector2(0, 1))");
                 return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
             }));
             PlayerIToAController.Instance.ReleaseJoystrick();

@@ -4,7 +4,7 @@
 // C# values are pushed to Lua and read back, and overload matching. Work is done on KeraLua's
 // Lua 5.4.
 //
-// Values: nil/bool/numbers/strings as Lua values, enums as integers, byte[] as a Lua string, Vector2/3/4, Quaternion, Color and Rect as tables {x=,y=,...}, arrays as sequences,
+// Values: nil/bool/numbers/strings as Lua values, enums as integers, byte[] as a Lua string, Vector2/3/4, Quaternion, Color and Rect as tables {x=,y=,...}, arrays as sequences, a number read as an object as a double (as SLua does),
 // Lua tables and functions as LuaTable/LuaFunction, every other object as a userdata with its
 // type's metatable (the nearest registered base type's when its own isn't registered).
 using System;
@@ -497,6 +497,19 @@ namespace SLua
             return o;
         }
 
+        /// <summary>
+        /// Writes a value type's changed copy back as the object of the userdata self (arg 1), as
+        /// SLua's generated struct binders do after a method or field setter.
+        /// </summary>
+        public static void setBack(IntPtr l, object o)
+        {
+            int idx;
+            if (userdataIndex(LuaState.lua(l), 1, out idx))
+            {
+                LuaState.get(l).cache.set(idx, o);
+            }
+        }
+
         static string typeName(KLua k, int p)
         {
             LuaType t = k.Type(p);
@@ -653,17 +666,7 @@ namespace SLua
             switch (lt)
             {
                 case LuaType.Boolean: return k.ToBoolean(p);
-                case LuaType.Number:
-                    if (k.IsInteger(p))
-                    {
-                        long v = k.ToInteger(p);
-                        if (v >= int.MinValue && v <= int.MaxValue)
-                        {
-                            return (int)v;
-                        }
-                        return v;
-                    }
-                    return k.ToNumber(p);
+                case LuaType.Number: return k.ToNumber(p);
                 case LuaType.String: return toString(k, p);
                 case LuaType.Table: return new LuaTable(LuaState.get(l), refValue(k, p));
                 case LuaType.Function: return new LuaFunction(LuaState.get(l), refValue(k, p));
