@@ -1,6 +1,6 @@
 // Part G, job 34 (music and sounds): after the start, the dungeon's PlayBGM node starts its music on
 // the music source, the volume setting changes its volume, a story's music replaces it, and a UI
-// sound (UIIDTable row 1) plays on a free effect source.
+// sound (UIIDTable row 1) plays on a free effect source; after a return to login its clip is unloaded.
 using System.Linq;
 using EVVONEX.Core;
 using UnityEngine;
@@ -36,9 +36,16 @@ public class G_AudioTests
             Assert.Equal(0.25f, music.volume, 3);
 
             AudioManager.Instance.PlaySoundID(1);
-            Assert.True(DBoot.RunUntil(() => Sources().Skip(1).Any(s => s.clip != null && s.clip.name == "ui_click"), 20));
+            AudioSource fx = null;
+            Assert.True(DBoot.RunUntil(() => (fx = Sources().Skip(1).FirstOrDefault(s => s.clip != null && s.clip.name == "ui_click")) != null, 20));
             Assert.Equal("bgm_camp", music.clip.name);
             Assert.Equal(0.25f, music.volume, 3);
+
+            // Once the sound is over and a return to login has released it, its clip is unloaded.
+            AudioClip click = fx.clip;
+            Assert.True(DBoot.RunUntil(() => fx.clip == null, 5));
+            LevelManager.Instance.StartLoginStage();
+            Assert.True(DBoot.RunUntil(() => click == null, 20), "the released clip stayed loaded");
         }
         finally
         {

@@ -145,12 +145,20 @@ namespace EVVONEX.Core
             }
         }
 
+        /// <summary>
+        /// Every Config.clearProfileTime seconds, unloads the profiles whose count reached 0.
+        /// </summary>
         public virtual void LateUpdate()
         {
+            if (Time.time - lastClearTime > Config.clearProfileTime)
+            {
+                lastClearTime = Time.time;
+                profileDic.RemoveProfileInDestroyState ();
+            }
         }
 
         /// <summary>
-        /// Only lowers the count; unloading is left to ProfileDic.RemoveProfileInDestroyState.
+        /// Only lowers the count; LateUpdate unloads the profile once it is at 0.
         /// </summary>
         public virtual void RemoveRes(string name)
         {
