@@ -179,17 +179,9 @@ public class B_NetworkTests
     [Fact]
     public void B16_Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene_CrossServer()
     {
-        // The login backdrop's markers, as its scene holds them: where the roles stand.
-        UnityEngine.Vector3 stand = new UnityEngine.Vector3(2f, 0f, 3f);
-        BootAndConnect(() =>
-        {
-            UnityEngine.GameObject xj = new UnityEngine.GameObject("prefab_xj");
-            xj.transform.SetParent(new UnityEngine.GameObject("[Scene]").transform);
-            new UnityEngine.GameObject("campos").transform.SetParent(xj.transform);
-            UnityEngine.GameObject actorpos = new UnityEngine.GameObject("actorpos");
-            actorpos.transform.SetParent(xj.transform);
-            actorpos.transform.position = stand;
-        });
+        // The login scene's stand (data/world's prefab_xj): the roles stand at its actorpos.
+        UnityEngine.Vector3 stand = new UnityEngine.Vector3(32f, 0f, 32f);
+        BootAndConnect();
         try
         {
             GameServer.ClockOffset = 3600 * 1000L;
@@ -202,19 +194,23 @@ public class B_NetworkTests
 
             Assert.Empty(GameServer.Accounts.Single().Roles);
 
-            // A new role: the role list shows it at the stand.
-            StaticModuleFunc.PostNetworkEvent((int)EProtocol.CreateRoleReq, null);
-            Assert.True(DBoot.RunUntil(() => ActorManager.Instance.GetActorByUID(1) != null, 10), "no role model: " + DBoot.Dump());
-            Actor model = ActorManager.Instance.GetActorByUID(1);
+            // A role of each career (1-4): the role list shows their models at the stand.
+            for (int i = 0; i < 4; i++)
+            {
+                StaticModuleFunc.PostNetworkEvent((int)EProtocol.CreateRoleReq, null);
+            }
+            Assert.True(DBoot.RunUntil(() => ActorManager.Instance.GetActorByUID(4) != null, 10), "no role model: " + DBoot.Dump());
+            Actor model = ActorManager.Instance.GetActorByUID(4);
             Assert.Equal(EActorType.LoginActor, model.ActData.ActorType);
+            Assert.Equal(5u, model.ActData.EntityID);
             // Parked until the scripts choose it, then at the stand.
             Assert.Equal(UnityEngine.Vector3.one * -500, model.Pos);
-            NotificationManager.Instance.PostNotification(ENotificationInfo.selectroleani, 0.0);
+            NotificationManager.Instance.PostNotification(ENotificationInfo.selectroleani, 3.0);
             Assert.Equal(stand, model.Pos);
 
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
             Role role = null;
-            Assert.True(DBoot.RunUntil(() => (role = GameServer.Accounts.Single().Roles.FirstOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
+            Assert.True(DBoot.RunUntil(() => (role = GameServer.Accounts.Single().Roles.LastOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
                 "no RoleInitRsp: " + DBoot.Dump());
             Assert.Equal(role.PlayerId, UserDataManager.Instance.DBID);
             Assert.Equal(role.Career, UserDataManager.Instance.roleType);
@@ -227,6 +223,9 @@ public class B_NetworkTests
             // The server sent the role to a scene the tables hold; the client took it.
             Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10),
                 "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + DBoot.Dump());
+            // The last role (career 4) enters the game as its career's entity.
+            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.IsRunning && ActorManager.Instance.Player != null, 30), "not in the game: " + FWorld.LoadingText() + DBoot.Dump());
+            Assert.Equal(5u, ActorManager.Instance.Player.ActData.EntityID);
 
             // A transfer to a scene no table holds is refused with an errCode; the client stays.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 999999 }.PSerialize()));

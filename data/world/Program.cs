@@ -6,9 +6,10 @@
 // Scenes: world01 (dup 1001) and world02 (dup 1002), both flat 64 x 64 squares at y = 0 with a
 // navmesh over the whole square, one streamed ground object at the centre and virtual points
 // 2 (30,0,30) and 3 (50,0,12); world02's dup config also holds a fog node and a music node
-// (bgm_camp). Actors: entity 1 (player, skeleton pl01, parts pl01_0/pl01_1) and
-// entity 2 (monster, skeleton mo01, part mo01_0). Art is blank: meshes, materials and the animator
-// are engine placeholders.
+// (bgm_camp). The login backdrop (dup 10001) is the same square with the login stand prefab_xj
+// (markers campos and actorpos) at its centre. Actors: entity 1 (player, skeleton pl01, parts
+// pl01_0/pl01_1), entity 2 (monster, skeleton mo01, part mo01_0) and entities 3-5 (careers 2-4,
+// skeletons pl02-pl04). Art is blank: meshes, materials and the animator are engine placeholders.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +29,7 @@ namespace WorldGen
         {
             string repo = args.Length > 0 ? args[0] : FindRepo();
             outDir = Path.Combine(repo, "data", "package");
-            foreach (string scene in new[] { "world01", "world02" })
+            foreach (string scene in new[] { "world01", "world02", "login" })
             {
                 WriteScene(scene);
             }
@@ -46,6 +47,13 @@ namespace WorldGen
             WriteDup("dup_1005", new Vector3(10, 0, 10));
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
+            // Careers 2-4 (charactorbaseinfoecont): entities 3-5, skeletons pl02-pl04, body and head
+            // parts as entity 1's.
+            for (uint career = 2; career <= 4; career++)
+            {
+                string bone = "pl0" + career;
+                WriteActor(career + 1, bone, new[] { bone + "_0", bone + "_1" }, 46001);
+            }
             Console.WriteLine("world bundles written to " + outDir);
             return 0;
         }
@@ -119,6 +127,10 @@ namespace WorldGen
             root.boundMax = new Vector2(size, size);
             root.ObjInNode = new List<OCNodeObj> { ground };
             root.ChildNodes = new List<int>();
+            if (scene == "login")
+            {
+                root.ObjInNode.Add(LoginStand(ground));
+            }
             tree.NodeDataMap = new[] { root };
             WriteObject(PathManager.OCTreeRelatePath(scene), tree);
 
@@ -132,7 +144,7 @@ namespace WorldGen
             pdr.shaderPath = new string[0];
             pdr.texturePath = new string[0];
             pdr.materialPath = new string[0];
-            info.PrefabAndDependResArray = new[] { pdr };
+            info.PrefabAndDependResArray = scene == "login" ? new[] { pdr, LoginStandRes(pdr) } : new[] { pdr };
             MapVO map = new MapVO();
             map.walkableMeshPointArray = new[] { new Vector3(0, 0, 0), new Vector3(size, 0, 0), new Vector3(size, 0, size), new Vector3(0, 0, size) };
             map.walkablePointIndex = new[] { 0, 2, 1, 0, 3, 2 };
@@ -187,6 +199,28 @@ namespace WorldGen
             nav.serializer.verts = verts.ToArray();
             nav.serializer.tris = tris.ToArray();
             WriteObject(PathManager.NavmeshRelatePath(scene), nav);
+        }
+
+        // The login backdrop's stand (LoginStage.InitScene finds [Scene]/prefab_xj): the roles stand
+        // at actorpos facing +z (LoginStage turns them to its yaw - 90), the camera sits at campos
+        // looking back at them.
+        static OCNodeObj LoginStand(OCNodeObj ground)
+        {
+            OCNodeObj xj = JsonUtility.FromJson<OCNodeObj>(JsonUtility.ToJson(ground));
+            xj.prefabName = "prefab_xj";
+            xj.ojInSceneName = "prefab_xj";
+            xj.boundCenter = new Vector3(32, 0, 32);
+            return xj;
+        }
+
+        static PrefabAndDependRes LoginStandRes(PrefabAndDependRes ground)
+        {
+            PrefabAndDependRes pdr = JsonUtility.FromJson<PrefabAndDependRes>(JsonUtility.ToJson(ground));
+            pdr.prefabName = "prefab_xj";
+            pdr.prefabPath = "scene/go/prefab_xj.unity3d";
+            Write(pdr.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\"], \"children\": ["
+                + "{\"name\": \"campos\", \"position\": [0, 1.5, 5], \"euler\": [0, 180, 0]}, {\"name\": \"actorpos\", \"euler\": [0, 90, 0]}]");
+            return pdr;
         }
 
         // ---- dungeon config ----
