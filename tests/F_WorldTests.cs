@@ -239,6 +239,8 @@ public class F_WorldTests
             // Skill: the guard casts skill 46001 (motion 4600101) from the server.
             FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = uid, pos = FWorld.P(guard.Pos), dir = FWorld.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 3 });
             Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.SkillState), "no skill: " + FWorld.LogText);
+            // Its motion's effect fx_hit starts on the guard's head.
+            Assert.Contains(EffectManager.Instance.EffectProxy.ActivateEffectList, e => e.effectName == "fx_hit");
             Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState), "skill did not end");
 
             // Damage the guard dealt: a number flies.
@@ -402,6 +404,21 @@ public class F_WorldTests
                 return false;
             }, 1);
             Assert.Equal(new[] { 801u }, hit.ToArray());
+
+            // The monster's skill 51001 shows its warning circle (the alarm material drawn) and
+            // shakes the camera off its follow offset.
+            Camera cam = CamManager.Instance.MainCam;
+            Vector3 offset = cam.transform.position - player.Pos;
+            Material alarm = (Material)ResourcesHelper.Load("AlarmMat");
+            FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = m0.GUID, pos = FWorld.P(m0.Pos), dir = FWorld.P(new Vector3(-1, 0, 0)), skillId = 51001, motionId = 5100101, timestamp = 6 });
+            bool drawn = false;
+            float shake = 0;
+            Assert.True(FWorld.Run(() =>
+            {
+                drawn |= Graphics.Queued.Any(d => d.material == alarm);
+                shake = Math.Max(shake, Vector3.Distance(cam.transform.position - player.Pos, offset));
+                return drawn && shake > 0.1f;
+            }, 3), "alarm " + drawn + ", shake " + shake);
         }
         finally
         {

@@ -1,52 +1,72 @@
-// Part G, job 33 (visual effects): after the start, a skill's effect request is created from the
-// pool: EffectResManager loads the effect's info (fx/info/fx_hit_fxinfo.unity3d) and prefab
-// (fx/go/fx_hit.unity3d), the copy goes under the effect's object, which the caller puts on a bone
-// and which then follows it; when its run time is over it stops and goes back to the pool, and the
-// next request for it gets the same objects again.
+// Part G, job 33 (visual effects): from the start, in scene 1001 with the game server stand-in: the
+// server puts buff 3001 on the player; its table row names the lasting effect fx_buff_dizzy, which
+// binds to the bone Bip001_Spine1: EffectResManager loads the effect's info and prefab, the effect
+// stands on the bone and follows it as the player walks; the buff's removal stops it and gives it
+// back to the pool, and the next buff gets the same objects again.
 using System.Linq;
+using CusProtobuf;
 using EVVONEX.Core;
 using UnityEngine;
 using Xunit;
 
 public class G_EffectTests
 {
-    [Fact]
-    public void SkillEffect_IsLoaded_FollowsItsBone_Stops_AndIsReused()
+    static void AddBuff(Actor player)
     {
-        DBoot.Prepare(fresh: true);
+        SyncAddBuffRsp add = new SyncAddBuffRsp();
+        PFighterBuffList list = new PFighterBuffList { uid = player.GUID };
+        list.buffs.Add(new PBuffInfo { buffId = 3001, stackNum = 1 });
+        add.addList.Add(list);
+        FWorld.Push(EProtocol.SyncAddBuffRsp, add);
+    }
+
+    static EffectItem Dizzy()
+    {
+        return EffectManager.Instance.EffectProxy.ActivateEffectList.FirstOrDefault(e => e.effectName == "fx_buff_dizzy");
+    }
+
+    [Fact]
+    public void BuffEffect_IsLoaded_FollowsItsBone_Stops_AndIsReused()
+    {
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            GameObject bone = new GameObject("Bip001_R_Hand");
-            bone.transform.position = new Vector3(5, 1, 2);
+            Actor player = FWorld.EnterScene();
+            Transform spine = player.ActStateControl.GetComponentsInChildren<Transform>().Single(t => t.name == "Bip001_Spine1");
+            AddBuff(player);
+            EffectItem fx = null;
+            Assert.True(FWorld.Run(() => (fx = Dizzy()) != null && fx.GO.transform.childCount == 1), "the effect never loaded: " + FWorld.LogText);
+            Assert.Equal(3001, player.buffOnActor.GetAllBuffOnActor().Single().buffId);
+            Transform real = fx.GO.transform.GetChild(0);
+            Assert.Equal("fx_buff_dizzy", real.name);
+            Assert.Equal("stars", real.GetChild(0).name);
+            Assert.Equal(spine.position, real.position);
 
-            GameObject fx = EffectManager.Instance.CreateSkillEffect("fx_hit", 0, 0, 30f);
-            Assert.NotNull(fx);
-            fx.transform.SetParent(bone.transform, false);
-            Assert.True(DBoot.RunUntil(() => fx.transform.childCount == 1, 20), "the effect never loaded: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            Transform real = fx.transform.GetChild(0);
-            Assert.Equal("fx_hit", real.name);
-            Assert.Equal("spark", real.GetChild(0).name);
-            Assert.Equal(bone.transform.position, real.position);
+            PlayerIToAController.Instance.PressJoystrick();
+            Assert.True(FWorld.Run(() =>
+            {
+                PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
+                return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
+            }));
+            PlayerIToAController.Instance.ReleaseJoystrick();
+            DBoot.RunFor(0.1);
+            Assert.True(Vector3.Distance(spine.position, real.position) < 0.01f, "effect at " + real.position + ", bone at " + spine.position);
 
-            bone.transform.position = new Vector3(-3, 0, 7);
-            Assert.Equal(new Vector3(-3, 0, 7), real.position);
+            SyncDelBuffRsp del = new SyncDelBuffRsp();
+            PDelBuff gone = new PDelBuff { uid = player.GUID };
+            gone.buffs.Add(3001);
+            del.delList.Add(gone);
+            FWorld.Push(EProtocol.SyncDelBuffRsp, del);
+            Assert.True(FWorld.Run(() => Dizzy() == null && !real.gameObject.activeSelf));
+            Assert.Empty(player.buffOnActor.GetAllBuffOnActor());
 
-            // Run time 30 s (game time): the effect stops by itself and leaves the active list.
-            Assert.True(DBoot.RunUntil(() => EffectManager.Instance.EffectProxy.ActivateEffectList.Count == 0, 60));
-            Assert.False(real.gameObject.activeSelf);
-
-            GameObject fx2 = EffectManager.Instance.CreateSkillEffect("fx_hit", 0, 0, -1);
-            Assert.True(DBoot.RunUntil(() => fx2.transform.childCount == 1, 20));
-            Assert.Same(real.gameObject, fx2.transform.GetChild(0).gameObject);
+            AddBuff(player);
+            Assert.True(FWorld.Run(() => (fx = Dizzy()) != null && fx.GO.transform.childCount == 1));
+            Assert.Same(real.gameObject, fx.GO.transform.GetChild(0).gameObject);
             Assert.True(real.gameObject.activeSelf);
-
-            EffectManager.Instance.StopEffect(fx2);
-            Assert.Empty(EffectManager.Instance.EffectProxy.ActivateEffectList);
         }
         finally
         {
-            DBoot.Stop();
+            FWorld.Leave();
         }
     }
 }

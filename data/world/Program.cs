@@ -258,7 +258,7 @@ namespace WorldGen
         }
 
         // ---- actors ----
-        static MotionInGroup Motion(int motionID, string ani, float aniTime, float keyFrame, int before, int after, List<SkillRangeVO> ranges = null)
+        static MotionInGroup Motion(int motionID, string ani, float aniTime, float keyFrame, int before, int after, List<SkillRangeVO> ranges = null, params BindArtEffectVO[] effects)
         {
             MotionInGroup m = new MotionInGroup();
             m.motionID = motionID;
@@ -274,7 +274,7 @@ namespace WorldGen
                 afterLevel = after,
             };
             m.rangevoList = ranges ?? new List<SkillRangeVO>();
-            m.artEffectVOList = new List<BindArtEffectVO>();
+            m.artEffectVOList = new List<BindArtEffectVO>(effects);
             m.audioVOList = new List<BindAudioVO>();
             m.camShakeVOList = new List<CamShakeVO>();
             return m;
@@ -301,12 +301,28 @@ namespace WorldGen
             // The player's third skill is the rush skill (skillsumecont type 2) a double tap casts.
             GroupInGroups[] skills =
             {
+                // The first skill's motion shows fx_hit on the head from its start for 0.5 s.
                 Group(skillID, 2, Motion(skillID * 100 + 1, "attack01", 0.8f, 0.3f, 5, 1,
-                    new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = skillID * 100 + 1, castTime = 0.3f } })),
+                    new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = skillID * 100 + 1, castTime = 0.3f } },
+                    new BindArtEffectVO { effectName = "fx_hit", parentBoneName = "Bip001_Head", lastTime = 0.5f })),
                 Group(skillID + 1, 2, Motion((skillID + 1) * 100 + 1, "attack02", 1f, 0.4f, 5, 1,
                     new List<SkillRangeVO> { new SkillRangeVO { skillRangeVOID = (skillID + 1) * 100 + 1, castTime = 0.4f } })),
                 Group(skillID + 2, 2, Motion((skillID + 2) * 100 + 1, "dash", 0.5f, 0.25f, 5, 1)),
             };
+            if (entityID == 2)
+            {
+                // The monster's first skill shows its hit area's warning circle and shakes the camera
+                // sideways for 0.3 s.
+                MotionInGroup m = skills[0].motionInGroupList[0];
+                m.needShowAlarm = true;
+                m.camShakeVOList.Add(new CamShakeVO
+                {
+                    xCurve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(0.1f, 0.5f), new Keyframe(0.2f, -0.5f), new Keyframe(0.3f, 0)),
+                    yCurve = AnimationCurve.Linear(0, 0, 0.3f, 0),
+                    zCurve = AnimationCurve.Linear(0, 0, 0.3f, 0),
+                });
+                skills[0].motionInGroupList[0] = m;
+            }
             vo.groupsInStateArray = new[]
             {
                 State(0, Group(b + 0, 1, Motion(b + 1, "born", 0.5f, 0.25f, 1, 0))),
@@ -330,9 +346,10 @@ namespace WorldGen
             };
             WriteObject(PathManager.EntityMotionInfoPath(entityID), vo);
 
-            // The skeleton: an Animator on the root and the two bones effects bind to.
+            // The skeleton: an Animator on the root and the bones effects bind to (buff and scene
+            // effects to Bip001_Spine1).
             Write(PathManager.ActorTypeNameToBoneRelatePath(bone), "GameObject", null,
-                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}]}]");
+                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Spine1\", \"position\": [0, 1.1, 0]}, {\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}]}]");
             AnimatorAndDependRes aadr = ScriptableObject.CreateInstance<AnimatorAndDependRes>();
             string clip = "actor/clip/" + bone + "_idle.unity3d";
             aadr.aniClipArray = new[] { clip };

@@ -112,16 +112,19 @@ namespace UnityEngine
         public struct State { }
     }
 
+    // Serialized as the engine does: the keys' fields (m_Time, m_Value, m_InTangent, m_OutTangent)
+    // and the curve's key list (m_Curve).
     public struct Keyframe
     {
-        public float time { get; set; }
-        public float value { get; set; }
-        public float inTangent { get; set; }
-        public float outTangent { get; set; }
+        [SerializeField] float m_Time, m_Value, m_InTangent, m_OutTangent;
+        public float time { get { return m_Time; } set { m_Time = value; } }
+        public float value { get { return m_Value; } set { m_Value = value; } }
+        public float inTangent { get { return m_InTangent; } set { m_InTangent = value; } }
+        public float outTangent { get { return m_OutTangent; } set { m_OutTangent = value; } }
         public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
         public Keyframe(float time, float value, float inTangent, float outTangent)
         {
-            this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent;
+            m_Time = time; m_Value = value; m_InTangent = inTangent; m_OutTangent = outTangent;
         }
     }
 
@@ -130,35 +133,35 @@ namespace UnityEngine
     [Serializable]
     public class AnimationCurve
     {
-        List<Keyframe> m_Keys = new List<Keyframe>();
+        [SerializeField] List<Keyframe> m_Curve = new List<Keyframe>();
         public AnimationCurve() { }
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
         public Keyframe[] keys
         {
-            get { return m_Keys.ToArray(); }
-            set { m_Keys = new List<Keyframe>(value ?? new Keyframe[0]); m_Keys.Sort((a, b) => a.time.CompareTo(b.time)); }
+            get { return m_Curve.ToArray(); }
+            set { m_Curve = new List<Keyframe>(value ?? new Keyframe[0]); m_Curve.Sort((a, b) => a.time.CompareTo(b.time)); }
         }
-        public int length { get { return m_Keys.Count; } }
-        public Keyframe this[int index] { get { return m_Keys[index]; } }
+        public int length { get { return m_Curve.Count; } }
+        public Keyframe this[int index] { get { return m_Curve[index]; } }
         public WrapMode preWrapMode { get; set; }
         public WrapMode postWrapMode { get; set; }
         public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
         public int AddKey(Keyframe key)
         {
             int i = 0;
-            while (i < m_Keys.Count && m_Keys[i].time < key.time) i++;
-            m_Keys.Insert(i, key);
+            while (i < m_Curve.Count && m_Curve[i].time < key.time) i++;
+            m_Curve.Insert(i, key);
             return i;
         }
         public float Evaluate(float time)
         {
-            int n = m_Keys.Count;
+            int n = m_Curve.Count;
             if (n == 0) return 0f;
-            if (time <= m_Keys[0].time) return m_Keys[0].value;
-            if (time >= m_Keys[n - 1].time) return m_Keys[n - 1].value;
+            if (time <= m_Curve[0].time) return m_Curve[0].value;
+            if (time >= m_Curve[n - 1].time) return m_Curve[n - 1].value;
             int i = 0;
-            while (m_Keys[i + 1].time < time) i++;
-            Keyframe a = m_Keys[i], b = m_Keys[i + 1];
+            while (m_Curve[i + 1].time < time) i++;
+            Keyframe a = m_Curve[i], b = m_Curve[i + 1];
             float dt = b.time - a.time;
             if (dt <= 0f) return b.value;
             float t = (time - a.time) / dt, t2 = t * t, t3 = t2 * t;
