@@ -41,13 +41,8 @@ public class G_EffectTests
             Assert.Equal("stars", real.GetChild(0).name);
             Assert.Equal(spine.position, real.position);
 
-            PlayerIToAController.Instance.PressJoystrick();
-            Assert.True(FWorld.Run(() =>
-            {
-                PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
-                return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
-            }));
-            PlayerIToAController.Instance.ReleaseJoystrick();
+            StaticModuleFunc.NavPos(new Vector3(10, 0, 16), ok => { });
+            Assert.True(FWorld.Run(() => Vector3.Distance(player.Pos, new Vector3(10, 0, 16)) < 0.5f), "did not walk: " + player.Pos);
             DBoot.RunFor(0.1);
             Assert.True(Vector3.Distance(spine.position, real.position) < 0.01f, "effect at " + real.position + ", bone at " + spine.position);
 
