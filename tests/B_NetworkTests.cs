@@ -223,6 +223,12 @@ public class B_NetworkTests
             // The server sent the role to a scene the tables hold; the client took it.
             Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10),
                 "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + DBoot.Dump());
+            // From the login scene to another one the loading screen shows its row's picture.
+            LoadingBetweenScene loading = CamManager.Instance.MainCam.GetComponent<LoadingBetweenScene>();
+            Assert.NotNull(loading);
+            UnityEngine.Object picture = (UnityEngine.Object)typeof(LoadingBetweenScene).GetField("tempTexture",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(loading);
+            Assert.True(picture != null && picture.name == "tex_loading_world");
             // The last role (career 4) enters the game as its career's entity.
             Assert.True(DBoot.RunUntil(() => LevelManager.Instance.IsRunning && ActorManager.Instance.Player != null, 30), "not in the game: " + FWorld.LoadingText() + DBoot.Dump());
             Assert.Equal(5u, ActorManager.Instance.Player.ActData.EntityID);
@@ -238,6 +244,8 @@ public class B_NetworkTests
             Assert.Equal(0, CrossManager.Instance.serverType);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1003 }.PSerialize()));
             Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == 1003 && CrossManager.Instance.serverType != 0, 10), "no cross scene: " + DBoot.Dump());
+            // The same scene: the transition effect (uifxecont 1307) plays instead.
+            Assert.Contains(EffectManager.Instance.EffectProxy.ActivateEffectList, e => e.effectName == "fx_ui_qh");
             Assert.Equal(GameServer.ServerId, CrossManager.Instance.serverId);
             Assert.Equal(1, CrossManager.Instance.serverType);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.BackServerReq, null);

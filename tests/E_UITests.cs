@@ -482,6 +482,7 @@ public class E_UITests
             UICompInstance banner = null;
             Assert.True(DBoot.RunUntil(() => (banner = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_new_function_open")) != null && banner.IsResLoaded, 30));
             Assert.Equal("新功能开启：公会", banner.GetTextViewByID("moduletext").textComp.text);
+            Assert.Contains(EffectManager.Instance.EffectProxy.ActivateEffectList, e => e.effectName == "fx_ui_open");
         }
         finally
         {
