@@ -4,7 +4,8 @@
 // once the Lua task module reports it through TaskManager in progress, then done, and its UI
 // (sample_list_view) is open, the guide shows its overlay (a copy of close_btn above the dimming,
 // its text, frame and skip button) and plays its sound; a tap on the button ends it and
-// GuideCompleteReq 103 goes to the server.
+// GuideCompleteReq 103 goes to the server. The start-node guide 102 shows once the server activates
+// scene 1001's guide node 502 (data/world), and ends the same way.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -79,6 +80,13 @@ public class G_GuideTests
             Assert.True(DBoot.RunUntil(() => Completed().Contains(103), 10), "no GuideCompleteReq 103: " + string.Join(",", Completed()));
             Assert.NotEqual(EDspType.Guide, GuideDspManager.Instance.CurrentGuideState);
             Assert.DoesNotContain(102, Completed());
+
+            // The start-node guide 102: the server activates scene 1001's guide node 502.
+            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.IsRunning, 30), "not in the scene");
+            GameServer.PushToScene(GameServer.FirstScene, EProtocol.DupActiveNodeRsp, new DupActiveNodeRsp { nodeId = 502, timestamp = TimeManager.Instance.NowTime });
+            Assert.True(DBoot.RunUntil(() => GuideDspManager.Instance.CurrentGuideState == EDspType.Guide, 20), "guide 102 did not show");
+            EUI.Tap(ins, "close_btn");
+            Assert.True(DBoot.RunUntil(() => Completed().Contains(102), 10), "no GuideCompleteReq 102: " + string.Join(",", Completed()));
         }
         finally
         {

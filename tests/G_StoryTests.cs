@@ -1,9 +1,11 @@
-// Part G, job 32 (story cutscenes): after the start, the dungeon's node data names node 501 as story
-// 9001; the server's DupActiveNodeRsp for it reaches ActiveStoryDealer, which starts the story:
-// StoryManager loads the story prefab (story/story_9001.unity3d), whose nodes create the two story
-// actors, put the main camera on the story camera node, start the story music, and show a dialog
+// Part G, job 32 (story cutscenes): in scene 1001 with the game server stand-in, the dungeon's
+// config (data/world) names node 501 as story 9001; the server's DupActiveNodeRsp for it reaches
+// ActiveStoryDealer, which starts the story: StoryManager loads the story prefab
+// (story/story_9001.unity3d), whose nodes create the two story actors with their models (entities
+// 0 and 1), put the main camera on the story camera node, start the story music, and show a dialog
 // bubble when the dungeon's play counts name it. StopStory (from Lua) removes the story and gives
-// the camera and the UI camera back. A story id the tables don't hold plays nothing.
+// the camera and the UI camera back. At the login stage, choosing a career to create plays its
+// story (createroleecont); a story id the tables don't hold plays nothing.
 using System.Collections.Generic;
 using System.Linq;
 using CusProtobuf;
@@ -20,28 +22,20 @@ public class G_StoryTests
         return ActorManager.Instance.GetActorsByType(EActorType.Story) ?? new List<Actor>();
     }
 
-    static void ActivateNode(int nodeId)
-    {
-        DupActiveNodeRsp rsp = new DupActiveNodeRsp { nodeId = nodeId, timestamp = TimeManager.Instance.NowTime };
-        NetworkEventManager.Instance.InvokeCallBack(EProtocol.DupActiveNodeRsp, ProtobufTool.PSerialize(rsp));
-    }
-
     [Fact]
     public void NodeActivation_PlaysStory_AndStopStoryGivesTheSceneBack()
     {
-        DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            DupDataManager.Instance.Init(GDup.NodeData(d => d.storyVOArray = new[] { new StoryVO { id = 501, storyId = 9001 } }));
-
-            ActivateNode(501);
-            Assert.True(StoryManager.Instance.IsPlaying());
+            FWorld.EnterScene();
+            FWorld.Push(EProtocol.DupActiveNodeRsp, new DupActiveNodeRsp { nodeId = 501, timestamp = TimeManager.Instance.NowTime });
+            Assert.True(FWorld.Run(() => StoryManager.Instance.IsPlaying()), "no story: " + FWorld.LogText);
             Assert.Equal(9001, StoryManager.Instance.StroyID);
             // storyUi 1: the UI draws through the story camera.
             Assert.False(UIRoot.Instance.UICam.enabled);
 
-            Assert.True(DBoot.RunUntil(() => StoryActors().Count == 2, 30), "no story actors: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(DBoot.RunUntil(() => StoryActors().Count == 2 && StoryActors().All(a => a.IsEntityCreated), 30), "no story actors: " + FWorld.LogText);
+            Assert.Equal(new uint[] { 0, 1 }, StoryActors().Select(a => (uint)a.ActData.TypeID).OrderBy(i => i).ToArray());
             Camera cam = CamManager.Instance.MainCam;
             Assert.True(DBoot.RunUntil(() => cam.transform.parent != null && cam.transform.parent.name == "Cam", 10));
             Assert.Equal(35f, cam.fieldOfView);
@@ -64,21 +58,22 @@ public class G_StoryTests
         }
         finally
         {
-            DBoot.Stop();
+            FWorld.Leave();
         }
     }
 
     [Fact]
-    public void StoryNotInTable_PlaysNothing()
+    public void CreatingARole_PlaysItsCareersStory_AStoryNotInTheTablePlaysNothing()
     {
         DBoot.Prepare(fresh: true);
         try
         {
             Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            // A node whose story the table lacks is claimed but starts nothing.
-            DupDataManager.Instance.Init(GDup.NodeData(d => d.storyVOArray = new[] { new StoryVO { id = 502, storyId = 9999 } }));
-            ActivateNode(502);
-            Assert.False(StoryManager.Instance.IsPlaying());
+            // The create-role view (Lua) picks career 1, a Lua number.
+            NotificationManager.Instance.PostNotification(ENotificationInfo.createroleani, 1.0);
+            Assert.True(StoryManager.Instance.IsPlaying());
+            Assert.Equal(9001, StoryManager.Instance.StroyID);
+            LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.StopStory()");
 
             StoryManager.Instance.StartPlayStoryByID(9999, 0, 0, 0);
             Assert.False(StoryManager.Instance.IsPlaying());

@@ -33,8 +33,14 @@ namespace WorldGen
             {
                 WriteScene(scene);
             }
-            // world01's portal 5 at (4,0,40) leads to dup 1002.
-            WriteDup("dup_1001", new Vector3(10, 0, 10), null, null, new TransferOutPointVO { id = 5, position = new Vector3(4, 0, 40), radius = 1.5f, toCopyID = 1002, toBornPointID = 1 });
+            // world01's portal 5 at (4,0,40) leads to dup 1002; its node 501 plays story 9001 and
+            // node 502 starts the start-node guide 102 (guideconditionecont), once the server
+            // activates them.
+            WriteDup("dup_1001", new Vector3(10, 0, 10), null, d =>
+            {
+                d.storyVOArray = new[] { new StoryVO { id = 501, storyId = 9001 } };
+                d.showGuideVOArray = new[] { new ShowGuideVO { id = 502, guideType = 102 } };
+            }, new TransferOutPointVO { id = 5, position = new Vector3(4, 0, 40), radius = 1.5f, toCopyID = 1002, toBornPointID = 1 });
             // world02's ambience: a fog node (a blue-grey) and a music node (bgm_camp).
             WriteDup("dup_1002", new Vector3(12, 0, 50), null, d =>
             {
@@ -45,6 +51,8 @@ namespace WorldGen
             WriteDup("dup_1004", new Vector3(10, 0, 10), new[] { new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 } });
             // The single-player dungeon (dup 1005).
             WriteDup("dup_1005", new Vector3(10, 0, 10));
+            // Entity 0 is story 9001's actor 0 (StoryCreateActorNode.actorID), shown as entity 1.
+            WriteActor(0, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
             // Careers 2-4 (charactorbaseinfoecont): entities 3-5, skeletons pl02-pl04, body and head
