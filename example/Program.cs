@@ -2,10 +2,11 @@
 // - sets the data folder (Application.dataPath, the device package) and the persistent folder;
 // - makes the app storage folder the device holds (/data/data/<package>/files; CSharpDllLoadHelp writes there);
 // - creates what the first scene holds: a camera tagged MainCamera and a GameObject with MainEnter
-//   (whose Awake runs MainUpdate.AwakeGame);
+//   (whose Awake runs MainUpdate.AwakeGame); with --gm also the GM panel (GMComp) on an object of its own,
+//   as the debug scene holds it;
 // - runs frames (30 a second of real time unless --fast) until --frames N, Application.Quit, or SIGINT/SIGTERM;
 // - sends OnApplicationQuit, and logs how far the boot got.
-// Usage: dotnet run --project example -- [--frames N] [--data DIR] [--persistent DIR] [--fast]
+// Usage: dotnet run --project example -- [--frames N] [--data DIR] [--persistent DIR] [--fast] [--gm]
 // The folders can also be set by UNITY_DATA_PATH / UNITY_PERSISTENT_DATA_PATH (see stubs/UnityEngine/Application.cs).
 using System;
 using System.Collections.Generic;
@@ -26,7 +27,7 @@ namespace Example
         public static int Main(string[] args)
         {
             int frames = 0;
-            bool fast = false;
+            bool fast = false, gm = false;
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -35,6 +36,7 @@ namespace Example
                     case "--data": Application.dataPath = args[++i]; break;
                     case "--persistent": Application.persistentDataPath = args[++i]; break;
                     case "--fast": fast = true; break;
+                    case "--gm": gm = true; break;
                     default: Console.Error.WriteLine("unknown argument " + args[i]); return 2;
                 }
             }
@@ -63,7 +65,7 @@ namespace Example
                 Debug.LogError("[start] cannot make app storage " + AndroidDevice.AppStoragePath + ": " + e.Message);
             }
 
-            Boot();
+            Boot(gm);
             Debug.Log("[start] MainEnter awake; AwakeGame " + (AwakeGameRan() ? "ran" : "did not run"));
 
             Stopwatch clock = Stopwatch.StartNew();
@@ -88,8 +90,8 @@ namespace Example
             return 0;
         }
 
-        /// <summary>The first scene: a main camera and the MainEnter object (its Awake runs at once).</summary>
-        public static void Boot()
+        /// <summary>The first scene: a main camera and the MainEnter object (its Awake runs at once), with gm the GM panel.</summary>
+        public static void Boot(bool gm = false)
         {
             GameObject cam = new GameObject("Main Camera");
             cam.tag = "MainCamera";
@@ -97,6 +99,7 @@ namespace Example
             cam.AddComponent<AudioListener>();
             GameObject enter = new GameObject("MainEnter");
             enter.AddComponent<MainEnter>();
+            if (gm) new GameObject("GMComp").AddComponent<GMComp>();
         }
 
         static GameObject Dst() { return GameObject.Find("DST"); }

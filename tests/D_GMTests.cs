@@ -1,7 +1,7 @@
-// Job 10, the GM / debug panel: GMComp on a scene object of the started game (no code adds it; the
-// scene did), connected to the game server stand-in in-process on loopback as B's tests connect.
-// The test draws the panel in the engine's place (OnGUI) and taps and types through the engine
-// stand-in's GUIInput. A GM command goes out as a chat request; "打开LuaInputView" opens the script
+// Job 10, the GM / debug panel: GMComp in the first scene, as the start puts it with --gm,
+// connected to the game server stand-in in-process on loopback as B's tests connect.
+// The engine loop draws the panel (OnGUI); the test taps and types through the engine stand-in's
+// GUIInput. A GM command goes out as a chat request; "打开LuaInputView" opens the script
 // table CommonLuaInputView, which no shipped script defines, so the test defines it as a script would.
 using System;
 using System.IO;
@@ -25,20 +25,18 @@ public class D_GMTests
         Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
+            Assert.True(DBoot.BootToLua(gm: true), "the start did not reach LuaStart: " + DBoot.Dump());
             Assert.True(StaticModuleFunc.Connect("s1.game.example", 9101, false));
             Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
-            GMComp gm = new GameObject("GMComp").AddComponent<GMComp>();
-            EngineLoop.Frame();
 
             // Show GM, the "角色" tab, 10 typed into the first command's field (#lvl {0}), its "请求".
             GUIInput.Click("显示GM");
-            gm.OnGUI();
+            EngineLoop.Frame();
             GUIInput.Click("角色");
-            gm.OnGUI();
+            EngineLoop.Frame();
             GUIInput.Type("10");
             GUIInput.Click("请求");
-            gm.OnGUI();
+            EngineLoop.Frame();
             Assert.True(DBoot.RunUntil(() => GameServer.Requests.Any(r => r.Code == (int)EProtocol.ChannelChatReq), 10), DBoot.Dump());
             ChannelChatReq chat = GameServer.Requests.Single(r => r.Code == (int)EProtocol.ChannelChatReq).Body.PDeserialize<ChannelChatReq>();
             Assert.Equal("#lvl 10", chat.content.text);
@@ -46,7 +44,7 @@ public class D_GMTests
 
             LuaManager.Instance.DoString("CommonLuaInputView = { open = function() CommonLuaInputView.opened = (CommonLuaInputView.opened or 0) + 1 end }");
             GUIInput.Click("打开LuaInputView");
-            gm.OnGUI();
+            EngineLoop.Frame();
             Assert.Equal(1.0, LuaManager.Instance.GetLua("CommonLuaInputView")["opened"]);
         }
         finally

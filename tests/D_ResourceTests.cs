@@ -1,10 +1,13 @@
-// Part D, jobs 3, 4: the resource check downloads the hot files from the resource server stand-in
-// into the persistent folder; a second start with current files downloads nothing; a file whose
-// MD5 no longer matches the server's list is repaired.
+// Part D, jobs 3, 4: the resource check retries the version query from its tip's OK button,
+// downloads the hot files from the resource server stand-in into the persistent folder; a second
+// start with current files downloads nothing; a file whose MD5 no longer matches the server's list
+// is repaired.
+using System;
 using System.IO;
 using System.Linq;
 using EVVONEX.Core;
 using ResServerStandIn;
+using UnityEngine;
 using Xunit;
 
 public class D_ResourceTests
@@ -18,9 +21,17 @@ public class D_ResourceTests
         string hotInfo = Path.Combine(DBoot.PersistentRes, "hotInfo.txt");
         try
         {
-            // First start: the version query, the lists, the hot file.
+            // First start, the server out of reach at first: after four failed version queries the
+            // hot-update view's tip; its OK button (drawn by the loop's OnGUI) asks again.
             DBoot.Prepare(fresh: true);
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            string host = Environment.GetEnvironmentVariable("UNITY_WEB_HOST");
+            Environment.SetEnvironmentVariable("UNITY_WEB_HOST", "127.0.0.1:1");
+            DBoot.Start();
+            Assert.True(DBoot.RunUntil(() => DBoot.Logs.Count(l => l.Contains("wReq.error")) == 4, 20), DBoot.Dump());
+            Environment.SetEnvironmentVariable("UNITY_WEB_HOST", host);
+            GUIInput.Click("surebg");
+            // The version query, the lists, the hot file.
+            Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("LuaStart")), DBoot.Dump());
             Assert.Single(ResServer.Posts("source.get_source_list"));
             Assert.True(ResServer.Posts("source.get_source_list")[0].SignOk);
             Assert.Contains(ResServer.Downloads, p => p.EndsWith("/1.0.1/hot/res/" + text));

@@ -1,6 +1,9 @@
 // Part D, jobs 1 and 8: player options saved through PlayerPrefs come back after a restart; pause,
-// focus loss and quit save the resource lists, end the SDK session and disconnect.
+// focus loss and quit save the resource lists, end the SDK session and disconnect; the device's
+// memory and reachability reach the low-memory box and the resource check's no-network tip.
+using System;
 using System.IO;
+using System.Reflection;
 using EVVONEX.UI;
 using EVVONEX.Core;
 using EVVONEX.Net;
@@ -64,18 +67,20 @@ public class D_SettingsTests
     }
 
     [Fact]
-    public void LowDeviceMemory_ShowsTheMemoryBox()
+    public void LowMemory_ShowsTheMemoryBox_Offline_TheNoNetworkTip()
     {
         DBoot.Prepare(fresh: true);
-        // A package whose ConstTable 26001 asks for more memory than the device's 4096 MB.
-        string package = DBoot.CopyPackage();
-        CusProtobuf.ConstECont_Assemble consts = new CusProtobuf.ConstECont_Assemble();
-        consts.constEContList.Add(new CusProtobuf.ConstECont { id = 26001, content = "8192" });
-        File.WriteAllBytes(Path.Combine(package, "assets", "res", DBoot.Hashed("exlfile/constecont.bytes")), ProtobufTool.PSerialize(consts));
-        Application.dataPath = package;
+        // A device of 512 MB, under the package's limit (ConstTable 26001: 800), offline at first.
+        Environment.SetEnvironmentVariable("UNITY_MEMORY_MB", "512");
+        Environment.SetEnvironmentVariable("UNITY_REACHABILITY", "NotReachable");
         try
         {
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            DBoot.Start();
+            FieldInfo tip = typeof(LoadingView).GetField("tipContent", BindingFlags.Instance | BindingFlags.NonPublic);
+            LoadingView view = null;
+            Assert.True(DBoot.RunUntil(() => (view = UnityEngine.Object.FindObjectOfType<LoadingView>()) != null && (string)tip.GetValue(view) == GameTips.NoNetwork(), 10), DBoot.Dump());
+            Environment.SetEnvironmentVariable("UNITY_REACHABILITY", null);
+            Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("LuaStart")), DBoot.Dump());
             UICompInstance box = null;
             Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30), DBoot.Dump());
             Assert.Equal(TextTable.GetTextByID(7054), box.GetTextViewByID("content_txt").textComp.text);
@@ -84,8 +89,9 @@ public class D_SettingsTests
         }
         finally
         {
+            Environment.SetEnvironmentVariable("UNITY_MEMORY_MB", null);
+            Environment.SetEnvironmentVariable("UNITY_REACHABILITY", null);
             DBoot.Stop();
-            Directory.Delete(package, true);
         }
     }
 }

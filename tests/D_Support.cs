@@ -93,13 +93,10 @@ static class DBoot
         Application.logMessageReceived += OnLog;
     }
 
-    /// <summary>The engine's part of a start: the scene's main camera and the MainEnter object.</summary>
-    public static void Start()
+    /// <summary>The engine's part of a start: the first scene as example/ makes it (gm: --gm).</summary>
+    public static void Start(bool gm = false)
     {
-        GameObject cam = new GameObject("Main Camera");
-        cam.tag = "MainCamera";
-        cam.AddComponent<Camera>();
-        new GameObject("MainEnter").AddComponent<MainEnter>();
+        Example.Program.Boot(gm);
     }
 
     /// <summary>Runs frames until done() or the time is up (network replies come in between frames).</summary>
@@ -130,9 +127,9 @@ static class DBoot
     }
 
     /// <summary>A start runs until the tables are loaded and Lua is started (point LuaStart).</summary>
-    public static bool BootToLua(double seconds = 60)
+    public static bool BootToLua(double seconds = 60, bool gm = false)
     {
-        Start();
+        Start(gm);
         return RunUntil(() => Points().Contains("LuaStart"), seconds);
     }
 

@@ -8,6 +8,9 @@
 //   UNITY_APP_VERSION          [1.0.0]                 Application.version
 //   UNITY_LOG                  [1]                     0: Debug.Log* does not print to stdout
 //   UNITY_DEVICE_ID            [a fixed id]            SystemInfo.deviceUniqueIdentifier
+//   UNITY_MEMORY_MB            [4096]                  SystemInfo.systemMemorySize
+//   UNITY_REACHABILITY         [ReachableViaLocalAreaNetwork]  Application.internetReachability (a
+//                                                       NetworkReachability name; NotReachable: offline)
 // Debug.Log* print "[Log|Warning|Error|Exception|Assert] message" to stdout and raise
 // Application.logMessageReceived (and logMessageReceivedThreaded).
 using System;
@@ -88,7 +91,7 @@ namespace UnityEngine
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
-        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+        public static NetworkReachability internetReachability { get { return (NetworkReachability)Enum.Parse(typeof(NetworkReachability), Env("UNITY_REACHABILITY", "ReachableViaLocalAreaNetwork")); } }
         /// <summary>Set by Quit(); the loop's owner stops on it.</summary>
         public static bool QuitRequested { get; internal set; }
         public static void Quit() { QuitRequested = true; }
@@ -183,7 +186,7 @@ namespace UnityEngine
         public static string deviceName { get { return Application.Env("UNITY_DEVICE_NAME", "headless"); } }
         public static string deviceUniqueIdentifier { get { return Application.Env("UNITY_DEVICE_ID", "0123456789abcdef0123456789abcdef"); } }
         public static string operatingSystem { get { return Application.Env("UNITY_OS", "Android OS 8.0.0 / API-26"); } }
-        public static int systemMemorySize { get { return 4096; } }
+        public static int systemMemorySize { get { return int.Parse(Application.Env("UNITY_MEMORY_MB", "4096")); } }
         public static int graphicsMemorySize { get { return 1024; } }
         public static int processorCount { get { return Environment.ProcessorCount; } }
         public static string graphicsDeviceName { get { return "Headless"; } }

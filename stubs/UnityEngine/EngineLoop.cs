@@ -2,12 +2,13 @@
 // YieldInstruction and the Wait* instructions). The loop's owner (example/, tests) drives it:
 //   EngineLoop.Frame(dt)       one frame: Time advances; Start for components that have not started; Update;
 //                              coroutines whose wait is over; LateUpdate; the canvas update (dirty UI graphics
-//                              populate their meshes); WaitForEndOfFrame; end-of-frame destroys.
+//                              populate their meshes); OnGUI; WaitForEndOfFrame; end-of-frame destroys.
 //   EngineLoop.RunFrames(n), EngineLoop.RunUntil(done, maxFrames)
 //   EngineLoop.SendToAll(msg, arg)  OnApplicationPause/Focus/Quit to every live script.
 //   EngineLoop.Shutdown()     destroys everything and clears the loop's state (between tests).
 // Messages are found by name whatever their access; `Reset` is never sent (MainUpdate.Reset is the game's
-// own restart). OnGUI, OnPreRender and OnDrawGizmos are drawing and are not sent.
+// own restart). OnGUI is sent once a frame (IMGUI draws nothing; taps come from GUIInput); OnPreRender and
+// OnDrawGizmos are drawing and are not sent.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -134,6 +135,11 @@ namespace UnityEngine
                     if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "LateUpdate");
                 }
                 UI.Graphic.RebuildDirty();
+                foreach (Component c in LiveComponents())
+                {
+                    MonoBehaviour mb = c as MonoBehaviour;
+                    if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "OnGUI");
+                }
                 s_InEndOfFrame = true;
                 RunCoroutines(Coroutine.Wait.EndOfFrame);
                 s_InEndOfFrame = false;

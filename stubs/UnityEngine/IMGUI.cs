@@ -1,7 +1,7 @@
 // Stand-in for the engine's immediate-mode GUI (UnityEngine.IMGUIModule): GUI, GUILayout,
 // GUIStyle, GUIUtility. Nothing is drawn. The device's taps and keys come only from GUIInput, which
-// the loop's owner (tests) fills: Click(text) presses the next GUILayout.Button drawn with that text,
-// Type(text) is added to the next GUILayout.TextField drawn; each is used once. Otherwise no button is
+// the loop's owner (tests) fills: Click(text) presses the next GUILayout.Button drawn with that text
+// (a GUI.Button drawn with a texture: the texture's name), Type(text) is added to the next GUILayout.TextField drawn; each is used once. Otherwise no button is
 // pressed and text fields give back their text. GUIUtility.systemCopyBuffer is a plain in-process clipboard.
 using System.Collections.Generic;
 
@@ -46,7 +46,7 @@ namespace UnityEngine
 
         public static bool Button(Rect position, Texture image, GUIStyle style)
         {
-            return false;
+            return image != null && GUIInput.TakeClick(image.name);
         }
     }
 
