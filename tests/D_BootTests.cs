@@ -1,5 +1,6 @@
 // Part D, jobs 1, 2, 5: the start runs MainEnter -> AwakeGame -> StartLoginStage -> Reset -> the
-// resource check against the resource server stand-in -> every table -> OnAllDataLoaded -> Lua.
+// resource check against the resource server stand-in -> every table -> OnAllDataLoaded -> Lua. A
+// return to login (StartLoginStage) keeps AppsFlyer's listeners and drops the old scripts'.
 using System.IO;
 using System.Linq;
 using EVVONEX.Core;
@@ -33,6 +34,31 @@ public class D_BootTests
             {
                 Assert.Contains(point, DBoot.Points());
             }
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
+    public void ReturnToLogin_KeepsAppsFlyersListeners_AndDropsTheOldScripts()
+    {
+        DBoot.Prepare(fresh: true);
+        try
+        {
+            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.RegistCommandEventListener('OLD', function() BF.Core.StaticModuleFunc.PostCommandNotice('OLD_HEARD') end)");
+            LevelManager.Instance.StartLoginStage();
+            Assert.True(DBoot.RunUntil(() => DBoot.Points().Count(p => p == "LuaStart") == 2, 60), DBoot.Dump());
+
+            bool heard = false;
+            NotificationManager.Instance.AddCommandListener("OLD_HEARD", c => heard = true);
+            NotificationManager.Instance.PostCommand("OLD");
+            Assert.False(heard);
+            // The login's command still becomes AppsFlyer's event.
+            NotificationManager.Instance.PostCommand(NoticeCommand.LOGIN_SUCCEED);
+            Assert.True(DBoot.RunUntil(() => AppsFlyer.Events.Any(e => e.EventName == "login_complete"), 5));
         }
         finally
         {

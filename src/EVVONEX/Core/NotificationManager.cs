@@ -32,13 +32,26 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
-        /// Drops every listener. Reset and InitInstance call it after the managers are destroyed,
-        /// and the managers add theirs again when they initialise.
+        /// Reset and InitInstance call it after the managers are destroyed: drops the old scripts'
+        /// listeners (the delegates LuaDelegation made for the closed VM's functions). The C# ones
+        /// stay: those that live for the whole process (AppsFlyerManager adds its once), and the
+        /// managers' ones, which are not added twice when the managers initialise again.
         /// </summary>
         public void Init()
         {
-            listenerDic.Clear();
-            commandDic.Clear();
+            foreach (var list in listenerDic.Values)
+            {
+                list.RemoveAll(p => IsScript(p.Value));
+            }
+            foreach (var list in commandDic.Values)
+            {
+                list.RemoveAll(p => IsScript(p.Value));
+            }
+        }
+
+        private static bool IsScript(Delegate func)
+        {
+            return func.Method.DeclaringType.DeclaringType == typeof(SLua.LuaDelegation);
         }
 
         #region id
@@ -141,10 +154,15 @@ namespace EVVONEX.Core
         #endregion
 
         /// <summary>
-        /// Height goes before the first Low listener, Low goes last.
+        /// Height goes before the first Low listener, Low goes last; a listener already in the list
+        /// is not added again.
         /// </summary>
-        private static void Insert<T>(List<KeyValuePair<EListenerPriority, T>> list, EListenerPriority priority, T func)
+        private static void Insert<T>(List<KeyValuePair<EListenerPriority, T>> list, EListenerPriority priority, T func) where T : class
         {
+            if (list.Exists(p => Delegate.Equals(p.Value, func)))
+            {
+                return;
+            }
             int index = list.Count;
             if (priority == EListenerPriority.Height)
             {
