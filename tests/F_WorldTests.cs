@@ -750,4 +750,44 @@ public class F_WorldTests
             FWorld.Leave();
         }
     }
+    [Fact]
+    public void F21_PetBabyAndNPC_GetTheirAgents()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            Actor guard = null;
+            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated));
+            // The server syncs the player's pet item 7001 (a pet of entity 2) and the guard's baby 1.
+            SyncActorPropRsp sync = new SyncActorPropRsp();
+            sync.updateList.Add(new PActorPropUpdate { uid = player.GUID, props = new PActorPropSet { playerProp = new PPlayerProp { Guardian = 7001 } } });
+            sync.updateList.Add(new PActorPropUpdate { uid = guard.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { babyId = 1 } } });
+            FWorld.Push(EProtocol.SyncActorPropRsp, sync);
+            Actor pet = null, baby = null;
+            Assert.True(FWorld.Run(() => (pet = Companion(EActorType.Pet)) != null && (baby = Companion(EActorType.Baby)) != null), "no pet or baby: " + FWorld.LogText);
+            Assert.Equal(player.GUID, ((PetData)pet.ActData).BelongID);
+            Assert.IsType<PetAIAgent>(pet.aiAgent);
+            Assert.Equal(guard.GUID, ((BabyData)baby.ActData).BelongID);
+            Assert.Equal(2u, baby.EntityID);
+            Assert.IsType<BabyAIAgent>(baby.aiAgent);
+
+            // The task module (Lua) has task 7101 handed in; the single dungeon 1005 then places NPC 7101.
+            LuaManager.Instance.DoString("BF.Core.TaskManager.Instance:SetFinishList({ 7101 })");
+            StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1005 }.PSerialize()));
+            Actor npc = null;
+            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1005 && (npc = Companion(EActorType.Npc)) != null, 20), "no NPC: " + FWorld.LogText);
+            Assert.Equal(new Vector3(14, 0, 12), npc.Pos);
+            Assert.IsType<NPCAIAgent>(npc.aiAgent);
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    static Actor Companion(EActorType type)
+    {
+        List<Actor> list = ActorManager.Instance.GetActorsByType(type);
+        return list == null ? null : list.FirstOrDefault(a => a.IsEntityCreated);
+    }
 }

@@ -49,8 +49,10 @@ namespace WorldGen
             });
             // Robot PvP: the opponent stands two steps from the spawn point, facing it.
             WriteDup("dup_1004", new Vector3(10, 0, 10), new[] { new ClientBornPositionVO { id = 4, faceAngle = 270, position = new Vector3(12, 0, 10), radius = 1, camp = 2 } });
-            // The single-player dungeon (dup 1005).
-            WriteDup("dup_1005", new Vector3(10, 0, 10));
+            // The single-player dungeon (dup 1005): NPC 7101 stands at (14,0,12) once its task is
+            // handed in.
+            WriteDup("dup_1005", new Vector3(10, 0, 10), null,
+                d => d.npcBornArray = new[] { new NPCBornVO { id = 601, npcTypeID = 7101, npcFaceAngle = 180, position = new Vector3(14, 0, 12) } });
             // Entity 0 is story 9001's actor 0 (StoryCreateActorNode.actorID), shown as entity 1.
             WriteActor(0, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
