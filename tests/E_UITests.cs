@@ -402,6 +402,51 @@ public class E_UITests
     }
 
     [Fact]
+    public void QueueLayoutScrollAndToggle_FillFromTheSampleGroup()
+    {
+        EUI.Boot();
+        try
+        {
+            UICompInstance ins = EUI.Open("sample_list_view");
+            ins.Show();
+            Assert.True(ins.CompGO.transform.Find("auto_toggle").GetComponent<Toggle>().isOn);
+
+            // A queue entry of its one type, from a DDataUpdateReq.
+            DynamicQueueView queue = ins.GetDQueueViewByID("msg_queue");
+            DDataUpdateReq msg = StaticModuleFunc.CreateDDataUpdateReq();
+            msg.SetChangeContentReq("item_txt", "msg 0");
+            queue.EnqueueData(0, new[] { msg });
+            Assert.True(DBoot.RunUntil(() =>
+            {
+                UICompInstance entry = queue.FindSubComp("sample_list_item", 0);
+                return entry != null && entry.IsResLoaded && entry.GetTextViewByID("item_txt").textComp.text == "msg 0";
+            }, 30));
+
+            // Three children in the layout: the middle one on its centre.
+            LayoutView layout = ins.GetLayoutViewByID("item_layout");
+            string laidOut = null;
+            layout.InitContent("sample_list_item", 3, n => laidOut = n);
+            Assert.True(DBoot.RunUntil(() => laidOut != null, 30));
+            Vector2 middle = layout.GetComps()[1].CompGO.transform.position;
+            Assert.True(Vector2.Distance(layout.GetRect().center, middle) < 0.5f, middle + " vs " + layout.GetRect().center);
+
+            // The scroll view clips the tall text and lets it move up until its bottom shows.
+            ScrollView scroll = ins.GetScrollViewByID("text_scroll");
+            TextView text = ins.GetTextViewByID("scroll_txt");
+            scroll.SetChild(text);
+            Assert.True(scroll.GetComponent<Mask>().enabled);
+            float y0 = text.transform.position.y;
+            scroll.StartMoveContent(Vector2.zero);
+            scroll.MoveContent(new Vector2(0, 1000));
+            Assert.Equal(y0 + (0.5f - 0.2f) * UIRoot.screenHight, text.transform.position.y, 1);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
     public void InputField_TakesText_WithItsLimit()
     {
         EUI.Boot();
@@ -473,6 +518,8 @@ public class E_UITests
             UICompInstance word = null;
             Assert.True(DBoot.RunUntil(() => (word = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up")) != null && word.IsResLoaded, 30));
             Assert.Equal("tap here", word.GetTextViewByID("text").textComp.text);
+            // The bubble sits at the target, moved down by half the target's height.
+            Assert.True(Vector2.Distance(new Vector2(400, 260), word.GetPosByID("text")) < 0.5f, word.GetPosByID("text").ToString());
             Assert.True(word.isShow);
             img.HideGuideButton();
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up"));
