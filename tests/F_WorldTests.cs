@@ -612,7 +612,7 @@ public class F_WorldTests
         }
     }
     [Fact]
-    public void F23_WalkingIntoAPortal_AsksTheServer_AndTakesThePlayerToItsScene()
+    public void F23_WalkingIntoAPortal_AsksTheServer_AndTakesThePlayerToItsScene_TeleportsLandAtTheirPoints()
     {
         try
         {
@@ -626,6 +626,18 @@ public class F_WorldTests
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1002 && LevelManager.Instance.IsRunning, 20),
                 "not in 1002: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
             Assert.Equal(new Vector3(10, 0, 10), ActorManager.Instance.Player.Pos);
+
+            // A teleport in this scene moves the player to the point of its config (world02's 3);
+            // one to another scene lands at that scene's point (world01's 2).
+            bool? arrived = null;
+            StaticModuleFunc.AddTeleportTask(0, 3, ok => arrived = ok);
+            Assert.True(FWorld.Run(() => arrived != null, 10), "no teleport: " + FWorld.LogText);
+            Assert.True(arrived);
+            Assert.Equal(new Vector3(50, 0, 12), ActorManager.Instance.Player.Pos);
+            StaticModuleFunc.AddTeleportTask(1001, 2, ok => { });
+            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1001 && LevelManager.Instance.IsRunning, 20),
+                "not in 1001: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
+            Assert.Equal(new Vector3(30, 0, 30), ActorManager.Instance.Player.Pos);
         }
         finally
         {

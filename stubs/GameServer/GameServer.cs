@@ -26,8 +26,9 @@
 //                            DupPropInitRsp 162 (play counts: key the scene id, value the times the role entered it),
 //                            EnterViewRsp 104 (a guard player kept by the server, a monster, and the
 //                            players of other connections in that scene, who get this one in turn)
-//   TeleportReq 175       -> TeleportRsp 176 {errCode, pointId, dupId}, and the scene (below) when
-//                            dupId is another scene the tables hold
+//   TeleportReq 175       -> TeleportRsp 176 {errCode, pointId, dupId}; in this scene TeleportPosRsp 128
+//                            {pos: the point's position in the scene's dup config}; another scene the
+//                            tables hold is entered (the scene, below) with the player at the point
 //   BackServerReq 205     -> BackServerRsp 206 {errCode 0} and the last scene of this server, from a
 //                            cross-server scene (a row with cross); errCode 1 elsewhere
 //   WaitForStartReq 33    -> WaitForStartRsp 34
@@ -559,23 +560,70 @@ namespace GameServerStandIn
             }
         }
 
-        // To a point of this scene (the client places the player) or of another scene the tables
-        // hold, which is entered as a transfer.
+        // To a point of the scene's dup config: in this scene TeleportPosRsp at the point, another
+        // scene the tables hold is entered as a transfer and the player lands at the point.
         static void OnTeleport(Connection c, ushort index, TeleportReq req)
         {
             int sceneId = req.dupIdSpecified ? req.dupId : (c.Role != null ? c.Role.SceneId : 0);
             bool ok = c.Role != null && scenes.ContainsKey(sceneId);
             TeleportRsp rsp = new TeleportRsp { errCode = ok ? 0 : 1, pointId = req.pointId, dupId = sceneId };
             c.Answer(index, EProtocol.TeleportRsp, rsp);
-            if (ok && sceneId != c.Role.SceneId)
+            if (!ok)
             {
-                EnterScene(c, 0, sceneId);
+                return;
+            }
+            PVector3 point = Point(sceneId, (int)req.pointId);
+            if (sceneId != c.Role.SceneId)
+            {
+                EnterScene(c, 0, sceneId, point);
+            }
+            else if (point != null)
+            {
+                Keep(c.Role, point);
+                c.Push(EProtocol.TeleportPosRsp, new TeleportPosRsp { pos = point });
             }
         }
 
-        // TransferSceneRsp, then the player and what it sees. The others in the old scene see it
-        // leave, those in the new one see it come.
-        static void EnterScene(Connection c, ushort index, int sceneId)
+        // The position of a point of the scene's dup config, as DupDataManager.GetPosByID finds it:
+        // the first entry of its arrays with that id and a position; null when there is none.
+        static PVector3 Point(int sceneId, int pointId)
+        {
+            System.Text.Json.JsonElement data;
+            if (!CopyVOData(sceneId, out data)) return null;
+            foreach (System.Text.Json.JsonProperty array in data.EnumerateObject())
+            {
+                if (array.Value.ValueKind != System.Text.Json.JsonValueKind.Array) continue;
+                foreach (System.Text.Json.JsonElement e in array.Value.EnumerateArray())
+                {
+                    System.Text.Json.JsonElement id, pos;
+                    if (e.TryGetProperty("id", out id) && id.GetInt32() == pointId && e.TryGetProperty("position", out pos))
+                    {
+                        return V(pos.GetProperty("x").GetSingle(), pos.GetProperty("y").GetSingle(), pos.GetProperty("z").GetSingle());
+                    }
+                }
+            }
+            return null;
+        }
+
+        // The copyVOData of the scene's dup config (data/package/dup/info).
+        static bool CopyVOData(int sceneId, out System.Text.Json.JsonElement data)
+        {
+            data = default(System.Text.Json.JsonElement);
+            string configName;
+            if (!sceneConfigs.TryGetValue(sceneId, out configName)) return false;
+            string file = Path.Combine(sceneDataRoot, "package", "dup", "info", configName + ".unity3d");
+            if (!File.Exists(file)) return false;
+            using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(File.ReadAllText(file)))
+            {
+                data = doc.RootElement.GetProperty("assets")[0].GetProperty("json").GetProperty("copyVOData").Clone();
+            }
+            return true;
+        }
+
+        // TransferSceneRsp, then the player (at the point when given, else at the spawn point in a
+        // new scene) and what it sees. The others in the old scene see it leave, those in the new
+        // one see it come.
+        static void EnterScene(Connection c, ushort index, int sceneId, PVector3 at = null)
         {
             Role r = c.Role;
             if (c.InScene)
@@ -584,7 +632,11 @@ namespace GameServerStandIn
                 leave.uidList.Add(r.Uid);
                 foreach (Connection o in InScene(c, false)) o.Push(EProtocol.LeaveViewRsp, leave);
             }
-            if (r.SceneId != sceneId)
+            if (at != null)
+            {
+                Keep(r, at);
+            }
+            else if (r.SceneId != sceneId)
             {
                 float[] spawn = Spawn();
                 r.X = spawn[0]; r.Y = spawn[1]; r.Z = spawn[2];
@@ -704,23 +756,16 @@ namespace GameServerStandIn
         // loads from data/package) takes the player to the portal's scene.
         static void OnPortal(Connection c, int portalId)
         {
-            string configName;
-            if (c.Role == null || !sceneConfigs.TryGetValue(c.Role.SceneId, out configName)) return;
-            string file = Path.Combine(sceneDataRoot, "package", "dup", "info", configName + ".unity3d");
-            if (!File.Exists(file)) return;
-            using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(File.ReadAllText(file)))
+            System.Text.Json.JsonElement data, portals;
+            if (c.Role == null || !CopyVOData(c.Role.SceneId, out data)) return;
+            if (!data.TryGetProperty("transferOutVOArray", out portals)) return;
+            foreach (System.Text.Json.JsonElement portal in portals.EnumerateArray())
             {
-                System.Text.Json.JsonElement portals;
-                System.Text.Json.JsonElement data = doc.RootElement.GetProperty("assets")[0].GetProperty("json").GetProperty("copyVOData");
-                if (!data.TryGetProperty("transferOutVOArray", out portals)) return;
-                foreach (System.Text.Json.JsonElement portal in portals.EnumerateArray())
+                if (portal.GetProperty("id").GetInt32() == portalId)
                 {
-                    if (portal.GetProperty("id").GetInt32() == portalId)
-                    {
-                        int target = portal.GetProperty("toCopyID").GetInt32();
-                        if (scenes.ContainsKey(target)) EnterScene(c, 0, target);
-                        return;
-                    }
+                    int target = portal.GetProperty("toCopyID").GetInt32();
+                    if (scenes.ContainsKey(target)) EnterScene(c, 0, target);
+                    return;
                 }
             }
         }
