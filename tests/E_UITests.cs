@@ -773,20 +773,27 @@ public class E_UITests
         EUI.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_rich_view");
-            ins.Show();
-            InlineText text = Assert.IsType<InlineText>(ins.GetTextViewByID("chat_txt").textComp);
-            // The emoji groups come from the expression table once tex_emoji has loaded; the text
-            // adds its sprite child on Start.
-            Assert.True(DBoot.RunUntil(() => InlineManager.Instance.GetSpriteInfoGroup("smile") != null && text.GetComponentInChildren<SpriteGraphic>() != null, 10));
-            SpriteGraphic sprite = text.GetComponentInChildren<SpriteGraphic>();
+            // The emoji groups come from the expression table once tex_emoji has loaded (the first
+            // InlineText's Awake loads it).
+            EUI.Open("sample_rich_view").Show();
+            Assert.True(DBoot.RunUntil(() => InlineManager.Instance.GetSpriteInfoGroup("smile") != null, 10));
             List<object> links = new List<object>();
             NotificationManager.Instance.AddListener(ENotificationInfo.hrefClickMsg, (id, o) => links.Add(o));
 
-            // As Lua sets a chat line: emoji 01 (tag smile, two characters wide) and link -1
-            // (name Castle, argument 1002). It shows as "Hi WW go Castle now".
-            ins.SetTextByID("chat_txt", "Hi [012#01#smile] go [018#-1#Castle#1002] now");
+            // As Lua sets a chat line in the group's load callback, before the text's Start adds
+            // its sprite child: emoji 01 (tag smile, two characters wide) and link -1 (name Castle,
+            // argument 1002). It shows as "Hi WW go Castle now".
+            UICompInstance ins = null;
+            UICompInstanceManager.Instance.RequestRes("chat2", "sample_rich_view", (n, i) =>
+            {
+                i.Show();
+                i.SetTextByID("chat_txt", "Hi [012#01#smile] go [018#-1#Castle#1002] now");
+                ins = i;
+            }, false);
+            Assert.True(DBoot.RunUntil(() => ins != null, 10));
             EngineLoop.Frame();
+            InlineText text = Assert.IsType<InlineText>(ins.GetTextViewByID("chat_txt").textComp);
+            SpriteGraphic sprite = text.GetComponentInChildren<SpriteGraphic>();
             Assert.True(sprite.enabled);
             Assert.Same(UIManager.Instance.GetSpriteByName("tex_emoji/blank", null).texture, sprite.mainTexture);
 

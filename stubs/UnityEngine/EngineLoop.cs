@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine's player loop, coroutine scheduler and clock (UnityEngine.Time, Coroutine,
 // YieldInstruction and the Wait* instructions). The loop's owner (example/, tests) drives it:
 //   EngineLoop.Frame(dt)       one frame: Time advances; Start for components that have not started; Update;
-//                              coroutines whose wait is over; LateUpdate; the canvas update (dirty UI graphics
-//                              populate their meshes); OnGUI; WaitForEndOfFrame; end-of-frame destroys.
+//                              coroutines whose wait is over; Start for those made since; LateUpdate; Start
+//                              again; the canvas update (dirty UI graphics populate their meshes); OnGUI;
+//                              WaitForEndOfFrame; end-of-frame destroys.
 //   EngineLoop.RunFrames(n), EngineLoop.RunUntil(done, maxFrames)
 //   EngineLoop.SendToAll(msg, arg)  OnApplicationPause/Focus/Quit to every live script.
 //   EngineLoop.Shutdown()     destroys everything and clears the loop's state (between tests).
@@ -115,13 +116,7 @@ namespace UnityEngine
             {
                 Time.Advance(deltaTime);
                 Component[] comps = LiveComponents();
-                foreach (Component c in comps)
-                {
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb == null || mb.m_Started || !Runs(mb)) continue;
-                    mb.m_Started = true;
-                    Send(mb, "Start");
-                }
+                StartNew(comps);
                 RunCoroutines(Coroutine.Wait.FixedUpdate);
                 foreach (Component c in comps)
                 {
@@ -129,11 +124,13 @@ namespace UnityEngine
                     if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "Update");
                 }
                 RunCoroutines(Coroutine.Wait.Frame);
+                StartNew(LiveComponents());
                 foreach (Component c in LiveComponents())
                 {
                     MonoBehaviour mb = c as MonoBehaviour;
                     if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "LateUpdate");
                 }
+                StartNew(LiveComponents());
                 UI.Graphic.RebuildDirty();
                 foreach (Component c in LiveComponents())
                 {
@@ -149,6 +146,18 @@ namespace UnityEngine
             {
                 s_InEndOfFrame = false;
                 InFrame = false;
+            }
+        }
+        // As the engine's delayed Start: a script made during the frame starts after the Update
+        // pass or after LateUpdate, before the canvas update draws it.
+        static void StartNew(Component[] comps)
+        {
+            foreach (Component c in comps)
+            {
+                MonoBehaviour mb = c as MonoBehaviour;
+                if (mb == null || mb.m_Started || !Runs(mb)) continue;
+                mb.m_Started = true;
+                Send(mb, "Start");
             }
         }
         static bool Runs(MonoBehaviour mb)
