@@ -501,6 +501,22 @@ public class F_WorldTests
             Assert.Equal(new[] { new Vector3(40, 0, 50) }, NavmeshManager.Instance.GeneratePath(new Vector3(10, 0, 10), new Vector3(40, 0, 50)).ToArray());
             // A point off the mesh snaps to its edge.
             Assert.Equal(new Vector3(64, 0, 30), NavmeshManager.Instance.FindNearestPt(new Vector3(65, 0, 30)));
+
+            // Node 1 (24..32) holds a lightmapped tree and a looping lift: hidden from the spawn
+            // point, shown once the player walks up to it, hidden again back at the spawn point.
+            Assert.Null(root.transform.Find("tree"));
+            Actor player = ActorManager.Instance.Player;
+            Transform tree = null, lift = null;
+            StaticModuleFunc.NavPos(new Vector3(28, 0, 28), ok => { });
+            Assert.True(FWorld.Run(() => (tree = root.transform.Find("tree")) != null && tree.gameObject.activeSelf && (lift = root.transform.Find("lift")) != null, 20),
+                "node 1 not shown: " + player.Pos + " " + FWorld.LogText);
+            Assert.Equal(new Vector3(28, 0, 28), tree.position);
+            Assert.Equal(0, tree.GetComponent<MeshRenderer>().lightmapIndex);
+            Assert.Single(LightmapSettings.lightmaps);
+            float liftY = lift.position.y;
+            Assert.True(FWorld.Run(() => lift.position.y > liftY + 0.5f, 3), "the lift did not rise");
+            StaticModuleFunc.NavPos(new Vector3(10, 0, 10), ok => { });
+            Assert.True(FWorld.Run(() => !tree.gameObject.activeSelf, 20), "node 1 not hidden: " + player.Pos);
         }
         finally
         {

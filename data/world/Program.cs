@@ -5,10 +5,11 @@
 //
 // Scenes: world01 (dup 1001) and world02 (dup 1002), both flat 64 x 64 squares at y = 0 with a
 // navmesh over the whole square, one streamed ground object at the centre and virtual points
-// 2 (30,0,30) and 3 (50,0,12); world02's dup config also holds a fog node and a music node
-// (bgm_camp). The login backdrop (dup 10001) is the same square with the login stand prefab_xj
+// 2 (30,0,30) and 3 (50,0,12); world01's tree also streams node 1 (a lightmapped tree and a
+// dynamic lift) and its dup config holds a story node and a guide node; world02's dup config holds
+// a fog node and a music node (bgm_camp); dup 1005 (single) places an NPC. The login backdrop (dup 10001) is the same square with the login stand prefab_xj
 // (markers campos and actorpos) at its centre. Actors: entity 1 (player, skeleton pl01, parts
-// pl01_0/pl01_1), entity 2 (monster, skeleton mo01, part mo01_0) and entities 3-5 (careers 2-4,
+// pl01_0/pl01_1; entity 0, story 9001's actor 0, is the same model), entity 2 (monster, skeleton mo01, part mo01_0) and entities 3-5 (careers 2-4,
 // skeletons pl02-pl04). Art is blank: meshes, materials and the animator are engine placeholders.
 using System;
 using System.Collections.Generic;
@@ -142,6 +143,20 @@ namespace WorldGen
                 root.ObjInNode.Add(LoginStand(ground));
             }
             tree.NodeDataMap = new[] { root };
+            if (scene == "world01")
+            {
+                // World01's node 1 (24..32 on x and z, away from the spawn point; shown while the
+                // player is within 7.8 of it): a tree on lightmap 0 and a lift, a dynamic object
+                // that loops upward (three copies 2 apart, speed 1).
+                OCNodeObj tree0 = SceneObj(ground, "scene_tree", "tree", new Vector3(28, 0, 28));
+                tree0.lightMapIndex = 0;
+                tree0.lightMapOffset = new Vector4(0.5f, 0.5f, 0, 0);
+                OCNodeObj lift = SceneObj(ground, "scene_lift", "lift", new Vector3(30, 0, 26));
+                lift.sceneDynamicObj = new SceneDynamicObj { activeType = SceneDynamicObj.EActiveType.Loop, floatArray = new[] { 2f, 1f, 3f }, commandArray = new string[0] };
+                root.ChildNodes.Add(1);
+                tree.NodeDataMap = new[] { root, new OCTreeNodeData { id = 1, nodeDeepLevel = 1, boundMin = new Vector2(24, 24), boundMax = new Vector2(32, 32),
+                    ObjInNode = new List<OCNodeObj> { tree0, lift }, ChildNodes = new List<int>() } };
+            }
             WriteObject(PathManager.OCTreeRelatePath(scene), tree);
 
             ScenePrefabInfo info = ScriptableObject.CreateInstance<ScenePrefabInfo>();
@@ -154,7 +169,8 @@ namespace WorldGen
             pdr.shaderPath = new string[0];
             pdr.texturePath = new string[0];
             pdr.materialPath = new string[0];
-            info.PrefabAndDependResArray = scene == "login" ? new[] { pdr, LoginStandRes(pdr) } : new[] { pdr };
+            info.PrefabAndDependResArray = scene == "login" ? new[] { pdr, LoginStandRes(pdr) }
+                : scene == "world01" ? new[] { pdr, SceneObjRes(pdr, "scene_tree"), SceneObjRes(pdr, "scene_lift") } : new[] { pdr };
             MapVO map = new MapVO();
             map.walkableMeshPointArray = new[] { new Vector3(0, 0, 0), new Vector3(size, 0, 0), new Vector3(size, 0, size), new Vector3(0, 0, size) };
             map.walkablePointIndex = new[] { 0, 2, 1, 0, 3, 2 };
@@ -181,7 +197,13 @@ namespace WorldGen
             light.cullingMask = -1;
             light.intensity = 1;
             lm.directionalLightVO = light;
-            WriteObject(PathManager.SceneLightmapRelatePath(scene), lm);
+            string lmJson = JsonUtility.ToJson(lm);
+            if (scene == "world01")
+            {
+                // One lightmap (blank textures by name; ToJson would write them as instance ids).
+                lmJson = lmJson.Replace("\"lightmapNear\":[]", "\"lightmapNear\":[\"lm_near_0\"]").Replace("\"lightmapFar\":[]", "\"lightmapFar\":[\"lm_far_0\"]");
+            }
+            Write(PathManager.SceneLightmapRelatePath(scene), lm.GetType().FullName, lmJson);
 
             // The navmesh: an 8 x 8 grid of cells, two triangles each, over the whole square.
             NavmeshVOData nav = ScriptableObject.CreateInstance<NavmeshVOData>();
@@ -230,6 +252,25 @@ namespace WorldGen
             pdr.prefabPath = "scene/go/prefab_xj.unity3d";
             Write(pdr.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\"], \"children\": ["
                 + "{\"name\": \"campos\", \"position\": [0, 1.5, 5], \"euler\": [0, 180, 0]}, {\"name\": \"actorpos\", \"euler\": [0, 90, 0]}]");
+            return pdr;
+        }
+
+        static OCNodeObj SceneObj(OCNodeObj ground, string prefab, string name, Vector3 at)
+        {
+            OCNodeObj o = JsonUtility.FromJson<OCNodeObj>(JsonUtility.ToJson(ground));
+            o.prefabName = prefab;
+            o.ojInSceneName = name;
+            o.boundCenter = at;
+            return o;
+        }
+
+        // A streamed object's prefab, with a renderer (its lightmap slot) on the ground's mesh.
+        static PrefabAndDependRes SceneObjRes(PrefabAndDependRes ground, string prefab)
+        {
+            PrefabAndDependRes pdr = JsonUtility.FromJson<PrefabAndDependRes>(JsonUtility.ToJson(ground));
+            pdr.prefabName = prefab;
+            pdr.prefabPath = "scene/go/" + prefab + ".unity3d";
+            Write(pdr.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\", \"UnityEngine.MeshRenderer\"]");
             return pdr;
         }
 
