@@ -271,6 +271,18 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
+        /// The id of the dungeon's first virtual point, 0 when it has none.
+        /// </summary>
+        public int GetFirstVirtualPointID()
+        {
+            if (copyVOData == null || copyVOData.virtualPointArray == null || copyVOData.virtualPointArray.Length == 0)
+            {
+                return 0;
+            }
+            return copyVOData.virtualPointArray[0].id;
+        }
+
+        /// <summary>
         /// 取npc适用的type
         /// </summary>
         /// <param name="id"></param>

@@ -102,7 +102,7 @@ namespace EVVONEX.Core
             }
             if (best == null)
             {
-                best = new MapItem(LevelManager.Instance.CurrentDupID, true, 0, 1);
+                best = new MapItem(LevelManager.Instance.CurrentDupID, true, 0, DupDataManager.Instance.GetFirstVirtualPointID());
             }
             return best;
         }
