@@ -661,18 +661,15 @@ public class F_WorldTests
         }
     }
     [Fact]
-    public void F25_SceneAmbience_WeatherFogAndMusic_FromTheSceneConfig()
+    public void F25_SceneAmbience_WeatherAndFog_FromTheSceneConfig()
     {
         try
         {
-            // World02: its table row names the weather fx_rain, its dup config a fog node and a
-            // music node.
+            // World02: its table row names the weather fx_rain, its dup config a fog node (its
+            // music node is G's audio test's).
             Actor player = FWorld.EnterScene(1002);
             Color fog = CamManager.Instance.MainCam.backgroundColor;
             Assert.True(Math.Abs(fog.r - 0.2f) < 1e-4f && Math.Abs(fog.g - 0.3f) < 1e-4f && Math.Abs(fog.b - 0.4f) < 1e-4f, "fog " + fog);
-            Assert.Equal("bgm_camp", AudioManager.Instance.bgName);
-            AudioSource music = GameObject.Find("AudioSource").GetComponents<AudioSource>()[0];
-            Assert.True(FWorld.Run(() => music.clip != null && music.clip.name == "bgm_camp" && music.loop), "no music: " + FWorld.LogText);
             GameObject rain = null;
             Assert.True(FWorld.Run(() => (rain = GameObject.Find("fx_rain")) != null), "no weather effect: " + FWorld.LogText);
             // The weather goes with the player.

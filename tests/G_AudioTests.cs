@@ -1,6 +1,7 @@
-// Part G, job 34 (music and sounds): after the start, the dungeon's PlayBGM node starts its music on
-// the music source, the volume setting changes its volume, a story's music replaces it, and a UI
-// sound (UIIDTable row 1) plays on a free effect source; after a return to login its clip is unloaded.
+// Part G, job 34 (music and sounds): in scene 1002 with the game server stand-in, the dungeon's
+// PlayBGM node (data/world's dup_1002) starts its music on the music source, the volume setting
+// changes its volume, a story's music replaces it, and a UI sound (UIIDTable row 1) plays on a free
+// effect source; after a return to login its clip is unloaded.
 using System.Linq;
 using EVVONEX.Core;
 using UnityEngine;
@@ -16,12 +17,9 @@ public class G_AudioTests
     [Fact]
     public void DungeonMusic_FollowsTheVolumeSetting_AndUISoundPlays()
     {
-        DBoot.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            DupDataManager.Instance.Init(GDup.NodeData(d => d.playBGMVOArray = new[] { new PlayBGMVO { id = 601, bgmName = "bgm_camp" } }));
-            DupDataManager.Instance.WaitForStart();
+            FWorld.EnterScene(1002);
             Assert.Equal("bgm_camp", AudioManager.Instance.bgName);
 
             AudioSource music = Sources()[0];
@@ -49,7 +47,7 @@ public class G_AudioTests
         }
         finally
         {
-            DBoot.Stop();
+            FWorld.Leave();
         }
     }
 }
