@@ -589,6 +589,31 @@ public class F_WorldTests
         }
     }
     [Fact]
+    public void F20_Morph_FillsTheSkillBarWithTheMorphsSkillsOnly()
+    {
+        try
+        {
+            Actor player = FWorld.EnterScene();
+            // The server turns the player into morph 1 (two skills), then morph 2 (one skill).
+            foreach (int morph in new[] { 1, 2 })
+            {
+                SyncActorPropRsp sync = new SyncActorPropRsp();
+                sync.updateList.Add(new PActorPropUpdate { uid = player.GUID, props = new PActorPropSet { playerProp = new PPlayerProp { chModel = morph } } });
+                FWorld.Push(EProtocol.SyncActorPropRsp, sync);
+                Assert.True(FWorld.Run(() => player.transTask != null && player.transTask.targetEntityID == MorphTable.GetMorphConfigByID(morph).entityID
+                    && player.transTask.state == TransformTask.ETransTaskState.TransFinish && player.IsEntityCreated), "no morph " + morph + ": " + FWorld.LogText);
+            }
+            // Morph 1's second skill is gone from the bar.
+            Assert.Equal(51001, SkillsOnPlayerManager.Instance.GetSkillIDByIndex(0));
+            Assert.Equal(-1, SkillsOnPlayerManager.Instance.GetSkillIDByIndex(1));
+        }
+        finally
+        {
+            FWorld.Leave();
+        }
+    }
+
+    [Fact]
     public void F21_RobotPvP_BothSidesFightOnTheClient_TheLoserLiesDown()
     {
         try

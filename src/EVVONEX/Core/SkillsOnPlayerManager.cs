@@ -642,8 +642,9 @@ namespace EVVONEX.Core
 
             //把变身技能依次放入变身技能栏
             int changeModel = actor.ActData.ChModel;
-            // Only slots 0 to 5 are written, so extra morph skills are dropped. Slots past
-            // morphSkills' length keep their earlier values.
+            // Only slots 0 to 5 are written, so extra morph skills are dropped. The bar is cleared
+            // first, so an earlier morph's skills don't stay in the slots past morphSkills' length.
+            Array.Clear(skillOnActorForManualInTransState, 0, skillOnActorForManualInTransState.Length);
             int[] morphSkills = MorphTable.GetMorphSkillByID(changeModel);
             if(morphSkills != null && morphSkills.Length >0)
             {
