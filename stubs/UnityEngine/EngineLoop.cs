@@ -118,25 +118,13 @@ namespace UnityEngine
                 Component[] comps = LiveComponents();
                 StartNew(comps);
                 RunCoroutines(Coroutine.Wait.FixedUpdate);
-                foreach (Component c in comps)
-                {
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "Update");
-                }
+                SendStarted(comps, "Update");
                 RunCoroutines(Coroutine.Wait.Frame);
                 StartNew(LiveComponents());
-                foreach (Component c in LiveComponents())
-                {
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "LateUpdate");
-                }
+                SendStarted(LiveComponents(), "LateUpdate");
                 StartNew(LiveComponents());
                 UI.Graphic.RebuildDirty();
-                foreach (Component c in LiveComponents())
-                {
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb != null && mb.m_Started && Runs(mb)) Send(mb, "OnGUI");
-                }
+                SendStarted(LiveComponents(), "OnGUI");
                 s_InEndOfFrame = true;
                 RunCoroutines(Coroutine.Wait.EndOfFrame);
                 s_InEndOfFrame = false;
@@ -158,6 +146,15 @@ namespace UnityEngine
                 if (mb == null || mb.m_Started || !Runs(mb)) continue;
                 mb.m_Started = true;
                 Send(mb, "Start");
+            }
+        }
+        // A per-frame message to the scripts that have started and run.
+        static void SendStarted(Component[] comps, string message)
+        {
+            foreach (Component c in comps)
+            {
+                MonoBehaviour mb = c as MonoBehaviour;
+                if (mb != null && mb.m_Started && Runs(mb)) Send(mb, message);
             }
         }
         static bool Runs(MonoBehaviour mb)
