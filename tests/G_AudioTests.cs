@@ -1,9 +1,11 @@
 // Part G, job 34 (music and sounds): in scene 1002 with the game server stand-in, the dungeon's
 // PlayBGM node (data/world's dup_1002) starts its music on the music source, the volume setting
-// changes its volume, a story's music replaces it, and a UI sound (UIIDTable row 1) plays on a free
-// effect source; after a return to login its clip is unloaded.
+// changes its volume, a story's music replaces it, taps on a message box's button play the click
+// sound, and after them a UI sound (UIIDTable row 1) still plays on a free effect source; after a
+// return to login its clip is unloaded.
 using System.Linq;
 using EVVONEX.Core;
+using EVVONEX.UI;
 using UnityEngine;
 using Xunit;
 
@@ -33,6 +35,17 @@ public class G_AudioTests
             DBoot.RunFor(0.2);
             Assert.Equal(0.25f, music.volume, 3);
 
+            // Taps on the message box's button (button_1) play the click sound; each gives its
+            // effect source back when it ends, so UI sounds still play after many taps.
+            ShowMsgBoxReq req = new ShowMsgBoxReq { content = "tap", buttonCount = 1, clickCallback = a => { } };
+            for (int i = 0; i < 8; i++)
+            {
+                MsgBoxManager.Instance.ShowMsgBox(req);
+                UICompInstance box = null;
+                Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 20));
+                EUI.Tap(box, "mid_ok_btn");
+                Assert.True(DBoot.RunUntil(() => Sources().Skip(1).Any(s => s.clip != null && s.clip.name == "audio_sys_tap"), 5), "no click sound on tap " + i);
+            }
             AudioManager.Instance.PlaySoundID(1);
             AudioSource fx = null;
             Assert.True(DBoot.RunUntil(() => (fx = Sources().Skip(1).FirstOrDefault(s => s.clip != null && s.clip.name == "ui_click")) != null, 20));

@@ -3,7 +3,7 @@
 // list, 104 (each finish is reported back with GuideCompleteReq). Guide 103 waits for task 1002:
 // once the Lua task module reports it through TaskManager in progress, then done, and its UI
 // (sample_list_view) is open, the guide shows its overlay (a copy of close_btn above the dimming,
-// its text, frame and skip button) and plays its sound; a tap on the button ends it and
+// its text, frame, frame effect and skip button) and plays its sound; a tap on the button ends it and
 // GuideCompleteReq 103 goes to the server. The start-node guide 102 shows once the server activates
 // scene 1001's guide node 502 (data/world), and ends the same way.
 using System;
@@ -75,6 +75,8 @@ public class G_GuideTests
             UnityEngine.Transform copy = BlackImgManager.Instance.CanvasGO.transform.Find("GuideObj");
             Assert.NotNull(copy);
             Assert.Contains(copy.GetComponentsInChildren<UnityEngine.Transform>(true), t => t.name.StartsWith("close_btn"));
+            // Its frame effect (Config.guideFXName) runs around it, with its prefab loaded.
+            Assert.True(DBoot.RunUntil(() => EffectManager.Instance.EffectProxy.ActivateEffectList.Any(e => e.effectName == Config.guideFXName && e.GO.transform.childCount == 1), 10), "no frame effect");
 
             EUI.Tap(ins, "close_btn");
             Assert.True(DBoot.RunUntil(() => Completed().Contains(103), 10), "no GuideCompleteReq 103: " + string.Join(",", Completed()));
