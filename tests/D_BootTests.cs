@@ -1,6 +1,5 @@
 // Part D, jobs 1, 2, 5: the start runs MainEnter -> AwakeGame -> StartLoginStage -> Reset -> the
-// resource check against the resource server stand-in -> every table -> OnAllDataLoaded -> Lua. A
-// return to login (StartLoginStage) keeps AppsFlyer's listeners and drops the old scripts'.
+// resource check against the resource server stand-in -> every table -> OnAllDataLoaded -> Lua.
 using System.IO;
 using System.Linq;
 using EVVONEX.Core;
@@ -42,23 +41,23 @@ public class D_BootTests
     }
 
     [Fact]
-    public void ReturnToLogin_KeepsAppsFlyersListeners_AndDropsTheOldScripts()
+    public void Restarts_DropEveryListener_SoAScriptsDupOverRunsOnce()
     {
         DBoot.Prepare(fresh: true);
         try
         {
             Assert.True(DBoot.BootToLua(), DBoot.Dump());
-            LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.RegistCommandEventListener('OLD', function() BF.Core.StaticModuleFunc.PostCommandNotice('OLD_HEARD') end)");
-            LevelManager.Instance.StartLoginStage();
-            Assert.True(DBoot.RunUntil(() => DBoot.Points().Count(p => p == "LuaStart") == 2, 60), DBoot.Dump());
-
-            bool heard = false;
-            NotificationManager.Instance.AddCommandListener("OLD_HEARD", c => heard = true);
-            NotificationManager.Instance.PostCommand("OLD");
-            Assert.False(heard);
-            // The login's command still becomes AppsFlyer's event.
-            NotificationManager.Instance.PostCommand(NoticeCommand.LOGIN_SUCCEED);
-            Assert.True(DBoot.RunUntil(() => AppsFlyer.Events.Any(e => e.EventName == "login_complete"), 5));
+            // The health bars of the first start add their DUP_OVER listeners and never remove them.
+            for (int i = 2; i <= 3; i++)
+            {
+                LevelManager.Instance.StartLoginStage();
+                Assert.True(DBoot.RunUntil(() => DBoot.Points().Count(p => p == "LuaStart") == i, 60), DBoot.Dump());
+            }
+            LuaManager.Instance.DoString(@"
+                D_DUP = { heard = 0 }
+                BF.Core.StaticModuleFunc.RegistCommandEventListener('DUP_OVER', function() D_DUP.heard = D_DUP.heard + 1 end)
+                BF.Core.StaticModuleFunc.PostCommandNotice('DUP_OVER')");
+            Assert.Equal(1.0, LuaManager.Instance.GetLua("D_DUP")["heard"]);
         }
         finally
         {

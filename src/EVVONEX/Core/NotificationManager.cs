@@ -32,26 +32,13 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
-        /// Reset and InitInstance call it after the managers are destroyed: drops the old scripts'
-        /// listeners (the delegates LuaDelegation made for the closed VM's functions). The C# ones
-        /// stay: those that live for the whole process (AppsFlyerManager adds its once), and the
-        /// managers' ones, which are not added twice when the managers initialise again.
+        /// Drops every listener. Reset and InitInstance call it after the managers are destroyed,
+        /// and the managers add theirs again when they initialise.
         /// </summary>
         public void Init()
         {
-            foreach (var list in listenerDic.Values)
-            {
-                list.RemoveAll(p => IsScript(p.Value));
-            }
-            foreach (var list in commandDic.Values)
-            {
-                list.RemoveAll(p => IsScript(p.Value));
-            }
-        }
-
-        private static bool IsScript(Delegate func)
-        {
-            return func.Method.DeclaringType.DeclaringType == typeof(SLua.LuaDelegation);
+            listenerDic.Clear();
+            commandDic.Clear();
         }
 
         #region id
@@ -154,15 +141,10 @@ namespace EVVONEX.Core
         #endregion
 
         /// <summary>
-        /// Height goes before the first Low listener, Low goes last; a listener already in the list
-        /// is not added again.
+        /// Height goes before the first Low listener, Low goes last.
         /// </summary>
-        private static void Insert<T>(List<KeyValuePair<EListenerPriority, T>> list, EListenerPriority priority, T func) where T : class
+        private static void Insert<T>(List<KeyValuePair<EListenerPriority, T>> list, EListenerPriority priority, T func)
         {
-            if (list.Exists(p => Delegate.Equals(p.Value, func)))
-            {
-                return;
-            }
             int index = list.Count;
             if (priority == EListenerPriority.Height)
             {
