@@ -7,6 +7,7 @@ using System.Reflection;
 using EVVONEX.UI;
 using EVVONEX.Core;
 using EVVONEX.Net;
+using ResServerStandIn;
 using UnityEngine;
 using Xunit;
 
@@ -79,7 +80,13 @@ public class D_SettingsTests
             FieldInfo tip = typeof(LoadingView).GetField("tipContent", BindingFlags.Instance | BindingFlags.NonPublic);
             LoadingView view = null;
             Assert.True(DBoot.RunUntil(() => (view = UnityEngine.Object.FindObjectOfType<LoadingView>()) != null && (string)tip.GetValue(view) == GameTips.NoNetwork(), 10), DBoot.Dump());
+            // Offline, nothing reaches the resource server: no version query, no download.
+            DBoot.RunFor(0.5);
+            Assert.Empty(ResServer.Requests);
+            // The tip asks for a new start once the network is back.
             Environment.SetEnvironmentVariable("UNITY_REACHABILITY", null);
+            DBoot.Prepare(fresh: false);
+            DBoot.Start();
             Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("LuaStart")), DBoot.Dump());
             UICompInstance box = null;
             Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30), DBoot.Dump());

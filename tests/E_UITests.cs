@@ -2,7 +2,8 @@
 // resource server stand-in, MainEnter, frames until Lua has started, so MainUpdate has initialised
 // UIManager, UIRoot, InputManager, HUDManager and BlackImgManager), then opens UI groups by name as
 // Lua and the C# owners do; the group configs, the style and the atlases load from data/package/ui
-// through the game's own loaders. Touches go to the UISelection InputManager feeds every frame.
+// through the game's own loaders. Touches are fed to the engine stand-in's Input, which TouchInput
+// reads each frame and hands to UISelection.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,16 +39,6 @@ static class EUI
         return ins;
     }
 
-    /// <summary>The UISelection the touch input feeds (InputManager keeps it to itself).</summary>
-    public static UISelection Selection
-    {
-        get
-        {
-            FieldInfo f = typeof(InputManager).GetField("uiSelection", BindingFlags.Instance | BindingFlags.NonPublic);
-            return (UISelection)f.GetValue(InputManager.Instance);
-        }
-    }
-
     /// <summary>
     /// A dropped item in the world (as ItemEntityCreater makes one from its prop set), at a point
     /// the main camera sees, dist ahead and right to its right.
@@ -76,10 +67,20 @@ static class EUI
     /// <summary>A finger pressed and released at the centre of a view, a frame apart.</summary>
     public static void Tap(UICompInstance ins, string viewID)
     {
-        Vector2 p = ins.GetRectByID(viewID).center;
-        Selection.OnPress(p, 0);
-        EngineLoop.Frame();
-        Selection.OnRelease(p, 0);
+        Tap(ins.GetRectByID(viewID).center);
+    }
+
+    /// <summary>A finger pressed and released at p, a frame apart.</summary>
+    public static void Tap(Vector2 p)
+    {
+        Touch(p, TouchPhase.Began);
+        Touch(p, TouchPhase.Ended);
+    }
+
+    /// <summary>The device reports finger 0 at p in the next frame.</summary>
+    public static void Touch(Vector2 p, TouchPhase phase)
+    {
+        Input.Feed(0, p, phase);
         EngineLoop.Frame();
     }
 }
@@ -152,8 +153,7 @@ public class E_UITests
             Rect r = ins.GetRectByID("close_btn");
             Assert.True(r.width > 0 && r.height > 0);
             Vector2 outside = r.center - new Vector2(r.width * 3, 0);
-            EUI.Selection.OnPress(outside, 0);
-            EUI.Selection.OnRelease(outside, 0);
+            EUI.Tap(outside);
             Assert.Empty(pressed);
             Assert.Empty(released);
 
@@ -373,10 +373,7 @@ public class E_UITests
             Assert.Null(ins.FindSubCompInstance("sample_list_item", 6));
             // A tap on a row calls the script back with its index.
             Vector2 row = second.CompGO.transform.position;
-            EUI.Selection.OnPress(row, 0);
-            EngineLoop.Frame();
-            EUI.Selection.OnRelease(row, 0);
-            EngineLoop.Frame();
+            EUI.Tap(row);
             Assert.Equal(1.0, script["clicked"]);
 
             // A drag upward scrolls the list: the cells that leave the top wrap round to show
@@ -743,22 +740,18 @@ public class E_UITests
             // A press in the lower-left square (22% of the screen width) brings the knob under
             // the finger and lights the direction; a move drags it; the release puts it back.
             Vector2 press = new Vector2(Screen.width * 0.1f, Screen.width * 0.08f);
-            EUI.Selection.OnPress(press, 0);
-            EngineLoop.Frame();
+            EUI.Touch(press, TouchPhase.Began);
             Assert.Equal(press, stick.GetPosByID("joystrick"));
             Assert.True(stick.GetImageViewByID("jst_light").IsShouldShow);
             Vector2 drag = press + new Vector2(60, 40);
-            EUI.Selection.OnMove(drag, 0);
-            EngineLoop.Frame();
+            EUI.Touch(drag, TouchPhase.Moved);
             Assert.NotEqual(press, stick.GetPosByID("joystrick"));
-            EUI.Selection.OnRelease(drag, 0);
-            EngineLoop.Frame();
+            EUI.Touch(drag, TouchPhase.Ended);
             Assert.Equal(center, stick.GetPosByID("joystrick"));
             Assert.False(stick.GetImageViewByID("jst_light").IsShouldShow);
 
             // A press outside the square leaves it alone.
-            EUI.Selection.OnPress(new Vector2(Screen.width * 0.6f, Screen.height * 0.5f), 0);
-            EngineLoop.Frame();
+            EUI.Touch(new Vector2(Screen.width * 0.6f, Screen.height * 0.5f), TouchPhase.Began);
             Assert.Equal(center, stick.GetPosByID("joystrick"));
         }
         finally
@@ -804,18 +797,13 @@ public class E_UITests
             Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, quad.triangles);
             Assert.Equal(new[] { new Vector2(0, 1), new Vector2(1, 1), new Vector2(1, 0), new Vector2(0, 0) }, quad.uv);
 
-            // A tap (press and release, as TouchInput posts them) on "Hi" is no link; one on
+            // A tap (TouchInput posts its press and release) on "Hi" is no link; one on
             // "Castle" (characters 9 to 14) posts the link's id, name and argument.
             Camera uiCam = CamManager.Instance.UICam;
             Func<int, int, Vector2> screenAt = (first, last) =>
                 uiCam.WorldToScreenPoint(text.rectTransform.TransformPoint((v[first * 4].position + v[last * 4 + 2].position) * 0.5f));
-            foreach (Vector2 p in new[] { screenAt(0, 1), screenAt(9, 14) })
-            {
-                NotificationManager.Instance.PostNotification(ENotificationInfo.OnFingerPress, p);
-                EngineLoop.Frame();
-                NotificationManager.Instance.PostNotification(ENotificationInfo.OnFingerRelease, p);
-                EngineLoop.Frame();
-            }
+            EUI.Tap(screenAt(0, 1));
+            EUI.Tap(screenAt(9, 14));
             object link = Assert.Single(links);
             Assert.Equal(-1, link.GetType().GetField("_ID").GetValue(link));
             Assert.Equal("Castle", link.GetType().GetField("_Name").GetValue(link));

@@ -9,6 +9,7 @@ using CusProtobuf;
 using EVVONEX.Core;
 using EVVONEX.Net;
 using EVVONEX.Scene;
+using EVVONEX.UI;
 using GameServerStandIn;
 using SLua;
 using UnityEngine;
@@ -69,6 +70,8 @@ static class FWorld
         GameServer.ClearRecords();
         Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
         Assert.True(DBoot.BootToLua(), "no LuaStart: " + LogText);
+        // As the scripts do: the battle UI (the joystick) shows in the scenes.
+        StaticModuleFunc.SetUICanShow(true);
         Assert.True(StaticModuleFunc.Connect("s1.game.example", 9101, false));
         Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10), "not connected: " + LogText);
         StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, new ByteArray(new byte[] { 10, 1, 70 }));
@@ -280,19 +283,24 @@ public class F_WorldTests
         try
         {
             Actor player = FWorld.EnterScene();
+            UICompInstance stick = null;
+            Assert.True(FWorld.Run(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
+            EngineLoop.Frame();
             GameServer.ClearRecords();
             Vector3 start = player.Pos;
-            PlayerIToAController.Instance.PressJoystrick();
+            // A finger on the joystick, pushed upward and held.
+            Vector2 press = stick.GetPosByID("joystrict_bg"), up = press + new Vector2(0, 60);
+            Input.Feed(0, press, TouchPhase.Began);
             Assert.True(FWorld.Run(() =>
             {
-                LuaManager.Instance.DoString("BF.Core.PlayerIToAController.Instance:MoveJoystrick(UnityEngine.Vector2(0, 1))");
+                Input.Feed(0, up, TouchPhase.Moved);
                 return Vector3.Distance(player.Pos, start) > 2f;
             }), "did not move: " + player.Pos + " " + FWorld.LogText);
             Assert.Equal(ECharactorStateECont.MoveState, FWorld.State(player));
             Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StartMoveReq)), "no StartMoveReq");
             StartMoveReq move = FWorld.Sent<StartMoveReq>(EProtocol.StartMoveReq).First();
             Assert.Equal(player.GUID, move.uid);
-            PlayerIToAController.Instance.ReleaseJoystrick();
+            Input.Feed(0, up, TouchPhase.Ended);
             Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StopMoveReq)), "no StopMoveReq");
             Assert.True(FWorld.Run(() => FWorld.State(player) == ECharactorStateECont.IdleState));
             StopMoveReq stop = FWorld.Sent<StopMoveReq>(EProtocol.StopMoveReq).Last();

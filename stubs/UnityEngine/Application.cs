@@ -10,7 +10,7 @@
 //   UNITY_DEVICE_ID            [a fixed id]            SystemInfo.deviceUniqueIdentifier
 //   UNITY_MEMORY_MB            [4096]                  SystemInfo.systemMemorySize
 //   UNITY_REACHABILITY         [ReachableViaLocalAreaNetwork]  Application.internetReachability (a
-//                                                       NetworkReachability name; NotReachable: offline)
+//                                                       NetworkReachability name; NotReachable: offline, web requests fail)
 // Debug.Log* print "[Log|Warning|Error|Exception|Assert] message" to stdout and raise
 // Application.logMessageReceived (and logMessageReceivedThreaded).
 using System;

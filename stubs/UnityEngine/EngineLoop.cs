@@ -8,7 +8,8 @@
 //   EngineLoop.SendToAll(msg, arg)  OnApplicationPause/Focus/Quit to every live script.
 //   EngineLoop.Shutdown()     destroys everything and clears the loop's state (between tests).
 // Messages are found by name whatever their access; `Reset` is never sent (MainUpdate.Reset is the game's
-// own restart). OnGUI is sent once a frame (IMGUI draws nothing; taps come from GUIInput); OnPreRender and
+// own restart). OnGUI is sent once a frame (IMGUI draws nothing; taps come from GUIInput); touches fed with
+// Input.Feed are the device's for the next frame only; OnPreRender and
 // OnDrawGizmos are drawing and are not sent.
 using System;
 using System.Collections;
@@ -115,6 +116,7 @@ namespace UnityEngine
             try
             {
                 Time.Advance(deltaTime);
+                Input.BeginFrame();
                 Component[] comps = LiveComponents();
                 StartNew(comps);
                 RunCoroutines(Coroutine.Wait.FixedUpdate);
@@ -132,6 +134,7 @@ namespace UnityEngine
             }
             finally
             {
+                Input.EndFrame();
                 s_InEndOfFrame = false;
                 InFrame = false;
             }

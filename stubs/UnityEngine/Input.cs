@@ -1,6 +1,10 @@
 // Stand-in for the Unity engine's input devices (UnityEngine.Input, Touch, TouchPhase, KeyCode,
-// TouchScreenKeyboard): a headless device with no keyboard, mouse or touch input; nothing is ever pressed.
+// TouchScreenKeyboard): a headless device with no keyboard or mouse; nothing is ever pressed. Its touch
+// screen reports only what the loop's owner feeds: Input.Feed(fingerId, position, phase) before a frame
+// puts that touch in touches/touchCount/GetTouch for that frame alone.
 // TouchScreenKeyboard is not supported (isSupported false), as on a desktop player.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
@@ -30,6 +34,19 @@ namespace UnityEngine
     public static class Input
     {
         static readonly Touch[] s_NoTouches = new Touch[0];
+        static readonly List<Touch> s_Fed = new List<Touch>();
+        static Touch[] s_Touches = s_NoTouches;
+
+        /// <summary>A finger's touch that the device reports in the next frame.</summary>
+        public static void Feed(int fingerId, Vector2 position, TouchPhase phase)
+        {
+            lock (s_Fed) s_Fed.Add(new Touch { fingerId = fingerId, position = position, phase = phase, tapCount = 1 });
+        }
+
+        // The loop takes the fed touches at a frame's start and drops them at its end.
+        internal static void BeginFrame() { lock (s_Fed) { s_Touches = s_Fed.ToArray(); s_Fed.Clear(); } }
+        internal static void EndFrame() { s_Touches = s_NoTouches; }
+
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKey(string name) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
@@ -47,9 +64,9 @@ namespace UnityEngine
         public static Vector3 mousePosition { get { return Vector3.zero; } }
         public static Vector2 mouseScrollDelta { get { return Vector2.zero; } }
         public static string inputString { get { return ""; } }
-        public static Touch[] touches { get { return s_NoTouches; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch GetTouch(int index) { return s_NoTouches[index]; }
+        public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
+        public static int touchCount { get { return s_Touches.Length; } }
+        public static Touch GetTouch(int index) { return s_Touches[index]; }
         public static bool multiTouchEnabled { get; set; } = true;
         public static bool touchSupported { get { return true; } }
         public static bool mousePresent { get { return false; } }

@@ -10,6 +10,7 @@
 //   a plain path                           read as a file
 // Setting UNITY_WEB_HOST=host:port sends every http(s) URL to http://host:port with the same path and query
 // (the game's host names stay as they are in the code). UNITY_WEB_TIMEOUT [30] is the default timeout in s.
+// While UNITY_REACHABILITY is NotReachable an http(s) request fails at once, as on a device with no network.
 // error is null on success; a missing file or a failed request gives an error text and empty bytes.
 using System;
 using System.Collections.Generic;
@@ -80,6 +81,8 @@ namespace UnityEngine
                 done = true;
                 return;
             }
+            // An offline device (UNITY_REACHABILITY=NotReachable) reaches no host.
+            if (Application.internetReachability == NetworkReachability.NotReachable) { error = "Cannot resolve destination host"; done = true; return; }
             if (timeoutSeconds <= 0)
             {
                 int t;
