@@ -2,10 +2,12 @@
 // server puts buff 3001 on the player; its table row names the lasting effect fx_buff_dizzy, which
 // binds to the bone Bip001_Spine1: EffectResManager loads the effect's info and prefab, the effect
 // stands on the bone and follows it as the player walks; the buff's removal stops it and gives it
-// back to the pool, and the next buff gets the same objects again.
+// back to the pool, and the next buff gets the same objects again. The monster in view (entity 2,
+// data/world) shows the lasting effect of its idle motion (fx_glow) on its spine (ModelFXDealer).
 using System.Linq;
 using CusProtobuf;
 using EVVONEX.Core;
+using GameServerStandIn;
 using UnityEngine;
 using Xunit;
 
@@ -58,6 +60,13 @@ public class G_EffectTests
             Assert.True(FWorld.Run(() => (fx = Dizzy()) != null && fx.GO.transform.childCount == 1));
             Assert.Same(real.gameObject, fx.GO.transform.GetChild(0).gameObject);
             Assert.True(real.gameObject.activeSelf);
+
+            // The monster in view (entity 2) shows its idle motion's lasting effect on its spine.
+            Actor monster = null;
+            Assert.True(FWorld.Run(() => (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated), "no monster: " + FWorld.LogText);
+            Transform bone = monster.ActStateControl.GetComponentsInChildren<Transform>().Single(t => t.name == "Bip001_Spine1");
+            Assert.True(FWorld.Run(() => EffectManager.Instance.EffectProxy.ActivateEffectList.Any(e => e.effectName == "fx_glow" && e.GO.transform.childCount == 1
+                && Vector3.Distance(e.GO.transform.GetChild(0).position, bone.position) < 0.01f)), "no idle effect on the monster: " + FWorld.LogText);
         }
         finally
         {

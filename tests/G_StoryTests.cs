@@ -2,7 +2,8 @@
 // config (data/world) names node 501 as story 9001; the server's DupActiveNodeRsp for it reaches
 // ActiveStoryDealer, which starts the story: StoryManager loads the story prefab
 // (story/story_9001.unity3d), whose nodes create the two story actors with their models (entities
-// 0 and 1), put the main camera on the story camera node, start the story music, and show a dialog
+// 0 and 1) playing the nodes' motions, actor 0 with a sword whose prop data carries an effect, put
+// the main camera on the story camera node, start the story music, and show a dialog
 // bubble when the dungeon's play counts name it. StopStory (from Lua) removes the story and gives
 // the camera and the UI camera back. At the login stage, choosing a career to create plays its
 // story (createroleecont); a story id the tables don't hold plays nothing.
@@ -36,6 +37,21 @@ public class G_StoryTests
 
             Assert.True(DBoot.RunUntil(() => StoryActors().Count == 2 && StoryActors().All(a => a.IsEntityCreated), 30), "no story actors: " + FWorld.LogText);
             Assert.Equal(new uint[] { 0, 1 }, StoryActors().Select(a => (uint)a.ActData.TypeID).OrderBy(i => i).ToArray());
+            // Each plays its node's motion: motionID 1 and 2 are group indexes of its entity's story state.
+            foreach (Actor a in StoryActors())
+            {
+                int motion = (uint)a.ActData.TypeID == 0 ? 1 : 2;
+                Assert.True(DBoot.RunUntil(() => FWorld.State(a) == ECharactorStateECont.StoryState && a.ActStateControl.chooseStateHandler.CurrentGroupIndex == motion, 10),
+                    "actor " + a.ActData.TypeID + " plays no story motion: " + FWorld.LogText);
+            }
+            Assert.DoesNotContain(DBoot.Logs, l => l.Contains("剧情index超界"));
+            // Actor 0's node puts the prop wp_sword in its main hand, with the prop's effect at its tip.
+            Transform hand = StoryActors().Single(a => (uint)a.ActData.TypeID == 0).ActStateControl.GetComponentsInChildren<Transform>().Single(t => t.name == "Bone002");
+            Transform sword = null;
+            Assert.True(DBoot.RunUntil(() => (sword = GameObject.Find("[PropRoot]")?.transform.Find("wp_sword")) != null && sword.position == hand.position, 10), "no sword: " + FWorld.LogText);
+            Vector3 tip = sword.TransformPoint(new Vector3(0, 0, 0.8f));
+            Assert.True(DBoot.RunUntil(() => EffectManager.Instance.EffectProxy.ActivateEffectList.Any(e => e.effectName == "fx_glow" && e.GO.transform.childCount == 1
+                && Vector3.Distance(e.GO.transform.position, tip) < 0.01f), 10), "no effect on the sword");
             Camera cam = CamManager.Instance.MainCam;
             Assert.True(DBoot.RunUntil(() => cam.transform.parent != null && cam.transform.parent.name == "Cam", 10));
             Assert.Equal(35f, cam.fieldOfView);

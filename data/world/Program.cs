@@ -10,7 +10,10 @@
 // a fog node and a music node (bgm_camp); dup 1005 (single) places an NPC. The login backdrop (dup 10001) is the same square with the login stand prefab_xj
 // (markers campos and actorpos) at its centre. Actors: entity 1 (player, skeleton pl01, parts
 // pl01_0/pl01_1; entity 0, story 9001's actor 0, is the same model), entity 2 (monster, skeleton mo01, part mo01_0) and entities 3-5 (careers 2-4,
-// skeletons pl02-pl04). Art is blank: meshes, materials and the animator are engine placeholders.
+// skeletons pl02-pl04); entity 2's idle motion carries the lasting effect fx_glow, and each story
+// state has three groups (story 9001's motionIDs 1 and 2 are group indexes). Prop: wp_sword (story
+// 9001's actor 0 holds it) with fx_glow at its tip. Art is blank: meshes, materials and the
+// animator are engine placeholders.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,7 +57,10 @@ namespace WorldGen
             // handed in.
             WriteDup("dup_1005", new Vector3(10, 0, 10), null,
                 d => d.npcBornArray = new[] { new NPCBornVO { id = 601, npcTypeID = 7101, npcFaceAngle = 180, position = new Vector3(14, 0, 12) } });
-            // Entity 0 is story 9001's actor 0 (StoryCreateActorNode.actorID), shown as entity 1.
+            // Entity 0 is story 9001's actor 0 (StoryCreateActorNode.actorID), shown as entity 1;
+            // the story puts the sword wp_sword in its main hand, a prop that carries fx_glow at its
+            // tip (FxOnGoDataManager).
+            WriteProp("wp_sword", new FXWithOffsetAndAngle { fxname = "fx_glow", offset = new Vector3(0, 0, 0.8f) });
             WriteActor(0, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(1, "pl01", new[] { "pl01_0", "pl01_1" }, 46001);
             WriteActor(2, "mo01", new[] { "mo01_0" }, 51001);
@@ -341,6 +347,18 @@ namespace WorldGen
             return new GroupsInState { groupType = groupType, groupInGroupsArray = new List<GroupInGroups>(groups) };
         }
 
+        // A prop (weapon, wing...): its info asset with the effects it carries, its prefab and mesh.
+        static void WriteProp(string name, params FXWithOffsetAndAngle[] fx)
+        {
+            PropAsset pa = ScriptableObject.CreateInstance<PropAsset>();
+            pa.prefabAndDependRes = new PrefabAndDependRes { prefabName = name, prefabPath = PathManager.PropResPath(name),
+                meshPath = new[] { PathManager.ActorMeshNameToRelatePath(name) }, shaderPath = new string[0], texturePath = new string[0], materialPath = new string[0] };
+            pa.stateWithFXArray = new[] { new StateWithFX { state = 0, fxArray = fx } };
+            WriteObject(PathManager.PropResInfoPath(name), pa);
+            Write(pa.prefabAndDependRes.prefabPath, "GameObject", null, "\"components\": [\"UnityEngine.MeshFilter\"]");
+            Write(pa.prefabAndDependRes.meshPath[0], "Mesh", null);
+        }
+
         // Rows 0..8 are the states Born, Idle, Move, Hit, Dizzy, Skill, Story, Die, Cheer (groupType + 1).
         // Levels: idle and move give way to anything (0); a skill holds until its key frame (5, then 1).
         static void WriteActor(uint entityID, string bone, string[] parts, int skillID)
@@ -377,7 +395,10 @@ namespace WorldGen
             vo.groupsInStateArray = new[]
             {
                 State(0, Group(b + 0, 1, Motion(b + 1, "born", 0.5f, 0.25f, 1, 0))),
-                State(1, Group(b + 10, 0, Motion(b + 11, "idle", 1f, 0.5f, 0, 0))),
+                // The monster's idle motion carries its model's lasting effect (ModelFXDealer):
+                // fx_glow on the spine.
+                State(1, Group(b + 10, 0, Motion(b + 11, "idle", 1f, 0.5f, 0, 0, null, entityID == 2
+                    ? new[] { new BindArtEffectVO { effectName = "fx_glow", parentBoneName = "Bip001_Spine1" } } : new BindArtEffectVO[0]))),
                 // Move: group 0 walks, 1 rides, 2 is the rush (Config.rushGroupID) a server rush or
                 // auto-fight uses.
                 State(2, Group(b + 20, 0, Motion(b + 21, "run", 1f, 0.5f, 0, 0)), Group(b + 22, 0, Motion(b + 23, "ride", 1f, 0.5f, 0, 0)),
@@ -385,7 +406,10 @@ namespace WorldGen
                 State(3, Group(b + 30, 2, Motion(b + 31, "hit", 0.4f, 0.2f, 2, 0))),
                 State(4, Group(b + 40, 3, Motion(b + 41, "dizzy", 1f, 0.5f, 3, 3))),
                 State(5, entityID == 1 ? skills : new[] { skills[0], skills[1] }),
-                State(6, Group(b + 60, 4, Motion(b + 61, "story", 1f, 0.5f, 4, 4))),
+                // Story: a story node's motionID below 100 is a group index (StoryManager.PlayAni);
+                // story 9001 asks for 1 and 2.
+                State(6, Group(b + 60, 4, Motion(b + 61, "story", 1f, 0.5f, 4, 4)), Group(b + 62, 4, Motion(b + 63, "story01", 1f, 0.5f, 4, 4)),
+                    Group(b + 64, 4, Motion(b + 65, "story02", 1f, 0.5f, 4, 4))),
                 State(7, Group(b + 70, 9, Motion(b + 71, "die", 1f, 0.5f, 9, 9))),
                 State(8, Group(b + 80, 1, Motion(b + 81, "cheer", 1f, 0.5f, 1, 0))),
             };
@@ -397,10 +421,10 @@ namespace WorldGen
             };
             WriteObject(PathManager.EntityMotionInfoPath(entityID), vo);
 
-            // The skeleton: an Animator on the root and the bones effects bind to (buff and scene
-            // effects to Bip001_Spine1).
+            // The skeleton: an Animator on the root, the bones effects bind to (buff and scene
+            // effects to Bip001_Spine1) and the main hand (Bone002) a weapon follows.
             Write(PathManager.ActorTypeNameToBoneRelatePath(bone), "GameObject", null,
-                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Spine1\", \"position\": [0, 1.1, 0]}, {\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}]}]");
+                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Spine1\", \"position\": [0, 1.1, 0]}, {\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}, {\"name\": \"Bone002\", \"position\": [0.4, 1, 0.2]}]}]");
             AnimatorAndDependRes aadr = ScriptableObject.CreateInstance<AnimatorAndDependRes>();
             string clip = "actor/clip/" + bone + "_idle.unity3d";
             aadr.aniClipArray = new[] { clip };
