@@ -25,6 +25,25 @@ public class D_BootTests
             Assert.NotNull(dup);
             Assert.Equal(3, (int)dup.dupType);
             Assert.Same(dup, DupTable.GetDupConfigByID((int)dup.id));
+            // The tables only the scripts and the world read hold the rows their ids name.
+            Assert.Equal(100ul, ActorTable.GetMaxExpByLevel(1));
+            Assert.Equal(2u, MountTable.GetMountModelByID(1).entityID);
+            Assert.Equal(2u, WingTable.GetWingModelByID(1).entityID);
+            Assert.Equal("blank", TitleTable.GetTitleDataByID(1).sprite);
+            Assert.Equal(7032u, FuncTable.GetFuncConfigByID(1).title);
+            Assert.Equal("fx_buff_dizzy", SnareTable.GetSnareByID(1).fx);
+            Assert.Equal(201, HonorTable.GetHonorIcon(1));
+            Assert.NotNull(MapUnlockTable.GetMapUnlockByID(1001));
+            Assert.Equal(7305u, GradeRangeTable.GetGradeRangeListByMapID(1001).Single().nameid);
+            Assert.Equal(2u, CollectTable.GetCollectByID(1).entityId);
+            Assert.True(PKRuleTable.NeedShowRedName(100));
+            Assert.Equal(1u, BelongingTable.GetBelongsByID(1).wingId);
+            Assert.Equal("巅峰一重", PeakLvlTable.GetPeakLvlName(101));
+            Assert.Equal(255u, FowingLightTable.GetFowingLightByID(1).valueR);
+            Assert.Equal("fx_buff_dizzy", FantasyTable.GetFantasyFxInfoByID(1).effectName);
+            Assert.Equal(300u, ScreenOffsetTable.GetScreenOffsetByModel("vivo X21A").offset_x);
+            Assert.Equal("{0}的夫君", MarryNickTable.GetNickNameECont(1));
+            Assert.Equal("fx_hit", FxTable.GetFootmarkByID(1).name);
             // The startup bundle's assets, by name.
             Assert.IsType<UnityEngine.Material>(ResourcesHelper.Load("AlarmMat"));
             Assert.IsType<UnityEngine.Shader>(ResourcesHelper.Load("pActorShader"));

@@ -521,8 +521,10 @@ public class E_UITests
             img.HideGuideButton();
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up"));
 
-            // The new-function banner formats text 7025 with the module's title.
-            img.ShowOpenModuleImg(7032);
+            // A script opens function 1 (funcecont: title 7032, shown over sample_list_view's
+            // close_btn): the new-function banner formats text 7025 with the function's title.
+            EUI.Open("sample_list_view").Show();
+            LuaManager.Instance.DoString("BF.Core.FuncManager.Instance:OpenFunc(1)");
             UICompInstance banner = null;
             Assert.True(DBoot.RunUntil(() => (banner = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_new_function_open")) != null && banner.IsResLoaded, 30));
             Assert.Equal("新功能开启：公会", banner.GetTextViewByID("moduletext").textComp.text);
@@ -540,32 +542,34 @@ public class E_UITests
         EUI.Boot();
         try
         {
-            // Entering a scene starts the HUD; an item creator then asks for the item's name.
+            // Entering a scene starts the HUD; a monster (row 2001) then has its name shown.
             HUDManager.Instance.OnEnter();
-            Actor item = EUI.ItemActor(501, right: -1f);
-            HUDManager.Instance.ShowHUDName(item, EHUDType.DropItemOverheadName);
+            Actor monster = new Actor(501);
+            monster.ActData = new OnLineMonsterData(501, new CusProtobuf.PActorPropSet { monsterProp = new CusProtobuf.PMonsterProp { monsterId = 2001 }, fighterProp = new CusProtobuf.PFighterProp { hp = 1, hpmax = 1 } });
+            EUI.PlaceBeforeCamera(monster, -1f);
+            HUDManager.Instance.ShowHUDName(monster, EHUDType.MonsterOverheadName);
             UICompInstance plate = null;
-            Assert.True(DBoot.RunUntil(() => (plate = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud")) != null && plate.IsResLoaded, 30));
+            Assert.True(DBoot.RunUntil(() => (plate = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud")) != null && plate.IsResLoaded, 30));
             EngineLoop.Frame();
-            Assert.Equal("<color=#fcf7f6>--</color>", plate.GetTextViewByID("playerhudtext").textComp.text);
-            Vector2 at = plate.GetPosByID("playerhudtext");
-            Assert.True(Vector2.Distance(EUI.OverHead(item), at) < 0.5f, at + " vs " + EUI.OverHead(item));
+            Assert.Equal("山贼", plate.GetTextViewByID("monstargettext").textComp.text);
+            Vector2 at = plate.GetPosByID("monstargettext");
+            Assert.True(Vector2.Distance(EUI.OverHead(monster), at) < 0.5f, at + " vs " + EUI.OverHead(monster));
             Assert.InRange(at.x, 0, Screen.width);
 
             // The actor moves right: the plate follows on the next frame.
-            EUI.PlaceBeforeCamera(item, 2f);
+            EUI.PlaceBeforeCamera(monster, 2f);
             EngineLoop.Frame();
-            Vector2 moved = plate.GetPosByID("playerhudtext");
+            Vector2 moved = plate.GetPosByID("monstargettext");
             Assert.True(moved.x > at.x + 10);
-            Assert.True(Vector2.Distance(EUI.OverHead(item), moved) < 0.5f);
+            Assert.True(Vector2.Distance(EUI.OverHead(monster), moved) < 0.5f);
 
             // Far off screen: the 0.2 s check recycles the plate; back in view, it shows again.
-            EUI.PlaceBeforeCamera(item, 500f);
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud") == null, 10));
-            EUI.PlaceBeforeCamera(item, 0f);
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud") != null, 10));
-            HUDManager.Instance.HideHUDName(item);
-            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("playerhud"));
+            EUI.PlaceBeforeCamera(monster, 500f);
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud") == null, 10));
+            EUI.PlaceBeforeCamera(monster, 0f);
+            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud") != null, 10));
+            HUDManager.Instance.HideHUDName(monster);
+            Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud"));
         }
         finally
         {

@@ -198,9 +198,25 @@ public class F_WorldTests
             Assert.NotNull(monster.ActStateControl);
             GameObject monsterGO = monster.ActEntity;
 
-            FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { FWorld.Monster(777, new Vector3(20, 0, 20)) } });
+            Assert.Equal("山贼", monster.ActData.NickName);
+
+            // Another monster, a snare, a collection, a dropped item and the guard on mount 1.
+            FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { FWorld.Monster(777, new Vector3(20, 0, 20)),
+                Other(801, EActorType.Snare, new PActorPropSet { snareProp = new PSnareProp { snareId = 1 } }),
+                Other(802, EActorType.Collection, new PActorPropSet { collectProp = new PCollectProp { collectId = 1 } }),
+                Other(803, EActorType.Item, new PActorPropSet { itemProp = new PItemProp { itemId = 7002 } }) } });
+            SyncActorPropRsp sync = new SyncActorPropRsp();
+            sync.updateList.Add(new PActorPropUpdate { uid = guard.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { mountId = 1 } } });
+            FWorld.Push(EProtocol.SyncActorPropRsp, sync);
             Actor another = null;
-            Assert.True(FWorld.Run(() => (another = ActorManager.Instance.GetActorByUID(777)) != null && another.IsEntityCreated), "777 not in view: " + FWorld.LogText);
+            Assert.True(FWorld.Run(() => (another = ActorManager.Instance.GetActorByUID(777)) != null && another.IsEntityCreated
+                && new uint[] { 801, 802, 803 }.All(u => ActorManager.Instance.GetActorByUID(u) != null && ActorManager.Instance.GetActorByUID(u).InnerGO != null)
+                && guard.propOnAct.IsRiderCreate), "not all in view: " + FWorld.LogText);
+            Assert.Equal(2u, ActorManager.Instance.GetActorByUID(802).EntityID);
+            // The collection's plate shows its name in the anger format.
+            EVVONEX.UI.UICompInstance plate = null;
+            Assert.True(FWorld.Run(() => (plate = EVVONEX.UI.UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud")) != null && plate.IsResLoaded
+                && plate.GetTextViewByID("monstargettext").textComp.text == "灵芝(怒气10)"), "no collection name: " + FWorld.LogText);
 
             LeaveViewRsp leave = new LeaveViewRsp();
             leave.uidList.Add(GameServer.MonsterUid);
@@ -214,6 +230,11 @@ public class F_WorldTests
         {
             FWorld.Leave();
         }
+    }
+
+    static PActor Other(uint uid, EActorType type, PActorPropSet props)
+    {
+        return new PActor { uid = uid, actorType = (int)type, props = props, pos = FWorld.P(new Vector3(11, 0, 12)), des = FWorld.P(new Vector3(11, 0, 12)), dir = FWorld.P(Vector3.forward), buffInfo = new PFighterBuffInfo() };
     }
 
     [Fact]
@@ -629,9 +650,9 @@ public class F_WorldTests
             Actor player = FWorld.EnterScene();
             List<string> ends = new List<string>();
             NotificationManager.Instance.AddCommandListener(RobPVPManager.RobFightEnd, c => ends.Add(c), EListenerPriority.Low);
-            // The scripts' part: the opponent (combat power 1000 against the player's 200), then
-            // the transfer to the robot dup 1004.
-            StaticModuleFunc.SetCurrentRobInfo(new[] { 0, 0, 0, 0, 0, 0 }, new[] { 200, 1000, 1000, 5000, 1, 10 }, new[] { "Rival" });
+            // The scripts' part: the opponent (career 2, combat power 1000 against the player's
+            // 200), then the transfer to the robot dup 1004.
+            StaticModuleFunc.SetCurrentRobInfo(new[] { 0, 0, 0, 0, 0, 0 }, new[] { 200, 1000, 1000, 5000, 2, 10 }, new[] { "Rival" });
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1004 }.PSerialize()));
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1004 && LevelManager.Instance.IsRunning, 20),
                 "not in the robot dup: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);

@@ -85,11 +85,14 @@ public class G_StoryTests
         try
         {
             Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            // The create-role view (Lua) picks career 1, a Lua number.
-            NotificationManager.Instance.PostNotification(ENotificationInfo.createroleani, 1.0);
-            Assert.True(StoryManager.Instance.IsPlaying());
-            Assert.Equal(9001, StoryManager.Instance.StroyID);
-            LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.StopStory()");
+            // The create-role view (Lua) picks each career in turn, a Lua number.
+            for (int career = 1; career <= 4; career++)
+            {
+                NotificationManager.Instance.PostNotification(ENotificationInfo.createroleani, (double)career);
+                Assert.True(StoryManager.Instance.IsPlaying());
+                Assert.Equal(9000 + career, StoryManager.Instance.StroyID);
+                LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.StopStory()");
+            }
 
             StoryManager.Instance.StartPlayStoryByID(9999, 0, 0, 0);
             Assert.False(StoryManager.Instance.IsPlaying());
