@@ -371,8 +371,10 @@ public class E_UITests
             Assert.Equal("row 1", second.GetTextViewByID("item_txt").textComp.text);
             Assert.Null(second.CompGO.GetComponent<Canvas>());
             Assert.Null(ins.FindSubCompInstance("sample_list_item", 6));
-            // A tap on a row calls the script back with its index.
-            Vector2 row = second.CompGO.transform.position;
+            // A tap where a row's text is drawn, inside the list, calls the script back with its
+            // index.
+            Vector2 row = second.GetTextViewByID("item_txt").transform.position;
+            Assert.True(ins.GetRectByID("item_list").Contains(row), row + " outside the list");
             EUI.Tap(row);
             Assert.Equal(1.0, script["clicked"]);
 
@@ -413,18 +415,21 @@ public class E_UITests
             DDataUpdateReq msg = StaticModuleFunc.CreateDDataUpdateReq();
             msg.SetChangeContentReq("item_txt", "msg 0");
             queue.EnqueueData(0, new[] { msg });
+            UICompInstance entry = null;
             Assert.True(DBoot.RunUntil(() =>
             {
-                UICompInstance entry = queue.FindSubComp("sample_list_item", 0);
+                entry = queue.FindSubComp("sample_list_item", 0);
                 return entry != null && entry.IsResLoaded && entry.GetTextViewByID("item_txt").textComp.text == "msg 0";
             }, 30));
+            Vector2 msgAt = entry.GetTextViewByID("item_txt").transform.position;
+            Assert.True(ins.GetRectByID("msg_queue").Contains(msgAt), msgAt + " outside the queue");
 
-            // Three children in the layout: the middle one on its centre.
+            // Three children in the layout: the middle one's button on its centre.
             LayoutView layout = ins.GetLayoutViewByID("item_layout");
             string laidOut = null;
             layout.InitContent("sample_list_item", 3, n => laidOut = n);
             Assert.True(DBoot.RunUntil(() => laidOut != null, 30));
-            Vector2 middle = layout.GetComps()[1].CompGO.transform.position;
+            Vector2 middle = layout.GetComps()[1].GetButtonViewByID("item_btn").transform.position;
             Assert.True(Vector2.Distance(layout.GetRect().center, middle) < 0.5f, middle + " vs " + layout.GetRect().center);
 
             // The scroll view clips the tall text and lets it move up until its bottom shows.

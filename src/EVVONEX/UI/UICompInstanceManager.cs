@@ -40,6 +40,10 @@ namespace EVVONEX.UI
         HashSet<UICompInstance> builtSet;
         List<UIAniVO> aniList;
         FullScreenUIWatcher fullScreenUIWatcher;
+        /// <summary>
+        /// The groups requested as elements; UIHighLevelComp builds their instances at the origin.
+        /// </summary>
+        HashSet<string> elementGroups = new HashSet<string>();
 
         public void Init()
         {
@@ -58,6 +62,7 @@ namespace EVVONEX.UI
                 ins.ReUse(null, callback);
                 return ins;
             }
+            AddElementGroup(name, isElement);
             ins = new UICompInstance(name, callback, isElement);
             AddInUse(ins);
             return ins;
@@ -76,9 +81,23 @@ namespace EVVONEX.UI
                 ins.ReUse(id, callback);
                 return ins;
             }
+            AddElementGroup(name, isElement);
             ins = new UICompInstance(id, name, callback, isElement);
             AddInUse(ins);
             return ins;
+        }
+
+        void AddElementGroup(string name, bool isElement)
+        {
+            if (isElement)
+            {
+                elementGroups.Add(name);
+            }
+        }
+
+        public bool IsElementGroup(string name)
+        {
+            return elementGroups.Contains(name);
         }
 
         void AddInUse(UICompInstance ins)

@@ -114,10 +114,16 @@ namespace EVVONEX.UI
             UIRoot.Instance.AddUIChild(root);
             // The root covers the screen where its canvas will place it (bottom-left at 0,0), so the
             // world positions the views take in Init match their anchored positions and stay put
-            // once the canvas is added.
+            // once the canvas is added. An element (of a list, queue or layout) has no canvas: its
+            // root is a point at the origin, so its views keep their offsets from the slot its
+            // owner moves it to.
             rootRT.pivot = new Vector2(0.5f, 0.5f);
-            rootRT.sizeDelta = new Vector2(Screen.width, Screen.height);
-            rootRT.position = new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0);
+            rootRT.sizeDelta = Vector2.zero;
+            if (!UICompInstanceManager.Instance.IsElementGroup(groupID))
+            {
+                rootRT.sizeDelta = new Vector2(Screen.width, Screen.height);
+                rootRT.position = new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0);
+            }
 
             List<ButtonView> buttons = new List<ButtonView>();
             List<ImageView> images = new List<ImageView>();
