@@ -299,7 +299,7 @@ public class F_WorldTests
     }
 
     [Fact]
-    public void F20_Joystick_MovesThePlayerOnTheNavmesh_SendsStartAndStopMove_SkillPressCasts()
+    public void F20_Joystick_MovesThePlayerOnTheNavmesh_PicksUpRidesAndCasts_SendsTheRequests()
     {
         try
         {
@@ -307,16 +307,33 @@ public class F_WorldTests
             UICompInstance stick = null;
             Assert.True(FWorld.Run(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
             EngineLoop.Frame();
+            // A dropped item (7002) on the player's way up.
+            PActor drop = new PActor { uid = 950, actorType = (int)EActorType.Item, props = new PActorPropSet { itemProp = new PItemProp { itemId = 7002 } },
+                pos = FWorld.P(new Vector3(10, 0, 14)), des = FWorld.P(new Vector3(10, 0, 14)), dir = FWorld.P(Vector3.forward), buffInfo = new PFighterBuffInfo() };
+            FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { drop } });
+            Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(950) is Actor item && item.ActStateControl != null), "no item: " + FWorld.LogText);
             GameServer.ClearRecords();
             Vector3 start = player.Pos;
-            // A finger on the joystick, pushed upward and held.
+            // A finger on the joystick, pushed upward and held. With riding open (the scripts set
+            // the open functions), 1.5 s on the move puts the player on the mount the server names.
+            LuaManager.Instance.DoString("BF.Core.FuncManager.Instance:SetOpenFuncList({301})");
             Vector2 press = stick.GetPosByID("joystrict_bg"), up = press + new Vector2(0, 60);
             Input.Feed(0, press, TouchPhase.Began);
             Assert.True(FWorld.Run(() =>
             {
                 Input.Feed(0, up, TouchPhase.Moved);
-                return Vector3.Distance(player.Pos, start) > 2f;
-            }), "did not move: " + player.Pos + " " + FWorld.LogText);
+                return Vector3.Distance(player.Pos, start) > 2f && player.ActData.MountID == GameServer.Mount;
+            }), "did not move and ride: " + player.Pos + " " + FWorld.LogText);
+            Assert.True(player.IsOnRider);
+            // The player walked onto the item: picked up, and out of view.
+            Assert.Equal(950u, FWorld.Sent<PickUpReq>(EProtocol.PickUpItemReq).Single().uid);
+            Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(950) == null), "the item stayed");
+            // Pulled back down, toward the monster.
+            Assert.True(FWorld.Run(() =>
+            {
+                Input.Feed(0, press - new Vector2(0, 60), TouchPhase.Moved);
+                return player.Pos.z < start.z + 3f;
+            }), "did not come back: " + player.Pos);
             Assert.Equal(ECharactorStateECont.MoveState, FWorld.State(player));
             Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StartMoveReq)), "no StartMoveReq");
             StartMoveReq move = FWorld.Sent<StartMoveReq>(EProtocol.StartMoveReq).First();
@@ -356,6 +373,9 @@ public class F_WorldTests
             Assert.Equal(46001, cast.skillId);
             Assert.Equal(GameServer.MonsterUid, cast.targetId);
             Assert.True(FWorld.Got(EProtocol.RushReq));
+            // The skill takes the player down from the mount.
+            Assert.True(FWorld.Run(() => player.ActData.MountID == -1), "still riding: " + FWorld.LogText);
+            Assert.False(player.IsOnRider);
         }
         finally
         {
@@ -695,7 +715,8 @@ public class F_WorldTests
             Assert.True(Vector2.Distance(new Vector2(player.Pos.x, player.Pos.z), new Vector2(4, 40)) <= 1.5f);
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1002 && LevelManager.Instance.IsRunning, 20),
                 "not in 1002: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
-            Assert.Equal(new Vector3(10, 0, 10), ActorManager.Instance.Player.Pos);
+            // At the portal's toBornPointID 1, world02's born point.
+            Assert.Equal(new Vector3(12, 0, 50), ActorManager.Instance.Player.Pos);
 
             // A teleport in this scene moves the player to the point of its config (world02's 3);
             // one to another scene lands at that scene's point (world01's 2).
@@ -703,6 +724,13 @@ public class F_WorldTests
             StaticModuleFunc.AddTeleportTask(0, 3, ok => arrived = ok);
             Assert.True(FWorld.Run(() => arrived != null, 10), "no teleport: " + FWorld.LogText);
             Assert.True(arrived);
+            Assert.Equal(new Vector3(50, 0, 12), ActorManager.Instance.Player.Pos);
+            // A point the config does not hold is refused, and nobody moves.
+            TeleportRsp refused = null;
+            NetworkEventManager.Instance.RegisterEventHandler(EProtocol.TeleportRsp, (id, body) => refused = ProtobufTool.PDeserialize<TeleportRsp>(body));
+            StaticModuleFunc.AddTeleportTask(0, 99, ok => { });
+            Assert.True(FWorld.Run(() => refused != null, 10), "no answer: " + FWorld.LogText);
+            Assert.Equal(1, refused.errCode);
             Assert.Equal(new Vector3(50, 0, 12), ActorManager.Instance.Player.Pos);
             StaticModuleFunc.AddTeleportTask(1001, 2, ok => { });
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1001 && LevelManager.Instance.IsRunning, 20),

@@ -28,7 +28,8 @@
 //                            players of other connections in that scene, who get this one in turn)
 //   TeleportReq 175       -> TeleportRsp 176 {errCode, pointId, dupId}; in this scene TeleportPosRsp 128
 //                            {pos: the point's position in the scene's dup config}; another scene the
-//                            tables hold is entered (the scene, below) with the player at the point
+//                            tables hold is entered (the scene, below) with the player at the point;
+//                            errCode 1 and nothing more for a scene or point the data does not hold
 //   BackServerReq 205     -> BackServerRsp 206 {errCode 0} and the last scene of this server, from a
 //                            cross-server scene (a row with cross); errCode 1 elsewhere
 //   WaitForStartReq 33    -> WaitForStartRsp 34
@@ -38,12 +39,18 @@
 //   CastSkillReq 111      -> CastSkillRsp 112 to the caster, SyncCastSkillRsp 114 to everyone
 //   RushReq 133           -> SyncRushRsp 134 to everyone in the scene
 //   TransPortalReq 145    -> the scene of the portal's toCopyID (the player's dup config in
-//                            data/package/dup/info, transferOutVOArray), as a transfer
+//                            data/package/dup/info, transferOutVOArray), as a transfer, with the
+//                            player at the portal's toBornPointID of that scene's config
+//   PickUpItemReq 135     -> PickUpItemRsp 136 {the request's uid, errCode 0}, then LeaveViewRsp 106
+//                            {that uid} to everyone in the scene
+//   RideMountReq 149      -> RideMountRsp 150 {errCode 0}, DownMountReq 151 -> DownMountRsp 152
+//                            {errCode 0}; each then SyncActorPropRsp 158 {the player, mountId: Mount
+//                            when riding, -1 when down} to everyone in the scene
 // Anything else is recorded and not answered.
 // Scenes come from the data tables (data/tables/dupconfigecont.txt, rows "id=..|dupType=.."). The
 // first scene is GAME_SERVER_SCENE when set, else the first Outdoor row (dupType 1), else the first
 // row. The spawn point is GAME_SERVER_SPAWN ("x,y,z", default 10,0,10). The monster in view is the
-// first row of data/tables/monsterecont.txt.
+// first row of data/tables/monsterecont.txt, every player's mount the first of mountmodelecont.txt.
 // In-process (tests): Start(port)/Stop(), Requests (every request received), Accounts,
 // PushToScene(scene, code, msg) (a push to every player in a scene), and the
 // knobs PartLength (split answers into smaller parts), ClockOffset (ms the server clock runs
@@ -133,6 +140,8 @@ namespace GameServerStandIn
         public static int FirstScene { get; private set; }
         /// <summary>The monster shown in every scene: the first row of the monster table, 0 for none.</summary>
         public static int Monster { get; private set; }
+        /// <summary>The mount every player rides: the first row of the mount table, 0 for none.</summary>
+        public static int Mount { get; private set; }
 
         /// <summary>Scene id to dupType, as the tables hold them.</summary>
         public static Dictionary<int, int> Scenes
@@ -268,20 +277,8 @@ namespace GameServerStandIn
             {
                 scenes.Clear();
                 crossScenes.Clear();
-                Monster = 0;
-                string monsters = Path.Combine(dataRoot, "tables", "monsterecont.txt");
-                if (File.Exists(monsters))
-                {
-                    foreach (string raw in File.ReadAllLines(monsters))
-                    {
-                        string line = raw.Trim();
-                        int id;
-                        if (Monster == 0 && line.StartsWith("id=") && int.TryParse(line.Substring(3).Split('|')[0], out id))
-                        {
-                            Monster = id;
-                        }
-                    }
-                }
+                Monster = FirstRow(dataRoot, "monsterecont.txt");
+                Mount = FirstRow(dataRoot, "mountmodelecont.txt");
                 int firstRow = 0, firstOutdoor = 0;
                 sceneDataRoot = dataRoot;
                 sceneConfigs.Clear();
@@ -326,6 +323,25 @@ namespace GameServerStandIn
                 FirstScene = !string.IsNullOrEmpty(env) && int.TryParse(env, out setting) ? setting
                     : firstOutdoor != 0 ? firstOutdoor : firstRow;
             }
+        }
+
+        // The id of a table's first row ("id=..|..."), 0 for none.
+        static int FirstRow(string dataRoot, string table)
+        {
+            string path = Path.Combine(dataRoot, "tables", table);
+            if (File.Exists(path))
+            {
+                foreach (string raw in File.ReadAllLines(path))
+                {
+                    string line = raw.Trim();
+                    int id;
+                    if (line.StartsWith("id=") && int.TryParse(line.Substring(3).Split('|')[0], out id))
+                    {
+                        return id;
+                    }
+                }
+            }
+            return 0;
         }
 
         static void AcceptLoop(TcpListener l)
@@ -444,6 +460,17 @@ namespace GameServerStandIn
                         break;
                     case EProtocol.TransPortalReq:
                         OnPortal(c, body.PDeserialize<TransPortalReq>().portalId);
+                        break;
+                    case EProtocol.PickUpItemReq:
+                        OnPickUp(c, index, body.PDeserialize<PickUpReq>().uid);
+                        break;
+                    case EProtocol.RideMountReq:
+                        c.Answer(index, EProtocol.RideMountRsp, new RideMountRsp { errCode = 0 });
+                        OnMount(c, Mount);
+                        break;
+                    case EProtocol.DownMountReq:
+                        c.Answer(index, EProtocol.DownMountRsp, new DownMountRsp { errCode = 0 });
+                        OnMount(c, -1);
                         break;
                 }
             }
@@ -565,19 +592,19 @@ namespace GameServerStandIn
         static void OnTeleport(Connection c, ushort index, TeleportReq req)
         {
             int sceneId = req.dupIdSpecified ? req.dupId : (c.Role != null ? c.Role.SceneId : 0);
-            bool ok = c.Role != null && scenes.ContainsKey(sceneId);
+            PVector3 point = Point(sceneId, (int)req.pointId);
+            bool ok = c.Role != null && scenes.ContainsKey(sceneId) && point != null;
             TeleportRsp rsp = new TeleportRsp { errCode = ok ? 0 : 1, pointId = req.pointId, dupId = sceneId };
             c.Answer(index, EProtocol.TeleportRsp, rsp);
             if (!ok)
             {
                 return;
             }
-            PVector3 point = Point(sceneId, (int)req.pointId);
             if (sceneId != c.Role.SceneId)
             {
                 EnterScene(c, 0, sceneId, point);
             }
-            else if (point != null)
+            else
             {
                 Keep(c.Role, point);
                 c.Push(EProtocol.TeleportPosRsp, new TeleportPosRsp { pos = point });
@@ -753,7 +780,7 @@ namespace GameServerStandIn
         }
 
         // A portal of the player's scene (its dup config's transferOutVOArray, the bundle the client
-        // loads from data/package) takes the player to the portal's scene.
+        // loads from data/package) takes the player to the portal's scene, at its toBornPointID.
         static void OnPortal(Connection c, int portalId)
         {
             System.Text.Json.JsonElement data, portals;
@@ -764,10 +791,28 @@ namespace GameServerStandIn
                 if (portal.GetProperty("id").GetInt32() == portalId)
                 {
                     int target = portal.GetProperty("toCopyID").GetInt32();
-                    if (scenes.ContainsKey(target)) EnterScene(c, 0, target);
+                    if (scenes.ContainsKey(target)) EnterScene(c, 0, target, Point(target, portal.GetProperty("toBornPointID").GetInt32()));
                     return;
                 }
             }
+        }
+
+        // The item is the player's: the answer, and the item leaves everyone's view.
+        static void OnPickUp(Connection c, ushort index, uint uid)
+        {
+            c.Answer(index, EProtocol.PickUpItemRsp, new PickUpRsp { uid = uid, errCode = 0 });
+            LeaveViewRsp leave = new LeaveViewRsp();
+            leave.uidList.Add(uid);
+            foreach (Connection o in InScene(c, true)) o.Push(EProtocol.LeaveViewRsp, leave);
+        }
+
+        // The player's mount as every client in the scene reads it: its fighter prop mountId.
+        static void OnMount(Connection c, int mountId)
+        {
+            if (c.Role == null) return;
+            SyncActorPropRsp sync = new SyncActorPropRsp();
+            sync.updateList.Add(new PActorPropUpdate { uid = c.Role.Uid, props = new PActorPropSet { fighterProp = new PFighterProp { mountId = mountId } } });
+            foreach (Connection o in InScene(c, true)) o.Push(EProtocol.SyncActorPropRsp, sync);
         }
 
         static void Keep(Role r, PVector3 pos)
