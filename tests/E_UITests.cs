@@ -342,16 +342,16 @@ public class E_UITests
         {
             UICompInstance ins = EUI.Open("sample_list_view");
             ins.Show();
-            DynamicListView list = ins.GetDynamicListViewByID("item_list");
             // A script builds the rows (requests from the pool, one per element view) and hands
-            // the list its trigger, which passes the row callback on.
+            // the list its trigger, which passes the row callback on and a finger's drag to the list.
             LuaManager.Instance.DoString(@"
                 E_LIST = {}
                 function E_LIST.fill(ins)
                     local list = ins:GetDynamicListViewByID('item_list')
                     list:SetDynamicStyle('sample_list_item', 1)
                     list:InitDynamicContent(function(index, id) E_LIST.clicked = index end)
-                    ins:RegistButtonTrigger('item_list', 1, nil, nil, nil)
+                    ins:RegistButtonTrigger('item_list', 1, function(id, p) list:StartMoveContent(p) end,
+                        function(id, p) list:MoveContent(p) end, function(id, p) list:EndMoveContent(p) end)
                     for i = 0, 7 do
                         local req = BF.Core.StaticModuleFunc.CreateDDataUpdateReq()
                         req:SetChangeContentReq('item_txt', 'row ' .. i)
@@ -381,13 +381,12 @@ public class E_UITests
             // A drag upward scrolls the list: the cells that leave the top wrap round to show
             // the later rows.
             Vector2 from = ins.GetRectByID("item_list").center;
-            list.StartMoveContent(from);
+            EUI.Touch(from, TouchPhase.Began);
             for (int i = 1; i <= 20; i++)
             {
-                list.MoveContent(from + new Vector2(0, i * 20));
-                EngineLoop.Frame();
+                EUI.Touch(from + new Vector2(0, i * 20), TouchPhase.Moved);
             }
-            list.EndMoveContent(from + new Vector2(0, 400));
+            EUI.Touch(from + new Vector2(0, 400), TouchPhase.Ended);
             Assert.True(DBoot.RunUntil(() =>
             {
                 UICompInstance later = ins.FindSubCompInstance("sample_list_item", 6);
@@ -432,14 +431,17 @@ public class E_UITests
             Vector2 middle = layout.GetComps()[1].GetButtonViewByID("item_btn").transform.position;
             Assert.True(Vector2.Distance(layout.GetRect().center, middle) < 0.5f, middle + " vs " + layout.GetRect().center);
 
-            // The scroll view clips the tall text and lets it move up until its bottom shows.
+            // The scroll view clips the tall text and a finger's drag (a script's trigger passes it
+            // on) moves it up until its bottom shows.
             ScrollView scroll = ins.GetScrollViewByID("text_scroll");
             TextView text = ins.GetTextViewByID("scroll_txt");
             scroll.SetChild(text);
             Assert.True(scroll.GetComponent<Mask>().enabled);
             float y0 = text.transform.position.y;
-            scroll.StartMoveContent(Vector2.zero);
-            scroll.MoveContent(new Vector2(0, 1000));
+            ins.RegistButtonTrigger("text_scroll", 1, (id, p) => scroll.StartMoveContent(p), (id, p) => scroll.MoveContent(p), null);
+            Vector2 at = ins.GetRectByID("text_scroll").center;
+            EUI.Touch(at, TouchPhase.Began);
+            EUI.Touch(at + new Vector2(0, 1000), TouchPhase.Moved);
             Assert.Equal(y0 + (0.5f - 0.2f) * UIRoot.screenHight, text.transform.position.y, 1);
         }
         finally

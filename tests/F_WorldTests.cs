@@ -356,10 +356,13 @@ public class F_WorldTests
             SkillsOnPlayerManager.Instance.UpdateUnlockSkills(new[] { 46001, 46002, 46003 });
             // A double tap on the ground casts the rush skill 46003: a dash of 3 ahead.
             GameServer.ClearRecords();
-            Vector3 from = player.Pos;
-            PlayerIToAController.Instance.DoubleClickGround(player.Pos + new Vector3(0, 0, 5));
-            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.CastSkillReq) && Vector3.Distance(player.Pos, from + new Vector3(0, 0, 3)) < 0.1f, 3), "no dash: " + player.Pos);
-            Assert.Equal(46003, FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).Single().skillId);
+            Vector2 ground = CamManager.Instance.MainCam.WorldToScreenPoint(player.Pos + new Vector3(0, 0, 5));
+            EUI.Tap(ground);
+            EUI.Tap(ground);
+            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.CastSkillReq), 3), "no dash: " + player.Pos + " " + FWorld.LogText);
+            CastSkillReq dash = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).Single();
+            Assert.Equal(46003, dash.skillId);
+            Assert.True(FWorld.Run(() => Vector3.Distance(player.Pos, ProtobufTool.ChangePVector3ToVector3(dash.pos) + new Vector3(0, 0, 3)) < 0.1f, 3), "no dash: " + player.Pos + " from " + ProtobufTool.ChangePVector3ToVector3(dash.pos));
             GameServer.ClearRecords();
             SkillsOnPlayerManager.Instance.SetSingleSkillID(1, 46001);
             Assert.True(PlayerIToAController.Instance.PressButtonDown(1));
