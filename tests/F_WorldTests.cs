@@ -325,6 +325,12 @@ public class F_WorldTests
                 return Vector3.Distance(player.Pos, start) > 2f && player.ActData.MountID == GameServer.Mount;
             }), "did not move and ride: " + player.Pos + " " + FWorld.LogText);
             Assert.True(player.IsOnRider);
+            // Seated on the mount's ride bone (1.2 above its root), playing the move state's ride group.
+            Assert.True(FWorld.Run(() =>
+            {
+                Input.Feed(0, up, TouchPhase.Moved);
+                return player.InnerGO.transform.position == player.Pos + new Vector3(0, 1.2f, 0) && player.ActStateControl.chooseStateHandler.CurrentGroupIndex == 1;
+            }, 2), "not seated: " + player.InnerGO.transform.position + " " + FWorld.LogText);
             // The player walked onto the item: picked up, and out of view.
             Assert.Equal(950u, FWorld.Sent<PickUpReq>(EProtocol.PickUpItemReq).Single().uid);
             Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(950) == null), "the item stayed");
@@ -379,6 +385,14 @@ public class F_WorldTests
             // The skill takes the player down from the mount.
             Assert.True(FWorld.Run(() => player.ActData.MountID == -1), "still riding: " + FWorld.LogText);
             Assert.False(player.IsOnRider);
+            // Down, on foot: the joystick walks again.
+            Input.Feed(0, press, TouchPhase.Began);
+            Assert.True(FWorld.Run(() =>
+            {
+                Input.Feed(0, up, TouchPhase.Moved);
+                return player.InnerGO.transform.localPosition == Vector3.zero && FWorld.State(player) == ECharactorStateECont.MoveState
+                    && player.ActStateControl.chooseStateHandler.CurrentGroupIndex == 0;
+            }), "does not walk: " + player.InnerGO.transform.position + " " + FWorld.LogText);
         }
         finally
         {
@@ -888,6 +902,12 @@ public class F_WorldTests
             Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1005 && (npc = Companion(EActorType.Npc)) != null, 20), "no NPC: " + FWorld.LogText);
             Assert.Equal(new Vector3(14, 0, 12), npc.Pos);
             Assert.IsType<NPCAIAgent>(npc.aiAgent);
+            // After the scene change one pet listener stands: a pet prop builds one pet, the next pet id.
+            sync = new SyncActorPropRsp();
+            sync.updateList.Add(new PActorPropUpdate { uid = ActorManager.Instance.Player.GUID, props = new PActorPropSet { playerProp = new PPlayerProp { Guardian = 7001 } } });
+            GameServer.PushToScene(1005, EProtocol.SyncActorPropRsp, sync);
+            Assert.True(FWorld.Run(() => Companion(EActorType.Pet) != null), "no pet in 1005: " + FWorld.LogText);
+            Assert.Equal(pet.GUID + 1, Companion(EActorType.Pet).GUID);
         }
         finally
         {

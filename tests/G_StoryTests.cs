@@ -85,12 +85,14 @@ public class G_StoryTests
         try
         {
             Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
-            // The create-role view (Lua) picks each career in turn, a Lua number.
+            // The create-role view (Lua) picks each career in turn, a Lua number, the next once the
+            // story's actor stands, before its sword has arrived.
             for (int career = 1; career <= 4; career++)
             {
                 NotificationManager.Instance.PostNotification(ENotificationInfo.createroleani, (double)career);
                 Assert.True(StoryManager.Instance.IsPlaying());
                 Assert.Equal(9000 + career, StoryManager.Instance.StroyID);
+                Assert.True(DBoot.RunUntil(() => StoryActors().Any(a => a.IsEntityCreated), 10), "no story actor: " + career);
                 LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.StopStory()");
             }
 
@@ -98,6 +100,8 @@ public class G_StoryTests
             Assert.False(StoryManager.Instance.IsPlaying());
             DBoot.RunFor(1);
             Assert.Empty(StoryActors());
+            // A sword that arrived late went back to the pool.
+            Assert.DoesNotContain(GameObject.Find("[PropRoot]")?.GetComponentsInChildren<Transform>() ?? new Transform[0], t => t.name == "wp_sword" && t.gameObject.activeSelf);
             Assert.True(UIRoot.Instance.UICam.enabled);
         }
         finally

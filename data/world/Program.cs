@@ -9,7 +9,7 @@
 // dynamic lift) and its dup config holds a story node and a guide node; world02's dup config holds
 // a fog node and a music node (bgm_camp); dup 1005 (single) places an NPC. The login backdrop (dup 10001) is the same square with the login stand prefab_xj
 // (markers campos and actorpos) at its centre. Actors: entity 1 (player, skeleton pl01, parts
-// pl01_0/pl01_1; entity 0, story 9001's actor 0, is the same model), entity 2 (monster, skeleton mo01, part mo01_0) and entities 3-5 (careers 2-4,
+// pl01_0/pl01_1; entity 0, story 9001's actor 0, is the same model), entity 2 (monster and mount 1, skeleton mo01 with a ride bone, part mo01_0) and entities 3-5 (careers 2-4,
 // skeletons pl02-pl04); entity 2's idle motion carries the lasting effect fx_glow, and each story
 // state has three groups (story 9001's motionIDs 1 and 2 are group indexes). Prop: wp_sword (story
 // 9001's actor 0 holds it) with fx_glow at its tip. Art is blank: meshes, materials and the
@@ -422,9 +422,11 @@ namespace WorldGen
             WriteObject(PathManager.EntityMotionInfoPath(entityID), vo);
 
             // The skeleton: an Animator on the root, the bones effects bind to (buff and scene
-            // effects to Bip001_Spine1) and the main hand (Bone002) a weapon follows.
+            // effects to Bip001_Spine1), the main hand (Bone002) a weapon follows and, on the mount
+            // model (entity 2), the seat (ride) a rider sits on (RiderInstance).
             Write(PathManager.ActorTypeNameToBoneRelatePath(bone), "GameObject", null,
-                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Spine1\", \"position\": [0, 1.1, 0]}, {\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}, {\"name\": \"Bone002\", \"position\": [0.4, 1, 0.2]}]}]");
+                "\"components\": [\"UnityEngine.Animator\"], \"children\": [{\"name\": \"Bip001\", \"children\": [{\"name\": \"Bip001_Spine1\", \"position\": [0, 1.1, 0]}, {\"name\": \"Bip001_Head\", \"position\": [0, 1.6, 0]}, {\"name\": \"Bone002\", \"position\": [0.4, 1, 0.2]}"
+                + (entityID == 2 ? ", {\"name\": \"ride\", \"position\": [0, 1.2, 0]}" : "") + "]}]");
             AnimatorAndDependRes aadr = ScriptableObject.CreateInstance<AnimatorAndDependRes>();
             string clip = "actor/clip/" + bone + "_idle.unity3d";
             aadr.aniClipArray = new[] { clip };

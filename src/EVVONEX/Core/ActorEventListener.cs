@@ -95,8 +95,7 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
-        /// This must remove with the same delegates that Init added. The pet state listener
-        /// registered in Init has no removal here.
+        /// This must remove with the same delegates that Init added.
         /// </summary>
         public void Destroy()
         {
@@ -131,6 +130,7 @@ namespace EVVONEX.Core
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FollowerStateChange, ActorFollowerStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.EscortUpdate, ActorEscortStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.BabyUpdate, ActorBabyStateChange);
+            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.PetStateChange, PetStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange);
             NotificationManager.Instance.RemoveListener((int)ENotificationInfo.WingStateChange, ActorWingStateChange);

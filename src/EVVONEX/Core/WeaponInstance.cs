@@ -145,9 +145,9 @@ namespace EVVONEX.Core
             if (propGO != null)
             {
                 PropResManager.Instance.RecycleProp(currentPropResName, propGO);
-                currentPropResName = null;
                 propGO = null;
             }
+            currentPropResName = null;
         }
     }
 }
