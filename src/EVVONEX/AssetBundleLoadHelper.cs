@@ -22,6 +22,8 @@ namespace EVVONEX
             for (int i = 0; i < orders.Length; i++)
             {
                 currentState = EDownloadState.downloading;
+                inputurl = Md5.ChangeFileNameToMd5(url);
+                versionkey = AES.NewVersionKey;
                 string wwwPath = null;
                 EFileSources typeSources = (EFileSources)(byte)orders[i];
                 if (!LoadResPolicy.IsResExist(typeSources, inputurl))
@@ -73,8 +75,16 @@ namespace EVVONEX
                     if (AES.NeedAES && AES.EncodeCode == AES.EncodeCodeType.AllRes)
                     {
 
-                        byte[] afterDecode = AES.AESDecrypt(url, contant.bytes, versionkey);
-                        AssetBundleCreateRequest abcr = AssetBundle.LoadFromMemoryAsync(afterDecode);
+                        byte[] afterDecode = null;
+                        try
+                        {
+                            afterDecode = AES.AESDecrypt(url, contant.bytes, versionkey);
+                        }
+                        catch (System.Exception e)
+                        {
+                            Debug.LogError(e.Message);
+                        }
+                        AssetBundleCreateRequest abcr = afterDecode != null ? AssetBundle.LoadFromMemoryAsync(afterDecode) : null;
                         yield return abcr;
 
                         if (abcr != null && abcr.assetBundle != null && abcr.isDone)

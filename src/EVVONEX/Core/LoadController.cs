@@ -126,6 +126,8 @@ namespace EVVONEX.Core
             for (int i = 0; i < orders.Length; i++)
             {
                 EDownloadState currentState = EDownloadState.downloading;
+                inputurl = Md5.ChangeFileNameToMd5(url);
+                versionkey = AES.NewVersionKey;
                 string wwwPath = null;
                 EFileSources typeSources = (EFileSources)orders[i];
 
@@ -196,6 +198,8 @@ namespace EVVONEX.Core
             for (int i = 0; i < orders.Length; i++)
             {
                 EDownloadState currentState = EDownloadState.downloading;
+                inputurl = Md5.ChangeFileNameToMd5(url);
+                versionkey = AES.NewVersionKey;
                 string wwwPath = null;
                 EFileSources typeSources = (EFileSources)orders[i];
 

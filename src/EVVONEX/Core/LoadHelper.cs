@@ -186,7 +186,15 @@ namespace EVVONEX.Core
                 {
                     if (loadedFinish != null)
                     {
-                        byte[] decrtpyDatas = AES.AESDecrypt(url, contant.bytes, versionkey);
+                        byte[] decrtpyDatas = null;
+                        try
+                        {
+                            decrtpyDatas = AES.AESDecrypt(url, contant.bytes, versionkey);
+                        }
+                        catch (System.Exception e)
+                        {
+                            CustomDebug.LogError(e.Message);
+                        }
                         loadedFinish(url, decrtpyDatas);
                     }
 

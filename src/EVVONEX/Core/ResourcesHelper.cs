@@ -52,6 +52,8 @@ namespace EVVONEX.Core
             for (int i = 0; i < orders.Length; i++)
             {
                 currentState = EDownloadState.downloading;
+                inputurl = Md5.ChangeFileNameToMd5(url, null, true);
+                versionkey = AES.NewVersionKey;
                 string wwwPath = null;
 
                 EFileSources typeSources = (EFileSources)(byte)orders[i];
@@ -85,8 +87,16 @@ namespace EVVONEX.Core
                     // is read straight from the download.
                     if(AES.NeedAES && AES.EncodeCode == AES.EncodeCodeType.AllRes)
                     {
-                        byte[] afterDecode = AES.AESDecrypt(url, contant.bytes, versionkey);
-                        AssetBundleCreateRequest abcr = AssetBundle.LoadFromMemoryAsync(afterDecode);
+                        byte[] afterDecode = null;
+                        try
+                        {
+                            afterDecode = AES.AESDecrypt(url, contant.bytes, versionkey);
+                        }
+                        catch (System.Exception e)
+                        {
+                            CustomDebug.LogError(e.Message);
+                        }
+                        AssetBundleCreateRequest abcr = afterDecode != null ? AssetBundle.LoadFromMemoryAsync(afterDecode) : null;
                         yield return abcr;
                         if(abcr!=null && abcr.assetBundle!=null && abcr.isDone)
                         {
