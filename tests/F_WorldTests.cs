@@ -197,6 +197,7 @@ public class F_WorldTests
             Assert.Equal(new Vector3(13, 0, 13), guard.Pos);
             Assert.NotNull(monster.ActStateControl);
             GameObject monsterGO = monster.ActEntity;
+            GameObject monsterModel = monster.InnerGO;
 
             Assert.Equal("山贼", monster.ActData.NickName);
 
@@ -225,6 +226,15 @@ public class F_WorldTests
             Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(GameServer.MonsterUid) == null && ActorManager.Instance.GetActorByUID(777) == null));
             Assert.True(FWorld.Run(() => monsterGO == null, 3), "the monster's object stayed");
             Assert.NotNull(ActorManager.Instance.GetActorByUID(GameServer.GuardUid));
+
+            // Its model went back to the pool. Once the collection and the guard's mount (models of
+            // that kind) leave too and none is taken for ActorInPoolClearTime, the pool frees them.
+            Assert.True(monsterModel != null, "the monster's model was not pooled");
+            leave = new LeaveViewRsp();
+            leave.uidList.Add(802);
+            leave.uidList.Add(GameServer.GuardUid);
+            FWorld.Push(EProtocol.LeaveViewRsp, leave);
+            Assert.True(FWorld.Run(() => monsterModel == null, 30), "the pool was never cleared");
         }
         finally
         {

@@ -94,7 +94,7 @@ namespace EVVONEX.Core
             GameObject go = null;
             if (actorPool.Count == 0)
             {
-                CombineFirstOne();
+                RecycleGO(CombineFirstOne());
             }
 
             if (actorPool.Count == 1)
@@ -186,6 +186,7 @@ namespace EVVONEX.Core
             {
                 CustomDebug.Log.Invoke("#####################合并有误");
             }
+            entityInUsedCount++;
             InsGoAndFillToPool(new1);
             return new1;
         }
@@ -230,6 +231,7 @@ namespace EVVONEX.Core
         private void InsGoAndFillToPool(GameObject insGO)
         {
             GameObject go1 = InsGo(insGO);
+            entityInUsedCount++;
             RecycleGO(go1);
         }
 
