@@ -226,7 +226,7 @@ namespace EVVONEX.Core
             if (aiAgent != null)
             {
                 aiAgent.OnDestroy();
-                aiAgent = null;
+                this.actor.aiAgent = null;
             }
         }
 
