@@ -929,6 +929,7 @@ namespace EVVONEX.Core
 				for (int i = nextStartIndex; i < lstActors.Count; i++)
 				{
 					Actor actor = lstActors[i];
+					nextStartIndex = i + 1;
 					if (actor == null)
 						continue;
 					if (actor.IsUnderPlayControl) {
