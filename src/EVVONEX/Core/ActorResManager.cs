@@ -131,6 +131,10 @@ public class ActorResManager  {
     /// </summary>
     public void RecycleActor(ActorEntityRecycleRequest recycleRequest)
     {
+        if (null == actorCombinedPoolList)
+        {
+            return;
+        }
         ActorCombinedPool target = FindActorCombinedInPool(recycleRequest);
         if (null == target)
         {
