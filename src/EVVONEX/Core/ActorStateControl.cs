@@ -1038,8 +1038,19 @@ public class ActorStateControl : MonoBehaviour
 			// after its frame update has run.
 			if (nextToDoState != ECharactorStateECont.NoneState && HasNoMissonToDo())
 			{
-				ChangeCharactorState(nextToDoState, -1);
-				nextToDoState = ECharactorStateECont.NoneState;
+				bool done;
+				if (nextToDoState == ECharactorStateECont.DieState)
+				{
+					done = Die(new DieMotionCommand());
+				}
+				else
+				{
+					done = ChangeCharactorState(nextToDoState, -1);
+				}
+				if (done)
+				{
+					nextToDoState = ECharactorStateECont.NoneState;
+				}
 			}
 			
 		}
