@@ -47,6 +47,8 @@ namespace EVVONEX.Core
             SkillAlarmIns saIns = TryGetFromPool(saq);
             if (saIns != null)
             {
+                saIns.pos = saq.pos;
+                saIns.dir = saq.dir;
                 saIns.Reused();
                 return saIns;
             }          
@@ -143,15 +145,17 @@ namespace EVVONEX.Core
                 return null;
             }
             SkillAlarmIns targetIns = null;
+            float reqMiniDis = Mathf.Max(0, req.miniDis);
+            float reqMaxDis = req.maxDis + (req.maxDis - reqMiniDis) * AlarmManager.sizeScale;
             for (int i = 0; i < alarmPool.Count; ++i)
             {
                 SkillAlarmIns theIns = alarmPool[i];
-                // Compares the instance's stored fields with the raw request values using exact
-                // float equality.
+                // Compares the instance's stored fields with the request values, adjusted the same
+                // way as when an instance is created, using exact float equality.
                 if (theIns.lastTime == req.lastTime &&
                     theIns.theAlarmType == req.theAlarmType &&
-                    theIns.miniDis == req.miniDis &&
-                    theIns.maxDis == req.maxDis &&
+                    theIns.miniDis == reqMiniDis &&
+                    theIns.maxDis == reqMaxDis &&
                     theIns.width == req.width)
                 {
                     targetIns = theIns;
