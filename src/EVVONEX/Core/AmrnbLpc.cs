@@ -81,7 +81,7 @@ namespace EVVONEX.Core
                     alp = 0.01f;
             }
             // The latest filter is saved so it can be used later.
-            AmrnbTool.floatCp(ref state.old_A, A, 11, 0);
+            AmrnbTool.floatCp(ref state.old_A, A, 11, offset);
         }
 
         public static void lpc(CodAmrState state, ref float[] a)
