@@ -26,8 +26,9 @@ namespace EVVONEX.Core
 
         public override int JudgeCondition()
         {
-            // Reads belongActor without a null check, so this state needs the owner to be
-            // resolved.
+            // Falls back to idle while the owner is not yet resolved.
+            if (belongActor == null)
+                return (int)EAIState.Idle;
             float dis = Vector3.Distance(player.Pos, belongActor.Pos);
             // Distance is checked before the owner's skill state, so staying close to the owner
             // outranks joining in a skill.
