@@ -92,6 +92,10 @@ namespace EVVONEX.Core
         void InitText()
         {
             textComp = transform.GetComponentInChildren<Text>();
+            if (textComp == null)
+            {
+                return;
+            }
             // Font size scales with screen height (base 720) and with the button height against 85
             // reference units: at height 720 a 170-tall button doubles the font.
             float x = buttonView.GetSize().y/ ((UIRoot.screenHight/720)*85);

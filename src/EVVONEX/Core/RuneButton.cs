@@ -12,7 +12,10 @@ namespace EVVONEX.Core
             : base(bv, bvo)
         {
             // Lifts the label 8 units above centre.
-            textComp.transform.localPosition = new Vector3(0, 8, 0);
+            if (textComp != null)
+            {
+                textComp.transform.localPosition = new Vector3(0, 8, 0);
+            }
         }
 
         int picID;
