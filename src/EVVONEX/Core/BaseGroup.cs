@@ -214,11 +214,14 @@ namespace EVVONEX.Core
                     currentBaseSkill.EndSkill();
                     if (HasMotionToContinue(nextMotion))
                     {
-                        // No null check is done here, unlike HandlePressDown, so a follow-up ID
-                        // that is not in the group throws.
+                        // A follow-up ID that is not in the group ends the chain.
                         BaseSkill bs = GetBaseSkillByID(nextMotion.toPlaySkillID);
-                        StartCallback(groupIndex, bs.MotionIndex);
-                        return 0;
+                        if (bs != null)
+                        {
+                            StartCallback(groupIndex, bs.MotionIndex);
+                            return 0;
+                        }
+                        return 1;
                     }
                     else
                     {
