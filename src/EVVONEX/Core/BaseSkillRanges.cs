@@ -184,11 +184,11 @@ namespace EVVONEX.Core
         {
             RunningSkillRange rsr = runningSkillRangeArray[index];
             int parentID = rsr.parentID;
-            // A child area with a parent always passes, whatever the parent's result.
+            // A child area with a parent passes only when the parent's check passes.
             if (parentID > 0)
             {
                 bool result = CheckParent(parentID);
-                return true;
+                return result;
             }
             else
             {
@@ -214,7 +214,7 @@ namespace EVVONEX.Core
                 if (parentID > 0)
                 {
                     bool result = CheckParent(parentID);
-                    return true;
+                    return result;
                 }
                 else
                 {
