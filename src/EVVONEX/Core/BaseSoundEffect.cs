@@ -183,6 +183,10 @@ namespace EVVONEX.Core
 
         private void DestroySound(RunningSoundEffect be)
         {
+            if (be.audioInstance != null)
+            {
+                AudioManager.Instance.StopSound(be.audioInstance);
+            }
             be.audioInstance = null;
             be.isPlaying = false;
         }
