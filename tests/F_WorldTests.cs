@@ -457,6 +457,11 @@ public class F_WorldTests
             Actor second = BattleTargetManager.Instance.LockedTarget;
             Assert.True((second == m0 || second == m1) && second != first, "tab did not switch");
             Assert.Same(second, BattleTargetManager.Instance.GetTarget());
+            // Two quick tabs: back to the first, then, with both picked within the last second,
+            // round to the second again.
+            PlayerIToAController.Instance.TabButtonPress();
+            PlayerIToAController.Instance.TabButtonPress();
+            Assert.True(BattleTargetManager.Instance.LockedTarget == second, "tab did not wrap");
 
             // The guard's skill 46001 (a circle reaching 3 + the target's radius) hits 801 beside it,
             // not 802, the other monster or the player farther off.

@@ -965,8 +965,9 @@ namespace EVVONEX.Core
             {
                 whileCount++;
                 var enemyToFindTemp = FindHighestPriorityActors(ref level, level);
+                int countBeforeFilter = enemyToFindTemp.Count;
                 enemyToFind = FilterActorsByTabList(enemyToFindTemp);
-                if (enemyToFindTemp.Count > 0 && enemyToFind.Count != enemyToFindTemp.Count)
+                if (countBeforeFilter > 0 && enemyToFind.Count != countBeforeFilter)
                 {
                     IsSomeoneDetained = true;
                 }
@@ -1663,6 +1664,7 @@ namespace EVVONEX.Core
 
         public void DrawTarget(Actor actor)
         {
+            uint previousActorID = targetActorID;
 
             if (actor == null)
             {
@@ -1674,14 +1676,14 @@ namespace EVVONEX.Core
             }
 
             Actor target = ActorManager.Instance.GetActorByUID(targetActorID);
-            if (target != null)
+            if (target != null && targetActorID != previousActorID)
             {
                 if (target.ActData.ActorType == EActorType.Monster)
                 {
                     if (mat != null)
                     {
                         // _Type is 2 for monsters, 1 for players and 0 for NPCs; other actor types
-                        // keep the previous value. Each call restarts the fade from alpha 0.
+                        // keep the previous value. A new target restarts the fade from alpha 0.
                         mat.SetFloat("_Type", 2);
                         lastAlpha = 0f;
                         mat.SetColor("_MainColor", new Color(1, 1, 1, lastAlpha));
