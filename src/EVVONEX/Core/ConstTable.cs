@@ -2,6 +2,7 @@ using CusProtobuf;
 using EVVONEX.Net;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace EVVONEX.Core
 {
@@ -76,7 +77,7 @@ namespace EVVONEX.Core
             string enterBattle = ConstTable.GetContentByID(7012);
             if (!string.IsNullOrEmpty(enterBattle))
             {
-                enterBattleTime = Single.Parse(enterBattle);
+                enterBattleTime = Single.Parse(enterBattle, CultureInfo.InvariantCulture);
             }
             else
             {
@@ -124,7 +125,7 @@ namespace EVVONEX.Core
             string enterBattle = ConstTable.GetContentByID(50300);
             if (!string.IsNullOrEmpty(enterBattle))
             {
-                Config.RushDisParm = Single.Parse(enterBattle);
+                Config.RushDisParm = Single.Parse(enterBattle, CultureInfo.InvariantCulture);
             }
         }
 
@@ -133,7 +134,7 @@ namespace EVVONEX.Core
             string enterBattle = ConstTable.GetContentByID(50301);
             if (!string.IsNullOrEmpty(enterBattle))
             {
-                Config.RushStartDis = Single.Parse(enterBattle);
+                Config.RushStartDis = Single.Parse(enterBattle, CultureInfo.InvariantCulture);
             }
         }
 
