@@ -231,6 +231,10 @@ namespace EVVONEX.Core
                     FontLab.Instance.RequestRes(rq);
                 }
             } 
+            if (depResState.Length == 0)
+            {
+                DoWhenFinish();
+            }
         }
 
         /// <summary>
@@ -239,8 +243,8 @@ namespace EVVONEX.Core
         /// </summary>
         void LoadFinish(string theName, System.Object oj)
         {
-            // With duplicate names only the first matching slot is ever marked. The later
-            // duplicates stay unfinished.
+            // With duplicate names each callback marks the first matching slot that is still
+            // unfinished.
             int index = FindDetail(theName);
             if (index > -1)
             {
@@ -268,7 +272,7 @@ namespace EVVONEX.Core
             {
                 DepResStateDetial sd = depResState[i];
                 bool res = sd.IsThis(name);
-                if (res)
+                if (res && !sd.IsDepFinish)
                 {
                     return i;
                 }
@@ -364,6 +368,14 @@ namespace EVVONEX.Core
                 {
                     string theName = depAnimationclip[i];
                     AnimationClipLab.Instance.RemoveRes(theName);
+                }
+            }
+            if (depFont != null)
+            {
+                for (int i = 0; i < depFont.Length; i++)
+                {
+                    string theName = depFont[i];
+                    FontLab.Instance.RemoveRes(theName);
                 }
             }
         }
