@@ -193,11 +193,12 @@ namespace EVVONEX.Core
             //获取 玩家和锁定目标之间的向量
             Vector3 targetDir = this.focusTargetPos - lookTrans.position;
 
-            // Separation is floored at 7, so the framing length is at least 7*1.6 = 11.2.
+            // Separation is floored at 7, so the framing length is at least 7*1.6 = 11.2 before
+            // the zoom ratio scales it.
             dis = Mathf.Max(dis, 7f);
 
             //给予一定倍数
-            float length = dis * 1.6f;
+            float length = dis * 1.6f * this.Ratio;
 
             Vector3 camToLookDir = camTrans.position - lookTrans.position;
             float camToLookDis = Mathf.Sqrt(Mathf.Pow(camToLookDir.x, 2)+ Mathf.Pow(camToLookDir.z, 2));
