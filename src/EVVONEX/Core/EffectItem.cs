@@ -45,10 +45,14 @@ namespace EVVONEX.Core
                 EffectResManager.Instance.RecycleEffect(effectName, realGO);
                 realGO = null;
             }
-            // If the parent no longer exists, the loaded object is kept without being parented.
+            // If the parent no longer exists, the loaded object goes straight back to the pool.
             if (GO == null)
             {
-                realGO = oj as GameObject;
+                GameObject loadedGO = oj as GameObject;
+                if (loadedGO != null)
+                {
+                    EffectResManager.Instance.RecycleEffect(effectName, loadedGO);
+                }
                 return;
             }
             if (oj != null)
