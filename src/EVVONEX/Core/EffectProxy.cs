@@ -281,7 +281,7 @@ namespace EVVONEX.Core
         //检测是否超过池
         public bool CanRecycle(EffectItem ei)
         {
-            // Returns false before Init. Returns true when no pool exists for the name, and true
+            // Returns false before Init and when no pool exists for the name, and true
             // while the pool holds fewer than maxInPool items.
             if (effectPoolContainerList != null)
             {
@@ -289,7 +289,7 @@ namespace EVVONEX.Core
                 EffectPoolContainer ci = GetPoolContainerByName(efectname);
                 if (ci == null)
                 {
-                    return true;
+                    return false;
                 }
 
                 if (ci.Count >= maxInPool)
