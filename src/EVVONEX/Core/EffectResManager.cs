@@ -73,8 +73,8 @@ namespace EVVONEX.Core
 
             string infoRelate = PathManager.EffectResInfoPath(effectGOName);
             EffectResStack stack = GetStackByName(effectGOName, false);
-            // Info is loaded only when there is no stack yet, or when DestroyEffect deactivated
-            // it. Further requests for an active stack just wait in the queue.
+            // Info is loaded only when there is no stack yet, or when it was deactivated. Further
+            // requests for an active stack just wait in the queue.
             if (stack == null || !stack.IsActive)
             {
                 stack = GetStackByName(effectGOName, true);
@@ -90,16 +90,15 @@ namespace EVVONEX.Core
         /// <param name="go">游戏物体</param>
         public void RecycleEffect(string effectGOName, GameObject go)
         {
-            // Returns null only before Init or after Destroy, because autoCreate builds the stack
-            // otherwise.
-            EffectResStack poolStack = GetStackByName(effectGOName, true);
+            // Returns null before Init, after Destroy, or when no stack exists for the name.
+            EffectResStack poolStack = GetStackByName(effectGOName, false);
             if (poolStack == null)
             {
                 Log.Invoke(effectGOName + "的特效池找不到");
                 return;
             }
             // The bottom entry is the prefab itself, so only the entries above it are instances.
-            if (poolStack.Count > maxCount)
+            if (poolStack.Count > maxCount || !poolStack.IsActive)
             {
                 GameObject.Destroy(go);
             }
@@ -188,12 +187,21 @@ namespace EVVONEX.Core
             if (oj == null)
             {
                 Log.Invoke("relatePath:" + relatePath + "组装不出");
+                EffectResStack failedStack = GetStackByName(Path.GetFileNameWithoutExtension(relatePath), false);
+                if (failedStack != null && failedStack.Count == 0)
+                {
+                    failedStack.SetActive(false);
+                }
                 return;
             }
             // The stack key is the file name without extension, which must equal the requested
             // ResName.
             string name = Path.GetFileNameWithoutExtension(relatePath);
             EffectResStack stack = GetStackByName(name, true);
+            if (stack == null)
+            {
+                return;
+            }
 
             GameObject pro = oj as GameObject;
             // Only an empty stack takes the prefab, so it stays at the bottom and repeated loads
