@@ -19,7 +19,9 @@ namespace EVVONEX.Core
 
         public override int JudgeCondition()
         {
-            // Throws if the owner was never found, since belongActor is not checked here.
+            // Stays idle while the owner is missing.
+            if (belongActor == null)
+                return (int)EAIState.Idle;
             float dis = Vector3.Distance(player.Pos, belongActor.Pos);
             if (dis > aiSharedData.idleDis)
                 return (int)EAIState.Move;
