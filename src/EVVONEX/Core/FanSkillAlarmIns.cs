@@ -46,10 +46,17 @@ namespace EVVONEX.Core
                 minPointArr[i] = minPos;
             }
             points = new Vector3[(size + 1) * 2];
-            // Stepping by 4, slots are written only while a whole group fits. For example, 18
-            // segments give 38 slots, and groups are written up to index 35.
-            for (int i = 0; i <= points.Length - 3; i += 4)
+            // Stepping by 4, whole groups are written while they fit, and a leftover pair holds the
+            // last outer and inner points. For example, 18 segments give 38 slots: groups up to
+            // index 35, then the pair at 36 and 37.
+            for (int i = 0; i < points.Length; i += 4)
             {
+                if (i + 3 >= points.Length)
+                {
+                    points[i] = maxPointArr[i / 2];
+                    points[i + 1] = minPointArr[i / 2];
+                    continue;
+                }
                 points[i] = maxPointArr[i / 2];
                 points[i + 1] = maxPointArr[i / 2 + 1];
                 points[i + 2] = minPointArr[i / 2];
@@ -85,7 +92,7 @@ namespace EVVONEX.Core
                     indexs[i + 8] = ClampInBound(index + 4);
                     indexs[i + 9] = ClampInBound(index + 4);
                     indexs[i + 10] = ClampInBound(index + 3);
-                    indexs[i + 11] = ClampInBound(index + 6);
+                    indexs[i + 11] = ClampInBound(i + 12 < indexs.Length ? index + 6 : index + 5);
                 }
                 index += 4;
             }
@@ -108,7 +115,7 @@ namespace EVVONEX.Core
             uvs = new Vector2[(size + 1) * 2];
             for (int i = 0; i < uvs.Length; ++i)
             {
-                if (i % 4 == 0 || i % 4 == 1)
+                if ((i % 4 == 0 || i % 4 == 1) && !(i % 4 == 1 && i == uvs.Length - 1))
                 {
                     uvs[i] = new Vector2(0, 1);
                 }
