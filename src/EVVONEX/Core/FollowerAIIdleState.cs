@@ -28,7 +28,9 @@ namespace EVVONEX.Core
 
         public override int JudgeCondition()
         {
-            // Throws if the owner is null, as belongActor is not checked here.
+            // With no owner there is nothing to follow, so stay idle.
+            if (belongActor == null)
+                return (int)EAIState.Idle;
             float dis = Vector3.Distance(player.Pos, belongActor.Pos);
             // Range is checked first, so catching up beats casting a skill.
             if (dis > aiSharedData.idleDis)
