@@ -20,6 +20,8 @@ public class D_SettingsTests
         try
         {
             Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.Equal(1, GameSetting.GetHangUpViewFieldOpened());
+            GameSetting.SetHangUpViewFieldOpened(0);
             GameSetting.SetBGMVolume(0.25f);
             GameSetting.SetDisplayLevel(2);
             GameSetting.SetShowTitle(0);
@@ -32,6 +34,7 @@ public class D_SettingsTests
             Assert.Equal(0.25f, GameSetting.GetBGMVolume());
             Assert.Equal(2, GameSetting.GetDisplayLevel());
             Assert.Equal(0, GameSetting.GetShowTitle());
+            Assert.Equal(0, GameSetting.GetHangUpViewFieldOpened());
             Assert.Equal(0.25f, PlayerPrefs.GetFloat("BGMVolumeString"));
         }
         finally

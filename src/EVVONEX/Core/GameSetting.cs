@@ -434,7 +434,7 @@ namespace EVVONEX.Core
 
         /// <summary>
         /// For each option, a missing key gets its default written first, and the setter then
-        /// applies it. HangUpViewFieldOpened is not read here, so it stays 0 until set.
+        /// applies it.
         /// </summary>
         static void LoadSetting()
         {
@@ -516,6 +516,16 @@ namespace EVVONEX.Core
             {
                 PlayerPrefs.SetInt(ShowFXString, defaultShowFX);
                 isShowFX = defaultShowFX;
+            }
+
+            if (PlayerPrefs.HasKey(HangUpViewFieldOpenedString))
+            {
+                HangUpViewFieldOpened = PlayerPrefs.GetInt(HangUpViewFieldOpenedString);
+            }
+            else
+            {
+                PlayerPrefs.SetInt(HangUpViewFieldOpenedString, defaultHangUpViewFieldOpened);
+                HangUpViewFieldOpened = defaultHangUpViewFieldOpened;
             }
 
             if (PlayerPrefs.HasKey(ShowTitleString))
