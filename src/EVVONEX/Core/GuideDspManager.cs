@@ -215,7 +215,6 @@ namespace EVVONEX.Core
             int triggerIndex = -1;
             string removeID = null;
             GameObject[] guideObjArray = null;
-            this.currentGuideType = EDspType.Guide;
             string canvasName = canName;
             UICompInstance compInstance = null;
             bool isReady = this.FindUICompInstanceByCanvasName(canvasName, ref compInstance);
@@ -343,6 +342,7 @@ namespace EVVONEX.Core
                     }
                     return false;
                 }
+                this.currentGuideType = EDspType.Guide;
                 // The skip button is shown only once the guide has fully succeeded.
                 if (this.skipKeeper != null)
                 {
@@ -691,7 +691,7 @@ namespace EVVONEX.Core
             if (!string.IsNullOrEmpty(this.cacheToShowInfo.canvasName))
             {
                 // The queued request is retried every frame for one second. After that it is
-                // dropped and the state goes back to None.
+                // dropped, and the state goes back to None unless an unlock animation is playing.
                 if (Time.time < (this.cacheToShowInfo.startTime + 1f))
                 {
                     if (this.IsCanvasReady(this.cacheToShowInfo.canvasName, this.cacheToShowInfo.compname))
@@ -707,8 +707,11 @@ namespace EVVONEX.Core
                 {
                     this.cacheToShowInfo.canvasName = null;
                     this.cacheToShowInfo.compname = null;
-                    this.currentGuideType = EDspType.None;
-                    this.clonedGO = null;
+                    if (this.clonedGO == null)
+                    {
+                        this.currentGuideType = EDspType.None;
+                        this.clonedGO = null;
+                    }
                 }
             }
             if ((this.clonedGO != null) && (this.currentGuideType == EDspType.OpenModule))
@@ -846,6 +849,10 @@ namespace EVVONEX.Core
                 {
                     string name = compNameArray[i];
                     UIComponent component = showcanvas.GetViewByID(name);
+                    if (component == null)
+                    {
+                        return Vector4.zero;
+                    }
                     RectTransform rect = component.GetComponent<RectTransform>();
                     if (rect != null)
                     {
