@@ -290,9 +290,9 @@ namespace EVVONEX.Core
         {
             if (guideState != EGuideState.Active)
             {
-                // While blocked this runs every frame, so the command is posted on each retry
-                // until the canvas shows.
-                if (!string.IsNullOrEmpty(commandToSend))
+                // While blocked this runs every frame; the command is posted only on the first
+                // attempt, not on each retry until the canvas shows.
+                if (!isBlockingActive && !string.IsNullOrEmpty(commandToSend))
                 {
                     NotificationManager.Instance.PostCommand(commandToSend);   
                 }
