@@ -14,9 +14,9 @@ namespace EVVONEX.Core
             long increment = 12345;
             long modulus = 2147483648;
             
-            rseed =rseed * multiplier + increment;
-            long result = rseed / modulus;
-            result = (long)((float)result / modulus * 10000);
+            rseed = (rseed * multiplier + increment) & (modulus - 1);
+            long result = rseed;
+            result = (long)((double)result / modulus * 10000);
             
             return result;
         }
