@@ -44,8 +44,8 @@ namespace EVVONEX.Core
             // to the newer callback and sign.
             this.sign = sign;
             this.callBack = callBack;
-            // fileName is relative, e.g. "a.png" becomes persistentDataPath plus "/a.png".
-            string url = Application.persistentDataPath + "/" + fileName;
+            // fileName is relative, e.g. "a.png" becomes a file URL to persistentDataPath plus "/a.png".
+            string url = "file://" + Application.persistentDataPath + "/" + fileName;
             MainUpdate.Instance.StartCoroutine(HttpGetTexture(url));
         }
 
