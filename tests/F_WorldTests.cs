@@ -201,17 +201,20 @@ public class F_WorldTests
 
             Assert.Equal("山贼", monster.ActData.NickName);
 
-            // Another monster, a snare, a collection, a dropped item and the guard on mount 1.
+            // Another monster, a snare, a collection, a dropped item, one without an effect (7001 has
+            // no fx1) and the guard on mount 1.
             FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { FWorld.Monster(777, new Vector3(20, 0, 20)),
                 Other(801, EActorType.Snare, new PActorPropSet { snareProp = new PSnareProp { snareId = 1 } }),
                 Other(802, EActorType.Collection, new PActorPropSet { collectProp = new PCollectProp { collectId = 1 } }),
-                Other(803, EActorType.Item, new PActorPropSet { itemProp = new PItemProp { itemId = 7002 } }) } });
+                Other(803, EActorType.Item, new PActorPropSet { itemProp = new PItemProp { itemId = 7002 } }),
+                Other(804, EActorType.Item, new PActorPropSet { itemProp = new PItemProp { itemId = 7001 } }) } });
             SyncActorPropRsp sync = new SyncActorPropRsp();
             sync.updateList.Add(new PActorPropUpdate { uid = guard.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { mountId = 1 } } });
             FWorld.Push(EProtocol.SyncActorPropRsp, sync);
             Actor another = null;
             Assert.True(FWorld.Run(() => (another = ActorManager.Instance.GetActorByUID(777)) != null && another.IsEntityCreated
                 && new uint[] { 801, 802, 803 }.All(u => ActorManager.Instance.GetActorByUID(u) != null && ActorManager.Instance.GetActorByUID(u).InnerGO != null)
+                && ActorManager.Instance.GetActorByUID(804) != null && ActorManager.Instance.GetActorByUID(804).IsEntityCreated
                 && guard.propOnAct.IsRiderCreate), "not all in view: " + FWorld.LogText);
             Assert.Equal(2u, ActorManager.Instance.GetActorByUID(802).EntityID);
             // The collection's plate shows its name in the anger format.
@@ -233,8 +236,10 @@ public class F_WorldTests
             leave = new LeaveViewRsp();
             leave.uidList.Add(802);
             leave.uidList.Add(GameServer.GuardUid);
+            leave.uidList.Add(804);
             FWorld.Push(EProtocol.LeaveViewRsp, leave);
             Assert.True(FWorld.Run(() => monsterModel == null, 30), "the pool was never cleared");
+            Assert.Null(ActorManager.Instance.GetActorByUID(804));
         }
         finally
         {

@@ -101,7 +101,10 @@ namespace EVVONEX.Core
             actor.InnerGO = innerGO;
 
             // The effect is shrunk to 0.3 of its size, so every axis of scale becomes 0.3.
-            innerGO.transform.localScale = Vector3.one * 0.3f;
+            if (innerGO != null)
+            {
+                innerGO.transform.localScale = Vector3.one * 0.3f;
+            }
 
             actor.IsEntityCreated = true;
 
@@ -132,7 +135,10 @@ namespace EVVONEX.Core
 
                 rootGO = actor.ActEntity;
                 // Unparented so that destroying the root leaves the effect object to StopEffect.
-                innerGO.transform.SetParent(null); //解除关联关系
+                if (innerGO != null)
+                {
+                    innerGO.transform.SetParent(null); //解除关联关系
+                }
 
                 if (actor.ActStateControl != null)
                 {
