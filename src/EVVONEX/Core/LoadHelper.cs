@@ -148,6 +148,8 @@ namespace EVVONEX.Core
             for (int i = 0; i < orders.Length; i++)
             {
                 currentState = EDownloadState.downloading;
+                inputurl = Md5.ChangeFileNameToMd5(url);
+                versionkey = AES.NewVersionKey;
                 string wwwPath = null;
                 EFileSources typeSources = (EFileSources)orders[i];
 
