@@ -177,10 +177,11 @@ namespace EVVONEX.Core
                     {
                         bShowTip = false;
                         // bShowTip is cleared before the callback so the callback can open a new
-                        // prompt. onFinish is cleared after it, so a callback set inside onFinish
-                        // is thrown away.
-                        onFinish();
+                        // prompt. onFinish is cleared before it too, so a callback set inside
+                        // onFinish is kept.
+                        BaseDelegate callback = onFinish;
                         onFinish = null;
+                        callback();
                     }
                 }
             }
