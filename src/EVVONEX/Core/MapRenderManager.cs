@@ -259,9 +259,15 @@ namespace EVVONEX.Core
 			}
 
 			// Only the active camera is retargeted. Both cameras can end up holding the same
-			// texture.
+			// texture, so only the active camera is left enabled.
 			Camera cam = GetCurrentActiveCam();
 			cam.targetTexture = renderTexture;
+			cam.enabled = true;
+			Camera otherCam = (cam == fullMapCam) ? smallMapCam : fullMapCam;
+			if(otherCam != null)
+			{
+				otherCam.enabled = false;
+			}
 		}
 
 		public Vector3 GetBigMapCameraPosition
