@@ -39,6 +39,7 @@ namespace EVVONEX.Core
         private EntityVO cacheEntityVO;
 
         private bool needFx;
+        private int skinRequestSerial;
 
         public bool IsInUse { get; set; }
         public GameObject GO { get { return innerGO; } }
@@ -64,6 +65,7 @@ namespace EVVONEX.Core
             this.needFx = needFx;
             IsInUse = true;
             needRecycle = false;
+            ++skinRequestSerial;
             this.auto = auto;
             if (innerGO != null)
             {
@@ -104,6 +106,8 @@ namespace EVVONEX.Core
             }
             cacheEntityVO = entityVO;
             boneName = entityVO.boneName;
+            partNames = null;
+            orgParts = null;
             if (entityVO.partNames != null)
             {
                 if (entityVO.partNames.Count > 0)
@@ -145,9 +149,25 @@ namespace EVVONEX.Core
             }
             // pNames is sent as given, so an empty array is passed on even though partNames
             // becomes null.
-            ActorResRequest actor = new ActorResRequest(bone, pNames, new LoadResFinishDelegate(OnActorSkinCreated));
+            int serial = ++skinRequestSerial;
+            string[] requestedParts = partNames;
+            ActorResRequest actor = new ActorResRequest(bone, pNames, new LoadResFinishDelegate((n, o) => OnRequestedSkinCreated(n, o, serial, bone, requestedParts)));
             ActorResManager.Instance.CombineActorRequest(actor);
 
+        }
+
+        private void OnRequestedSkinCreated(string name, object oj, int serial, string bone, string[] parts)
+        {
+            if (serial != skinRequestSerial)
+            {
+                GameObject stale = oj as GameObject;
+                if (stale != null)
+                {
+                    ActorResManager.Instance.RecycleActor(new ActorEntityRecycleRequest(bone, parts, stale));
+                }
+                return;
+            }
+            OnActorSkinCreated(name, oj);
         }
 
         public void OnDelayUpdate()
@@ -334,6 +354,7 @@ namespace EVVONEX.Core
                 else
                 {
                     CustomDebug.Log.Invoke("换装数据有空,不全");
+                    toChangeNameArray = partNames;
                     if (actorSkinCreated != null)
                     {
                         string resName1 = boneName;
