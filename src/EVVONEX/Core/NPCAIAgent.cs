@@ -67,15 +67,15 @@ namespace EVVONEX.Core
         bool UpdateOnClick()
         {
             // Once clickState is 0, clicks are ignored. Nothing shown here sets clickState to 0,
-            // so clicks keep firing with group -1.
+            // so clicks keep firing with the configured click story.
             if(clickState == 0)
             {
                 return false;
             }
             if (toClickDirty)
             {
-                // clickState is passed as the story group, not toPlayIDOnGetClick.
-                ToPlayStroy(clickState);
+                // toPlayIDOnGetClick is passed as the story group.
+                ToPlayStroy((int)toPlayIDOnGetClick);
                 toClickDirty = false;
                 return true;
             }
@@ -125,9 +125,8 @@ namespace EVVONEX.Core
 
         private void ActiveCloseState()
         {
-            // The story plays with the state before the update, so the first entry uses group -1
-            // and later entries use group 0.
-            ToPlayStroy(closeState);
+            // Every entry plays the configured close story.
+            ToPlayStroy((int)toPlayIDOnGetClose);
             closeState = 1;
         }
 
