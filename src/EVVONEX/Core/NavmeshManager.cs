@@ -91,6 +91,10 @@ namespace EVVONEX.Core
             {
                 long nearestPoly = 0;
                 _navMeshQuery.FindNearestPoly(point, localExtern, filter, ref nearestPoly, ref localNearestPt);
+                if (nearestPoly == 0)
+                {
+                    return point;
+                }
                 return new Vector3(localNearestPt[0], localNearestPt[1], localNearestPt[2]);
             }
             // Vector3.zero doubles as the "not loaded" result, so it cannot be told apart from a
