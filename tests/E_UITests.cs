@@ -467,6 +467,21 @@ public class E_UITests
             Assert.Equal("abcdef", input.GetInputTextContent());
             input.ClearText();
             Assert.Equal("", input.GetInputTextContent());
+
+            // As Lua sets a password field on a label (with its font, as in the game): the label
+            // shows stars, and the field keeps its text when it is activated again.
+            ins.Show();
+            TextView label = ins.GetTextViewByID("view_title");
+            label.textComp.font = new Font("Arial");
+            input.SetTextComp(label);
+            input.SetAsPassword(true);
+            input.SetText("abc");
+            input.SetInputActive(true);
+            EngineLoop.Frame();
+            Assert.Equal("***", label.textComp.text);
+            input.SetInputActive(false);
+            input.SetInputActive(true);
+            Assert.Equal("abc", input.GetInputTextContent());
         }
         finally
         {

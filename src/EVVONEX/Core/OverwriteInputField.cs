@@ -115,7 +115,7 @@ namespace EVVONEX.Core
                 }
             }
 
-            if (m_TextComponent != null)
+            if (m_TextComponent != null && string.IsNullOrEmpty(m_Text))
             {
                 text = m_TextComponent.text;
                 m_Text = m_TextComponent.text;
@@ -473,7 +473,7 @@ namespace EVVONEX.Core
                     }
                 }
             }
-            m_TextComponent.text = m_Text;
+            UpdateCurrentLabel();
             if (m_Keyboard.done && m_Keyboard.wasCanceled)
             {
                 OnDeselect(null);
