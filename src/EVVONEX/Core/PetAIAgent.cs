@@ -44,7 +44,7 @@ namespace EVVONEX.Core
             PetData data = actor.ActData as PetData;
             uint belongID = data.BelongID;
             // belongTarget can be null if the owner is not loaded yet. UpdatePickState
-            // dereferences it, so the owner must exist when the pet is constructed.
+            // then leaves auto-pick disabled.
             this.belongTarget = ActorManager.Instance.GetActorByUID(belongID);
             UpdatePickState();
             currentPetState = EPetState.Idle;
@@ -92,7 +92,7 @@ namespace EVVONEX.Core
                 petPickState = null;
             }
             bool needPickState = false;
-            if (belongTarget.CheckAndUpdateAutoPickPet())
+            if (belongTarget != null && belongTarget.CheckAndUpdateAutoPickPet())
             {
                 needPickState = true;
             }
