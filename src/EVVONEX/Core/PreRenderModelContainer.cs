@@ -330,6 +330,12 @@ namespace EVVONEX.Core
 
                 List<string> oldNames = currentPreciewModel.partNames;
 
+                if (oldNames == null)
+                {
+                    oper = 2;
+                    oldNames = new List<string>();
+                }
+
                 for (int i = 0; i < oldNames.Count; i++)
                 {
                     string oldName = oldNames[i];
@@ -355,6 +361,7 @@ namespace EVVONEX.Core
             // Assigned before ShowNew and ChangeSkin, because their callbacks and ApplyCamData
             // read currentPreciewModel.
             currentPreciewModel = previewModelInfo;
+            aniType = previewModelInfo.aniType;
             if (oper == 1)
             {
                 ShowNew(currentPreciewModel);
