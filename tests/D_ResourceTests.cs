@@ -1,7 +1,7 @@
 // Part D, jobs 3, 4: the resource check retries the version query from its tip's OK button,
 // downloads the hot files from the resource server stand-in into the persistent folder; a second
 // start with current files downloads nothing; a file whose MD5 no longer matches the server's list
-// is repaired.
+// is repaired; a hot list that cannot be fetched brings the tip.
 using System;
 using System.IO;
 using System.Linq;
@@ -60,9 +60,22 @@ public class D_ResourceTests
             Assert.Equal(File.ReadAllBytes(served), File.ReadAllBytes(local));
             Assert.Contains(text + " " + md5, File.ReadAllText(hotInfo));
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
+
+            // Fourth start, the CDN under a path named "optional": the hot list's URL, made from the
+            // optional list's with every "optional" turned into "hot", is not found. After five
+            // tries the tip comes, and its OK button asks again.
+            DBoot.Prepare(fresh: false);
+            ResServer.CdnBase = "http://cdn.game.example/optional";
+            Func<int> hotLists = () => ResServer.Requests.Count(r => r.Path.EndsWith("/hot/info.txt"));
+            DBoot.Start();
+            Assert.True(DBoot.RunUntil(() => DBoot.Logs.Any(l => l.Contains("cdn的info文件下载失败"))), DBoot.Dump());
+            Assert.Equal(5, hotLists());
+            GUIInput.Click("surebg");
+            Assert.True(DBoot.RunUntil(() => hotLists() == 10, 20), DBoot.Dump());
         }
         finally
         {
+            ResServer.CdnBase = ResServer.DefaultCdnBase;
             DBoot.Stop();
         }
     }

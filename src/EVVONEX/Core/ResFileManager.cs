@@ -302,7 +302,7 @@ namespace EVVONEX.Core
 
 
         /// <summary>
-        /// Retries while FailtureTime is below 5. Past that, the op callback gets null so the
+        /// Retries while FailtureTime is below 5. Past that, the matching callback gets null so the
         /// caller can go on without a server list.
         /// </summary>
         private void DoWhenSingleResFail(FileInfoData fileInfoData)
@@ -322,11 +322,17 @@ namespace EVVONEX.Core
             {
                 //如果拉取购op版本信息失败 那么当作拉取完成 开始走流程
                 //如果拉取购热更新版本失败 那么当作拉取完成 因为本地如果热更新没拉过 会自动拉取 如果拉取过才有版本信息
-                if (loadCdnOpInfoCallback != null)
+                if (fileInfoData.ResType == EResType.Op && loadCdnOpInfoCallback != null)
                 {
                     loadCdnOpInfoCallback(null);
 
                     loadCdnOpInfoCallback = null;
+                }
+                else if (fileInfoData.ResType != EResType.Op && loadCdnInfoCallback != null)
+                {
+                    loadCdnInfoCallback(null);
+
+                    loadCdnInfoCallback = null;
                 }
                 if (fileInfoData.ResType == EResType.Op)
                 {
