@@ -49,6 +49,14 @@ public class D_ResourceTests
             Assert.True(DBoot.BootToLua(), DBoot.Dump());
             Assert.DoesNotContain(ResServer.Downloads, p => p.Contains("/res/"));
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
+            // A bundle released before it has loaded comes when asked for again.
+            string lightmap = "scene/info/world01_lightmap.unity3d";
+            ScriptableObjLab.Instance.RequestRes(new ResRequest(lightmap, (n, o) => { }));
+            ScriptableObjLab.Instance.RemoveRes(lightmap);
+            DBoot.RunFor(0.5);
+            object again = null;
+            ScriptableObjLab.Instance.RequestRes(new ResRequest(lightmap, (n, o) => again = o));
+            Assert.True(DBoot.RunUntil(() => again != null, 10), DBoot.Dump());
 
             // Third start: the local record of the file no longer matches the server's MD5.
             DBoot.Quit();

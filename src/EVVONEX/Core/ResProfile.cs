@@ -188,7 +188,7 @@ namespace EVVONEX.Core
 
         /// <summary>
         /// Results for another name are ignored. If the count has reached 0 by then, the bundle is
-        /// stored but the state stays downloading and nothing is extracted.
+        /// still extracted and the state becomes finish, so the profile can later be destroyed.
         /// </summary>
         private void LoadFinish(string name, object oj)
         {
@@ -200,6 +200,8 @@ namespace EVVONEX.Core
                 {//这个判断比较冒险，可能导致一些意想不到的结果造成profile内存泄露。
                     if (assetbundle != null)
                     {
+                        loadState = EDownloadState.finish;
+                        LoadAssetBundle (assetbundle);
                     }
                 }
                 else
