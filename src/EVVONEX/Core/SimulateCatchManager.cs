@@ -245,9 +245,9 @@ namespace EVVONEX.Core
                             tagRad = target.ActData.Radius;
                         }
                         Vector2 targetPos = new Vector2(target.Pos.x, target.Pos.z);
-                        // The distance is taken from the owner's position. The offset center only
-                        // feeds castPos.
-                        float distance = Vector2.Distance(ownerPos, targetPos);
+                        // The distance is taken from the offset circle center, which also feeds
+                        // castPos.
+                        float distance = Vector2.Distance(catchPos, targetPos);
                         if (distance <= circleDis + tagRad)
                         {
                             catchTargets.Add(target);
@@ -280,7 +280,7 @@ namespace EVVONEX.Core
                         }
                         Vector2 targetPos = new Vector2(target.Pos.x, target.Pos.z);
                         Vector2 c2tPos = targetPos - fanCenterPos;
-                        float d2tDis = Vector2.Distance(ownerPos, targetPos);
+                        float d2tDis = Vector2.Distance(fanCenterPos, targetPos);
                         //在伸展范围内(加单位半径估算)
                         if (d2tDis <= fanDis + tagRad)
                         {
