@@ -115,6 +115,10 @@ namespace EVVONEX.Core
 			if (passTime > updateDT)
 			{
 				Actor player = ActorManager.Instance.Player;
+				if (player == null)
+				{
+					return;
+				}
 				Vector2 newPos = new Vector2(player.Pos.x, player.Pos.z);
 				float dis = Vector2.Distance(newPos, lastPos);
 				if (dis > minDis)
