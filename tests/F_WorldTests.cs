@@ -562,6 +562,11 @@ public class F_WorldTests
             PlayerIToAController.Instance.ReleaseJoystrick();
             DBoot.RunFor(0.2);
             Assert.True(Vector3.Distance(cam.transform.position, fixedPos) < 0.01f, "static camera moved");
+            // A shake moves it while it lasts and leaves it where it was.
+            CamManager.Instance.SendShakeInstance(new CamShakeData { startTime = Time.time, lastTime = 0.3f, strongValue = 1f,
+                yCurve = new AnimationCurve(new Keyframe(0f, 0.5f), new Keyframe(0.3f, 0.5f)) });
+            DBoot.RunFor(0.5);
+            Assert.True(Vector3.Distance(cam.transform.position, fixedPos) < 0.01f, "static camera moved by the shake: " + cam.transform.position + " vs " + fixedPos);
         }
         finally
         {

@@ -11,6 +11,7 @@ namespace EVVONEX.Core
         private Actor targetActor = null;
         private CamPosData camPosData;
         private Vector3 shakeOffsetPos;
+        private Vector3 appliedOffsetPos;
 
         public StaticCam() {
             this.camType = ECamType.Static;
@@ -26,6 +27,7 @@ namespace EVVONEX.Core
         {
             this.mainCam = cam;
             this.mainCam.transform.SetParent(null);
+            this.appliedOffsetPos = Vector3.zero;
 
             targetActor = ActorManager.Instance.Player;
 
@@ -49,6 +51,7 @@ namespace EVVONEX.Core
                     targetActor = ActorManager.Instance.Player;
                     if (targetActor != null)
                     {
+                        this.appliedOffsetPos = Vector3.zero;
                         this.mainCam.transform.position = targetActor.Pos + camPosData.offset;
                         this.mainCam.transform.eulerAngles = camPosData.angle;
                         this.mainCam.fieldOfView = camPosData.fieldOfView;
@@ -70,12 +73,13 @@ namespace EVVONEX.Core
         {
             if (Camera.main == null) { return; }
 
-            Vector3 targetPos = this.mainCam.transform.position;
+            Vector3 targetPos = this.mainCam.transform.position - this.appliedOffsetPos;
 
-            // No rest position is kept. Each frame's offset is added to wherever the camera
-            // already is, so offsets from successive frames add up.
+            // The offset applied last frame is removed first, so offsets from successive
+            // frames do not add up.
             Vector3 lastPos = targetPos + this.shakeOffsetPos;
             this.mainCam.transform.position = lastPos;
+            this.appliedOffsetPos = this.shakeOffsetPos;
         }
 
         public override void ApplyOffset(Vector3 offsetPos)
