@@ -89,8 +89,13 @@ namespace EVVONEX.Core
                 initRoleTypeId();
             }
             // TypeID 1 selects the first entry, and so on.
-            int _modelId = ROLE_TYPE_TO_MODEL_INFO_ID[TypeID - 1];
-            baseModelInfoECont = ModelInfoTable.GetModelInfoCont(_modelId);
+            int _index = TypeID - 1;
+            baseModelInfoECont = null;
+            if (ROLE_TYPE_TO_MODEL_INFO_ID != null && _index >= 0 && _index < ROLE_TYPE_TO_MODEL_INFO_ID.Count)
+            {
+                int _modelId = ROLE_TYPE_TO_MODEL_INFO_ID[_index];
+                baseModelInfoECont = ModelInfoTable.GetModelInfoCont(_modelId);
+            }
             // Falls back to default model values when the id has no model info.
             if (baseModelInfoECont == null)
             {
