@@ -88,7 +88,7 @@ namespace EVVONEX.Core
 
 		/// <summary>
 		/// Parses entityId of the form "[a,b,...]" into ints, for example "[3,7]" becomes {3, 7}.
-		/// An unknown id gives an empty list. "[]" makes int.Parse("") throw.
+		/// An unknown id gives an empty list. "[]" also gives an empty list.
 		/// </summary>
 		public static List<int> GetStoryActList(int id)
 		{
@@ -98,7 +98,7 @@ namespace EVVONEX.Core
 			{
                 string s = info.entityId;
                 s = s.Substring(1, s.Length - 2);
-                string[] list = s.Split(new char[] { ',' });
+                string[] list = s.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < list.Length; i++)
 				{
 					int v = int.Parse(list[i]);
