@@ -44,9 +44,20 @@ namespace EVVONEX.Core
             }
             else
             {
-                // This path has no bounds check, unlike the switch path above.
-                currentGroup = baseGroupArray[groupIndex];
-                currentGroup.StartGroup();
+                // This path checks bounds the same way as the switch path above.
+                if (baseGroupArray != null && groupIndex >= 0 && groupIndex < baseGroupArray.Length)
+                {
+                    currentGroup = baseGroupArray[groupIndex];
+                    currentGroup.StartGroup();
+                }
+                else if(baseGroupArray == null)
+                {
+                    CustomDebug.Log.Invoke("GUID:" + actor.EntityID + "剧情index超界:" + groupIndex + "  ");
+                }
+                else
+                {
+                    CustomDebug.Log.Invoke("GUID:" + actor.EntityID + "剧情index超界:" + groupIndex + "  "+baseGroupArray.Length);
+                }
             }
         }
         /// <summary>
