@@ -265,6 +265,10 @@ namespace EVVONEX.Core
                         if (row.career == storyActorInfo.roleType1)
                         {
                             int entityID = (int)row.entityId;
+                            if (actor != null)
+                            {
+                                ActorManager.Instance.DestroyActor(actor);
+                            }
                             actor = ActorManager.Instance.CreateStroyActor(entityID);
                             actor.ActData.NickName = storyActorInfo.nick1;
                             actor.ActData.honorID = ConstTable.InitWeddingHonor(storyActorInfo.roleType1);
@@ -280,6 +284,10 @@ namespace EVVONEX.Core
                         if (row.career == storyActorInfo.roleType2)
                         {
                             int entityID = (int)row.entityId;
+                            if (actor != null)
+                            {
+                                ActorManager.Instance.DestroyActor(actor);
+                            }
                             actor = ActorManager.Instance.CreateStroyActor(entityID);
                             actor.ActData.NickName = storyActorInfo.nick2;
                             actor.ActData.honorID = ConstTable.InitWeddingHonor(storyActorInfo.roleType2);
