@@ -66,7 +66,8 @@ namespace EVVONEX.Core
             }
             string resName = allFxName[index];
             Log.Invoke("CreateFX:"+resName);
-            ResRequest rr = new ResRequest(resName, EffectGoLoaded, false);
+            int requested = index;
+            ResRequest rr = new ResRequest(resName, (n, go) => { if (requested == this.index) EffectGoLoaded(n, go); }, false);
             EffectResManager.Instance.RequestEffect(rr);
             // The timer resets after the request, so the 1.5-second limit counts from when the
             // load was issued.
@@ -75,8 +76,8 @@ namespace EVVONEX.Core
 
         void EffectGoLoaded(string name, object go)
         {
-            // A load that completes after the timeout has already skipped ahead still advances
-            // index, which can skip an effect that was never tested.
+            // A load that completes after the timeout has already skipped ahead is dropped by the
+            // request callback, so only the effect currently loading advances index.
             index++;
             CreateFx(index);
         }
