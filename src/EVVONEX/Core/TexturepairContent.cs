@@ -55,7 +55,7 @@ namespace EVVONEX.Core
         public void ApplyLowTexture()
         {
             currentLevel = (int)EMaterialLevel.Low;
-            Texture tex = TP.LowTexture;
+            Texture tex = TP != null ? TP.LowTexture : null;
             if (string.IsNullOrEmpty(prop) == false && tex != null)
             {
                 material.SetTexture(prop, tex);
@@ -67,7 +67,7 @@ namespace EVVONEX.Core
             // The level is set to High before the request so the asynchronous completion in
             // Texturepair applies the texture. Until then the material keeps its current texture.
             currentLevel = (int)EMaterialLevel.High;
-            Texture tex = TP.GetHighTexture(this);
+            Texture tex = TP != null ? TP.GetHighTexture(this) : null;
             if (string.IsNullOrEmpty(prop) == false && tex != null)
             {
                 material.SetTexture(prop, tex);
