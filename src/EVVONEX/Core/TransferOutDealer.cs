@@ -143,7 +143,7 @@ namespace EVVONEX.Core
 					// the map reports it open. Otherwise only a warning text is shown.
 					bool isOpen = MapManager.Instance.CheckIsOpen(top.targetDupID);
 					DupConfigECont dupEntity = DupTable.GetDupConfigByID(top.targetDupID);
-					if (dupEntity.dupGroup > 0 || isOpen)
+					if ((dupEntity != null && dupEntity.dupGroup > 0) || isOpen)
 					{
 						if (sendToServer)
 						{
