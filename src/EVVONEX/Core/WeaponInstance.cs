@@ -61,6 +61,7 @@ namespace EVVONEX.Core
             if (currentPropResName != null)
             {
                 RecycleWeapon(currentPropResName);
+                currentPropResName = null;
             }
         }
 
