@@ -26,6 +26,7 @@ namespace EVVONEX.Core {
 		}
 		public void OnEnterDup(){
 			int dupId = LevelManager.Instance.CurrentDupID;
+			weatherCDSec = 0;
 			var dupCfg = DupTable.GetDupConfigByID( dupId );
 			if( dupCfg != null){
 				int cdMin = (int)dupCfg.weatherCd;
@@ -37,6 +38,8 @@ namespace EVVONEX.Core {
 					weatherFxNames = weatherStr.Split(',');
 					typeCount = weatherFxNames.Length;
 					PlayFirstWeather();
+				}else{
+					weatherCDSec = 0;
 				}
 			}
 		}
