@@ -182,13 +182,17 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
-        /// Owner and bone caches are dropped too, so both are re-resolved for the next wing.
+        /// The bone cache is dropped too, and the owner cache when actor can refill it, so both are
+        /// re-resolved for the next wing.
         /// </summary>
         void ClearWing()
         {
             currentWingID = 0;
             parentTrans = null;
-            BelongGO = null;
+            if (actor != null)
+            {
+                BelongGO = null;
+            }
             if (wingActor != null)
             {
                 ActorManager.Instance.DestroyActor(wingActor);
