@@ -253,7 +253,7 @@ namespace EVVONEX.Scene
 				}
 				// For example, lookIndex 40, a limit of 16 and 50 children check children 40 to 49
 				// in this call.
-				int end = start + cachedMaxSceneNodePerFrame;
+				int end = (int)Math.Min((long)start + cachedMaxSceneNodePerFrame, int.MaxValue);
 				int totalCount = children.Count;
 				if(end > totalCount){
 					end = totalCount;
@@ -264,17 +264,17 @@ namespace EVVONEX.Scene
 				for(int k =start; k< end; k++){
 					int nodeArrayID = children[k];
 					OCTreeNodeData c = treeNodeDataArray[nodeArrayID];
+					lookIndex ++;
+					if(lookIndex == totalCount)
+					{
+						lookIndex = -1;
+					}
 					if(c == null)
 					{
 						continue;
 					}
 
 					int val = DeepCheck(c);
-					lookIndex ++;
-					if(lookIndex == totalCount)
-					{
-						lookIndex = -1;
-					}
 					totalCheckOne += val;
 					if(running){
 						// A subtree yielding more than 10 objects ends this call early, and the
