@@ -315,8 +315,8 @@ namespace EVVONEX.Scene
         private void SetLightmap(SceneLightmap slm)
         {
             LightmapSettings.lightmapsMode = slm.lightMapMode;
-            // Both arrays are indexed up to the longer length, so they are expected to have equal
-            // lengths. Far maps go to lightmapColor and near maps go to lightmapDir. If both are
+            // Both arrays are indexed up to the longer length, and a missing entry is left null.
+            // Far maps go to lightmapColor and near maps go to lightmapDir. If both are
             // empty, the current lightmaps are left unchanged.
             int max = Mathf.Max(slm.lightmapNear.Length, slm.lightmapFar.Length);
             if (max > 0)
@@ -325,8 +325,8 @@ namespace EVVONEX.Scene
                 for (int i = 0; i < max; i++)
                 {
                     LightmapData data = new LightmapData();
-                    data.lightmapColor = slm.lightmapFar[i];
-                    data.lightmapDir = slm.lightmapNear[i];
+                    data.lightmapColor = i < slm.lightmapFar.Length ? slm.lightmapFar[i] : null;
+                    data.lightmapDir = i < slm.lightmapNear.Length ? slm.lightmapNear[i] : null;
                     datas[i] = data;
                 }
                 LightmapSettings.lightmaps = datas;
@@ -442,7 +442,10 @@ namespace EVVONEX.Scene
                     // Creating the pool container here means the re-queued node finds it next time
                     // and waits on IsReady.
                     LoadRes(objNode);
-                    showResRequest.Enqueue(node);
+                    if (GetGOInPoolContainerByName(prefabName) != null)
+                    {
+                        showResRequest.Enqueue(node);
+                    }
                 }
             }
         }
