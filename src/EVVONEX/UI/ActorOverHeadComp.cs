@@ -264,7 +264,7 @@ namespace EVVONEX.UI
                     }
                 }
             }
-            else
+            else if (hudComp != null)
             {
                 hudComp.SetIDActive(txt_bubble, false);
                 hudComp.SetIDActive(img_bubble, false);
@@ -393,11 +393,11 @@ namespace EVVONEX.UI
                 return "#FF4141";
             if (EVVONEX.Core.StoryManager.Instance.IsPlaying())
             {
-                return actor.IsInMarryStory ? "#49FF70FF" : "FFFFFFFF";
+                return actor.IsInMarryStory ? "#49FF70FF" : "#FFFFFFFF";
             }
             else
             {
-                return actor.IsUnderPlayControl ? "#49FF70FF" : "FFFFFFFF";
+                return actor.IsUnderPlayControl ? "#49FF70FF" : "#FFFFFFFF";
             }
         }
 
@@ -432,7 +432,7 @@ namespace EVVONEX.UI
                 // One colour tag wraps the title, nickname and peak-level icon together.
                 overHeadContent = string.Format("<color={0}>{1}{2}{3}</color>", titleColor, titleName, nickname, spriteName);
                 hudComp.SetTextByID(textID, overHeadContent);
-                lastTitleName = titleName;
+                lastTitleName = actor.ActData.titleName;
             }
         }
 
@@ -471,7 +471,7 @@ namespace EVVONEX.UI
             string titleName = actor.ActData.titleName;
             if(!string.Equals(titleName, lastTitleName))
             {
-                SetData();
+                SetBaseName();
             }
             SetPos(screenPos);
             CheckBubble();
@@ -504,7 +504,7 @@ namespace EVVONEX.UI
             string titleName = actor.ActData.titleName;
             if (!string.Equals(titleName, lastTitleName))
             {
-                SetData();
+                SetBaseName();
             }
             SetPos(screenPos);
             CheckBubble();
