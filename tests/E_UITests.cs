@@ -738,6 +738,12 @@ public class E_UITests
             Assert.Equal("X2", bar.GetTextViewByID("hptext").textComp.text);
             Assert.Equal(0.2f, bar.GetImageViewByID("targethp").imageMat.GetFloat("_Float1"), 3);
 
+            // Hidden while the UI may not show (Lua's SetUICanShow), back for the same target after.
+            BloodUIManager.Instance.CanShow = false;
+            Assert.True(DBoot.RunUntil(() => !bar.isShow, 10));
+            BloodUIManager.Instance.CanShow = true;
+            Assert.True(DBoot.RunUntil(() => bar.isShow, 10), "the bar did not come back");
+
             // No target, no bar.
             BattleTargetManager.Instance.HandSelectLockedTarget(null);
             Assert.True(DBoot.RunUntil(() => !bar.isShow, 10));

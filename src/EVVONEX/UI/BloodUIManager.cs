@@ -81,8 +81,8 @@ namespace EVVONEX.UI
             {
                 return;
             }
-            // Hides both bars but does not return, so the target handling below still runs this
-            // frame.
+            // Hides both bars and returns, clearing the last target so the current target is
+            // shown again once showing is allowed.
             if (!CanShow)
             {
                 if (bossBloodComp != null)
@@ -93,7 +93,9 @@ namespace EVVONEX.UI
                 {
                     playerBloodComp.Hide();
                 }
-               
+                HideOld(lastTarget);
+                lastTarget = null;
+                return;
             }
 
             // Target priority: battle target, then the WorshipManager selection, then the harmless
