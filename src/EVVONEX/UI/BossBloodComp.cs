@@ -88,6 +88,7 @@ namespace EVVONEX.UI
 
     public void OnDestroy()
     {
+      EVVONEX.Core.NotificationManager.Instance.RemoveCommandListener(EVVONEX.Core.NoticeCommand.DUP_OVER, OnReceiveClose);
       if (bloodComp != null)
       {
         bloodComp.Destroy();
