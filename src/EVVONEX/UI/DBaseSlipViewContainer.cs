@@ -1324,10 +1324,9 @@ namespace EVVONEX.UI
             if (vo.isAngleDirty == 1
                 || (isForce == true && vo.isAngleDirty != -1))
             {
-                // A zero angle is never pushed and its flag stays set, so a rotation cannot be
-                // reset to zero through this path; the flag keeps it pending until a non-zero
-                // angle arrives.
-                if (vo.angle != Vector3.zero)
+                // A zero angle is pushed when it was requested; on a forced pass an unrequested
+                // zero angle is skipped.
+                if (vo.angle != Vector3.zero || vo.isAngleDirty == 1)
                 {
                     SetAngle(vo.compID, vo.angle);
                     vo.isAngleDirty = 0;
