@@ -466,13 +466,13 @@ namespace EVVONEX.UI
 
         /// <summary>
         /// While the visual is still loading, the delta is kept and replayed by CompFinish. A later
-        /// call replaces an earlier cached one instead of adding to it.
+        /// call adds to the cached delta instead of replacing it.
         /// </summary>
         public bool SetDeltaPos(Vector2 deltaPos)
         {
             if (ArtGO == null)
             {
-                cacheDeltaPos = deltaPos;
+                cacheDeltaPos += deltaPos;
                 return false;
             }
 
