@@ -178,8 +178,8 @@ namespace EVVONEX.UI
             // Index totalCount is the first slot past the pool, so the difference between its
             // position and slot 0 is the length the pool covers along the scroll axis.
             int totalCount = xCount * yCount;
-            Vector2 smallPos = GetPosByInList(0);
-            Vector2 bigPos = GetPosByInList(totalCount);
+            Vector2 smallPos = GetNormalStatePos(0, 0);
+            Vector2 bigPos = GetNormalStatePos(totalCount, 0);
 
             if (moveDirType == DList.MoveDir_Y)
             {
@@ -1252,7 +1252,7 @@ namespace EVVONEX.UI
 
                 float deltaX = artPos.x - orgArtPos.x;
 
-                float dis = -deltaX - containDis + width;
+                float dis = deltaX + containDis - width;
 
                 if (dis <= distanceToBottom)
                 {
