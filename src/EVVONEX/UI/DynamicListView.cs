@@ -184,8 +184,12 @@ namespace EVVONEX.UI
         public void SetDynamicStyle(string elementName, int depth = 0)
         {
             rect = GetRect();
+            if (dynamicListContainter != null)
+            {
+                dynamicListContainter.OnDestroy();
+            }
 
-            // Replaces the container without recycling the old one, and applies the element style
+            // Replaces the container after releasing the old one, and applies the element style
             // after Init so the style sees the new layout.
             dynamicListContainter = new DynamicListContainer();
             //获得列表相关item的数据并绑定边界效果
