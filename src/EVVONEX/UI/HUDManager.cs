@@ -280,6 +280,8 @@ namespace EVVONEX.UI
         public void ShowHUDName(EVVONEX.Core.Actor actor, EHUDType hudType)
         {
             ActorHUDState ahs = AddToStateList(actor, hudType);
+            if (ahs.isShow)
+                RecycleUIComp(ahs.OnHide());
             bool maybeAutoRecycle = CanAutoRecycle(actor);
             if (!maybeAutoRecycle)//直接展示
             {
