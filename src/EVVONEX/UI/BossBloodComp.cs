@@ -75,7 +75,14 @@ namespace EVVONEX.UI
     private void CompLoaded(string s, UICompInstance comp)
     {
       bloodComp = comp;
-      bloodComp.Hide();
+      if (bShow)
+      {
+        Show(target);
+      }
+      else
+      {
+        bloodComp.Hide();
+      }
     }
 
     public void Hide()

@@ -40,7 +40,14 @@ namespace EVVONEX.UI
       bloodComp = comp;
       bloodComp.RegistButtonTrigger("clickbtn", UISelectionDepth.mainView, null, null,
                     ReleaseButton);
-      bloodComp.Hide();
+      if (bShow)
+      {
+        Show(target);
+      }
+      else
+      {
+        bloodComp.Hide();
+      }
     }
 
     private void ReleaseButton(string btnID, Vector2 pos)
@@ -60,6 +67,8 @@ namespace EVVONEX.UI
 
     public void OnDestroy()
     {
+      EVVONEX.Core.NotificationManager.Instance.RemoveCommandListener(
+          EVVONEX.Core.NoticeCommand.DUP_OVER, OnReceiveClose);
       if (bloodComp != null)
       {
         bloodComp.Destroy();
