@@ -55,6 +55,11 @@ namespace EVVONEX.UI
 
             if (pv == null)
             {
+                if (comp.ID.Length >= maxIDLength)
+                {
+                    return;
+                }
+
                 pv = CreateNewPointView(comp);
             }
 
