@@ -53,7 +53,7 @@ namespace EVVONEX.UI
             InitRectTrans(bvo.rTransInfo);
             InitRawImage();
 
-            // Start transparent; Update turns the image opaque once it is shown.
+            // Start transparent; Update turns the image opaque once it is shown with a texture.
             SetRawImgColor(false);
         }
 
@@ -147,15 +147,16 @@ namespace EVVONEX.UI
         }
 
         /// <summary>
-        /// Null props release the renderer. renderType is only set while no renderer is held, so
-        /// new props that arrive while one is held keep the current renderType.
+        /// Null props release the renderer. renderType is only set while no pooled renderer is
+        /// held, so new props that arrive while one is held keep the current renderType.
         /// </summary>
         public void SetRawImageProp(int[] props)
         {
 
             rawImageProp = props;
-            if (rendererID == -1 && props != null)
+            if (props != null && (rendererID == -1 || renderType == 0))
             {
+                EndRender();
                 SetType(props);
                 StartRender();
             }
@@ -276,7 +277,7 @@ namespace EVVONEX.UI
                 }
             }
 
-            SetRawImgColor(true);
+            SetRawImgColor(rawImage != null && rawImage.texture != null);
 
         }
 
@@ -404,6 +405,7 @@ namespace EVVONEX.UI
                     //自己的角色
                     //预览角色
                     Core.Actor a = Core.ActorManager.Instance.Player;
+                    if (a == null) return null;
 
                     info.entityID = a.EntityID;
                     List<string> parts = new List<string>();
