@@ -241,9 +241,9 @@ namespace EVVONEX.UI
         /// </summary>
         private void SetOutlineText(string text)
         {
-            // Empty or null text leaves the outline copy as it was, so clearing the main text does
-            // not clear the outline.
-            if (string.IsNullOrEmpty(text))
+            // Null text leaves the outline copy as it was; empty text clears it along with the
+            // main text.
+            if (text == null)
             {
                 return;
             }
@@ -260,9 +260,8 @@ namespace EVVONEX.UI
         /// <param name="col">Color.</param>
         public void SetTextColor(Color col)
         {
-            // Only a change in the red or alpha channel triggers the write, so a colour differing
-            // only in green or blue is not applied.
-            if (col.r != textComp.color.r || col.a != textComp.color.a)
+            // A change in any channel triggers the write.
+            if (col != textComp.color)
             {
                 textComp.color = col;
             }
