@@ -1098,6 +1098,9 @@ namespace EVVONEX.UI
 
         public void AddChildIns(UICompInstance compInstance) {
             if (compInstance != null) {
+                if (this.dynaCompInsList == null) {
+                    this.dynaCompInsList = new List<UICompInstance>();
+                }
                 this.dynaCompInsList.Add(compInstance);
             }
         }
