@@ -99,7 +99,7 @@ namespace EVVONEX.UI
             orgPos = GetOffset(transInfo.pos);
             // Any runtime offset from an earlier use is dropped when the layout is applied again.
             cacheOffsetPos = Vector2.zero;
-            ebv.position = orgPos;
+            ebv.anchoredPosition = orgPos;
 
             Vector2 size = GetSize();
             ebv.sizeDelta = size;
@@ -551,6 +551,10 @@ namespace EVVONEX.UI
                 }
 
                 subImage.sprite = sp;
+                if (targetImgColor.a == 0)
+                {
+                    targetImgColor = new Color(targetImgColor.r, targetImgColor.g, targetImgColor.b, 1);
+                }
                 subImage.color = targetImgColor;
             }
             else
