@@ -793,6 +793,46 @@ public class E_UITests
     }
 
     [Fact]
+    public void Pinch_OnTheScene_Zooms_AndTheNextTapReleasesOnce()
+    {
+        EUI.Boot();
+        try
+        {
+            // A full-screen area at the scene-ray level, as ScreenCastRay registers, and a zoom.
+            int releases = 0;
+            float zoom = 0;
+            UITriggerAera scene = new UITriggerAera();
+            scene.SetFullScreenAera("Touch3DScene", UISelectionDepth.screenToSceneRay);
+            scene.SetDelegate(null, null, (id, p) => releases++);
+            scene.SetActive(true);
+            InputManager.Instance.RegistUITrigger(scene);
+            InputManager.Instance.RegistZoomEvent(d => zoom += d);
+
+            // Two fingers pinch and lift: a zoom, and no release on the scene.
+            Vector2 a = new Vector2(400, 300), b = new Vector2(600, 300);
+            Input.Feed(0, a, TouchPhase.Began);
+            Input.Feed(1, b, TouchPhase.Began);
+            EngineLoop.Frame();
+            Input.Feed(0, a - new Vector2(50, 0), TouchPhase.Moved);
+            Input.Feed(1, b + new Vector2(50, 0), TouchPhase.Moved);
+            EngineLoop.Frame();
+            Input.Feed(0, a - new Vector2(50, 0), TouchPhase.Ended);
+            Input.Feed(1, b + new Vector2(50, 0), TouchPhase.Ended);
+            EngineLoop.Frame();
+            Assert.NotEqual(0f, zoom);
+            Assert.Equal(0, releases);
+
+            // The next tap releases on the scene once.
+            EUI.Tap(a);
+            Assert.Equal(1, releases);
+        }
+        finally
+        {
+            DBoot.Stop();
+        }
+    }
+
+    [Fact]
     public void RichText_PutsItsEmojiOverThePlaceholders_AndATapOnTheLinkPostsIt()
     {
         EUI.Boot();

@@ -362,6 +362,7 @@ namespace EVVONEX.UI
             SetZoomRelease(touchPos, fingerID);
             if (isFingerIDBelongCamera)
             {
+                selectedAeraList.RemoveAll(a => a.touchID == fingerID);
                 return;
             }
 
@@ -558,12 +559,13 @@ namespace EVVONEX.UI
             {
                 for (int i = 0; i < 2; i++)
                 {
-                    // ZoomCachedPoint is a struct, so ActiveZoom on this copy doesn't change the
+                    // ZoomCachedPoint is a struct, so the changed copy is written back to the
                     // array element.
                     ZoomCachedPoint point = zoomPointArray[i];
                     if (!point.IsNULL)
                     {
                         point.ActiveZoom(false);
+                        zoomPointArray[i] = point;
                     }
                 }
                 return;
