@@ -118,6 +118,7 @@ public class GuideImgContainer
             toSetText = null;
             hudComp.Hide();
             UICompInstanceManager.Instance.Recycle(hudComp);
+            hudComp = null;
         }
     }
     void OpenModuleUILoaded(string compName, UICompInstance compInstance)
@@ -138,6 +139,7 @@ public class GuideImgContainer
             toSetText = null;
             openModuleComp.Hide();
             UICompInstanceManager.Instance.Recycle(openModuleComp);
+            openModuleComp = null;
         }
     }
     public void HideGuideButton()
