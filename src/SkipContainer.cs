@@ -36,6 +36,7 @@ public class SkipContainer
         {
             hudComp.Hide();
             UICompInstanceManager.Instance.Recycle(hudComp);
+            hudComp = null;
         }
     }
     void OnRelease(string id,Vector2 pos)
