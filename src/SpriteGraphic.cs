@@ -82,5 +82,6 @@ public class SpriteGraphic : MaskableGraphic
     void GetImageCallback(Sprite sp)
     {
         texture = sp.texture;
+        SetMaterialDirty();
     }
 }

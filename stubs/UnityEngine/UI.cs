@@ -150,6 +150,13 @@ namespace UnityEngine.UI
         {
         }
 
+        // The engine rebuilds the material of a dirty graphic before drawing; here at once.
+        public virtual void SetMaterialDirty()
+        {
+            if (IsActive())
+                UpdateMaterial();
+        }
+
         protected virtual void OnPopulateMesh(VertexHelper vh)
         {
             vh.Clear();
