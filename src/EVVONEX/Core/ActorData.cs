@@ -510,8 +510,7 @@ namespace EVVONEX.Core
         /// </summary>
         public bool IsDizzy{
             get{
-                bool isDizzy = currentDizzy == 1 ? true : false;
-                return isDizzy;
+                return currentDizzy == 1;
             }
             set{
                 int cache = value ? 1 : -1;

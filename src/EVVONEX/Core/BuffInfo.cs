@@ -20,18 +20,18 @@ namespace EVVONEX.Core
 
 		public BuffInfo(CusProtobuf.PBuffInfo pbuff)
 		{
-			this.buffId = (int)pbuff.buffId;
+			this.buffId = pbuff.buffId;
 			if(pbuff.endTimeSpecified)
 			{
-				this.buffEndTime = (long)pbuff.endTime;
+				this.buffEndTime = pbuff.endTime;
 			}
 			if(pbuff.sourceUidSpecified)
 			{
-				this.sourceUID = (int)pbuff.sourceUid;
+				this.sourceUID = pbuff.sourceUid;
 			}
 			if(pbuff.stackNumSpecified)
 			{
-				this.stackNum = (int)pbuff.stackNum;
+				this.stackNum = pbuff.stackNum;
 			}
 		}
 
@@ -40,18 +40,18 @@ namespace EVVONEX.Core
 		/// </summary>
 		public void SetData(CusProtobuf.PBuffInfo pbuff)
 		{
-			this.buffId = (int)pbuff.buffId;
+			this.buffId = pbuff.buffId;
 			if(pbuff.endTimeSpecified)
 			{
-				this.buffEndTime = (long)pbuff.endTime;
+				this.buffEndTime = pbuff.endTime;
 			}
 			if(pbuff.sourceUidSpecified)
 			{
-				this.sourceUID = (int)pbuff.sourceUid;
+				this.sourceUID = pbuff.sourceUid;
 			}
 			if(pbuff.stackNumSpecified)
 			{
-				this.stackNum = (int)pbuff.stackNum;
+				this.stackNum = pbuff.stackNum;
 			}
 		}
 	}

@@ -23,14 +23,14 @@ namespace EVVONEX.Core
 
             // The model comes from the actor data's EntityID here, while countdowns and mounts
             // read TypeID and most others read actor.EntityID.
-            uint entityID = (uint)(actor.ActData.EntityID);
+            uint entityID = actor.ActData.EntityID;
 
             actor.ActEntity = rootGO;
 
             modelEntityCreater = new ModelEntityCreater();
             // The skin callback may run after this method returns, so everything that needs the
             // loaded model waits for OnActorSkinCreated.
-            modelEntityCreater.CreateModel((uint)entityID, MotionInfoLoaded, OnActorSkinCreated, true, true);
+            modelEntityCreater.CreateModel(entityID, MotionInfoLoaded, OnActorSkinCreated, true, true);
 
             return rootGO;
         }

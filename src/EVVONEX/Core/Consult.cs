@@ -334,8 +334,7 @@ namespace EVVONEX.Core
 
         static public int GetDeviceMemeryInfo()
         {
-            int a = SystemInfo.systemMemorySize;
-            return a;
+            return SystemInfo.systemMemorySize;
         }
 
         static string GetReservedMemeryInfo()

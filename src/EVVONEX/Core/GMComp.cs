@@ -122,7 +122,7 @@ public class GMComp : MonoBehaviour
 
     void RegistStageListener()
     {
-        NotificationManager.Instance.AddListener((int)NotificationID.OnChangeStage, (id, obj) =>
+        NotificationManager.Instance.AddListener(NotificationID.OnChangeStage, (id, obj) =>
         {
             gameStage = obj.ToString();
             CustomDebug.LogWarning(gameStage);

@@ -221,10 +221,7 @@ namespace EVVONEX.Core
                         TextAsset text = Resources.Load(currentFilePathOri) as TextAsset;
                         if (text != null)
                         {
-                            var daa = text.bytes;
-                            var dddd = AES.AESDecrypt(url, daa, versionkey);
-							
-                            return dddd;
+                            return AES.AESDecrypt(url, text.bytes, versionkey);
                         }
                         else
                         {
@@ -248,9 +245,7 @@ namespace EVVONEX.Core
                 // false, so the loop moves on to the next source.
                 if (File.Exists(wwwPath))
                 {
-                    var dd = File.ReadAllBytes(wwwPath);
-                    var decrtpyDatas = AES.AESDecrypt(url, dd, versionkey);
-                    return decrtpyDatas;
+                    return AES.AESDecrypt(url, File.ReadAllBytes(wwwPath), versionkey);
                 }
                 else
                 {

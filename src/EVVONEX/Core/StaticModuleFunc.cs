@@ -139,7 +139,7 @@ namespace EVVONEX.Core
                 dicEventHandler[protoID] = handler;
                 // This is the only place GetEvent is registered. RemoveNetworkEventListener undoes
                 // it once the last handler is gone.
-                NetworkEventManager.Instance.RegisterEventHandler((int)protoID, GetEvent);
+                NetworkEventManager.Instance.RegisterEventHandler(protoID, GetEvent);
             }
         }
 
@@ -188,7 +188,7 @@ namespace EVVONEX.Core
             //如果无协议号对应的事件,则把network对应的事件移除
             if (!dicEventHandler.ContainsKey(protoID))
             {
-                NetworkEventManager.Instance.RemoveEventHandler((int)protoID, GetEvent);
+                NetworkEventManager.Instance.RemoveEventHandler(protoID, GetEvent);
             }
         }
 
