@@ -63,28 +63,28 @@ namespace EVVONEX.Core
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.PlaySpecialEffectRsp, OnReceivePlaySpecialEffectRsp);
 
             //角色状态改变
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.MountStateChange, ActorMountStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.FollowerStateChange, ActorFollowerStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.MountStateChange, ActorMountStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.FollowerStateChange, ActorFollowerStateChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int) ENotificationInfo.EscortUpdate, ActorEscortStateChange, EListenerPriority.Low);
             NotificationManager.Instance.AddListener((int) ENotificationInfo.BabyUpdate, ActorBabyStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.PetStateChange, PetStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.WingStateChange, ActorWingStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.TitleChange, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.NickNameChange, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorTitleLevelUp, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.HonorChange, ActorHonorChanage, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.MarryStateChange, MarryStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.PetStateChange, PetStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.WingStateChange, ActorWingStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.TitleChange, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.NickNameChange, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.ActorTitleLevelUp, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.HonorChange, ActorHonorChanage, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.MarryStateChange, MarryStateChange, EListenerPriority.Low);
 
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.DizzyChange, DizzyStateStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.RedNameStateChange, RedNameStateChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.FowingLightChange, FowingLightChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.FantasyChange, FantasyChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.MorphStateChange, MorphChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorPartnerNotify, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.ActorTimeVipNotify, ActorTitleAndNameChange, EListenerPriority.Low);
-            NotificationManager.Instance.AddListener((int)ENotificationInfo.TypeIDChange, ActorTypeIDChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.DizzyChange, DizzyStateStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.RedNameStateChange, RedNameStateChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.FowingLightChange, FowingLightChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.FantasyChange, FantasyChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.MorphStateChange, MorphChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.ActorPartnerNotify, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.ActorTimeVipNotify, ActorTitleAndNameChange, EListenerPriority.Low);
+            NotificationManager.Instance.AddListener(ENotificationInfo.TypeIDChange, ActorTypeIDChange, EListenerPriority.Low);
 
             NotificationManager.Instance.AddCommandListener(NoticeCommand.BAG_FULL, PlayerBagStateChange, EListenerPriority.Low);
             NotificationManager.Instance.AddCommandListener(NoticeCommand.BAG_FULL_CLOSE, PlayerBagStateChange, EListenerPriority.Low);
@@ -126,27 +126,27 @@ namespace EVVONEX.Core
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.DupPropUpdateRsp, OnReceiveDupPropUpdateRsp);
             NetworkEventManager.Instance.RemoveEventHandler(EProtocol.PlaySpecialEffectRsp, OnReceivePlaySpecialEffectRsp);
             //角色状态改变
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.MountStateChange, ActorMountStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FollowerStateChange, ActorFollowerStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.EscortUpdate, ActorEscortStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.BabyUpdate, ActorBabyStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.PetStateChange, PetStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.WingStateChange, ActorWingStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.TitleChange, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.NickNameChange, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorTitleLevelUp, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.HonorChange, ActorHonorChanage);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.MarryStateChange, MarryStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorPartnerNotify, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.ActorTimeVipNotify, ActorTitleAndNameChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.DizzyChange, DizzyStateStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.RedNameStateChange, RedNameStateChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FowingLightChange, FowingLightChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.FantasyChange, FantasyChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.MorphStateChange, MorphChange);
-            NotificationManager.Instance.RemoveListener((int)ENotificationInfo.TypeIDChange, ActorTypeIDChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.MountStateChange, ActorMountStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.FollowerStateChange, ActorFollowerStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.EscortUpdate, ActorEscortStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.BabyUpdate, ActorBabyStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.PetStateChange, PetStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.HeadOrBodyOrWeaponStateChange, ActorHeadOrBodyOrWeaponStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.FootPrintStateChange, ActorFootPrintStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.WingStateChange, ActorWingStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.TitleChange, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.NickNameChange, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.ActorTitleLevelUp, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.HonorChange, ActorHonorChanage);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.MarryStateChange, MarryStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.ActorPartnerNotify, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.ActorTimeVipNotify, ActorTitleAndNameChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.DizzyChange, DizzyStateStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.RedNameStateChange, RedNameStateChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.FowingLightChange, FowingLightChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.FantasyChange, FantasyChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.MorphStateChange, MorphChange);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.TypeIDChange, ActorTypeIDChange);
 
             NotificationManager.Instance.RemoveCommandListener(NoticeCommand.BAG_FULL, PlayerBagStateChange);
             NotificationManager.Instance.RemoveCommandListener(NoticeCommand.BAG_FULL_CLOSE, PlayerBagStateChange);
@@ -952,9 +952,9 @@ namespace EVVONEX.Core
         {
             DupPropInitRsp ret = ProtobufTool.PDeserialize<DupPropInitRsp>(content);
             List<PPlayCount> lpPPCont = ret.prop.playCount;
-            // The play-count list is posted on notification id 54 for whatever listens to dungeon
+            // The play-count list is posted on DupPropCount for whatever listens to dungeon
             // counters. The update handler below posts on the same id.
-            NotificationManager.Instance.PostNotification(54, lpPPCont);
+            NotificationManager.Instance.PostNotification(ENotificationInfo.DupPropCount, lpPPCont);
         }
         /// <summary>
         /// 副本属性更新
@@ -963,7 +963,7 @@ namespace EVVONEX.Core
         {
             DupPropUpdateRsp ret = ProtobufTool.PDeserialize<DupPropUpdateRsp>(content);
             List<PPlayCount> lpPPCont = ret.prop.playCount;
-            NotificationManager.Instance.PostNotification(54, lpPPCont);
+            NotificationManager.Instance.PostNotification(ENotificationInfo.DupPropCount, lpPPCont);
         }
 
         private void OnReceivePlaySpecialEffectRsp(int protoID, byte[] content)

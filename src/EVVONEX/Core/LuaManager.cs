@@ -64,7 +64,7 @@ namespace EVVONEX.Core
             {
 				Log.Invoke("#2 Lua Start");
                 InfoCollectionManager.Instance.SendPointInfo("LuaStart");
-                NotificationManager.Instance.PostNotification(102, GMComp.EStageType.LuaStart);
+                NotificationManager.Instance.PostNotification(ENotificationInfo.GAME_STAGE, GMComp.EStageType.LuaStart);
                 luaSvr.start(startFunc);
             }
         }
@@ -76,7 +76,7 @@ namespace EVVONEX.Core
 				Log.Invoke("#2 Lua Start Main");
                 InfoCollectionManager.Instance.SendPointInfo("StartMain");
                 // Posts the same stage notification as Start.
-                NotificationManager.Instance.PostNotification(102, GMComp.EStageType.LuaStart);
+                NotificationManager.Instance.PostNotification(ENotificationInfo.GAME_STAGE, GMComp.EStageType.LuaStart);
                 LuaFunction strFunc = luaSvr.luaState.getFunction("Main");
                 strFunc.call();
             }

@@ -5,7 +5,7 @@ namespace EVVONEX.UI
 {
     /// <summary>
     /// Statue label showing the guild that holds the honour for this actor's camp. It redraws when
-    /// notification 483 is raised.
+    /// WorshipGuildInfoUpdate is raised.
     /// </summary>
     public class StoneOverHeadComp : HUDUIComp
     {
@@ -18,8 +18,8 @@ namespace EVVONEX.UI
         public StoneOverHeadComp()
         {
             // Registered in the constructor and only removed in OnDestroy, so instances that are
-            // never destroyed keep getting notification 483.
-            NotificationManager.Instance.AddListener(483, SetData, EListenerPriority.Low);
+            // never destroyed keep getting WorshipGuildInfoUpdate.
+            NotificationManager.Instance.AddListener(ENotificationInfo.WorshipGuildInfoUpdate, SetData, EListenerPriority.Low);
         }
 
         void UILoaded(string compName, UICompInstance compInstance)
@@ -107,7 +107,7 @@ namespace EVVONEX.UI
         public override void OnDestroy()
         {
             base.OnDestroy();
-            NotificationManager.Instance.RemoveListener(483, SetData);
+            NotificationManager.Instance.RemoveListener(ENotificationInfo.WorshipGuildInfoUpdate, SetData);
         }
     }
 }
