@@ -5,7 +5,7 @@
 // 5) and uses the base keys (chars 10-11 "00"). Names are hashed by the game's own
 // Md5.ChangeFileNameToMd5; nothing is encrypted, nothing is decoded.
 //
-// Sources (edit these; every part adds its data here):
+// Sources (edit these):
 //   data/tables/<name>.txt      rows of exlfile/<name>.bytes, one row a line: field=value|field=value
 //                               (field = the contract's property name; lists as a,b,c; \| and \n
 //                               escape; # starts a comment). Serialized as CusProtobuf.<X>_Assemble

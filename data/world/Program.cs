@@ -1,4 +1,4 @@
-// Part F's world data: the bundles the scene, dungeon and actor loaders ask for, built from the
+// World data: the bundles the scene, dungeon and actor loaders ask for, built from the
 // game's own data classes and written as data/package/<plain path> in the engine stand-in's asset
 // format (stubs/UnityEngine/Assets.cs: a JSON bundle whose first asset is the object; game classes
 // are filled by JsonUtility from "json"). data/gen then hashes them into the device package.

@@ -1,6 +1,5 @@
 // Stands in for the UnityEngine types that only the Lua bind list (src/SLua/BindUnity.cs) names:
-// scripts can name them; nothing in the game uses them, so they carry no members. Written by
-// part C in part A's place (no other file declared them); A may move or grow them.
+// scripts can name them; nothing in the game uses them, so they carry no members.
 namespace UnityEngine
 {
     public sealed class OcclusionArea : Component { }
