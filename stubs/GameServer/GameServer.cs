@@ -107,7 +107,7 @@ namespace GameServerStandIn
     public static class GameServer
     {
         public const int HeaderSize = 12;
-        public const int MaxPartLength = 65536 - HeaderSize;
+        public const int MaxPartLength = BufferObj.bufferSize - HeaderSize;
         public const int DefaultPort = 9101;
         // This server's id, as EnterServerRsp names the server of a cross-server scene.
         public const int ServerId = 1;
