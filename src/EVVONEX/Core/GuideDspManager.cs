@@ -210,8 +210,7 @@ namespace EVVONEX.Core
             {
                 return false;
             }
-            string[] strArray = compShowNameArray;
-            string str = compTrigger;
+            string triggerName = compTrigger;
             int triggerIndex = -1;
             string removeID = null;
             GameObject[] guideObjArray = null;
@@ -234,27 +233,27 @@ namespace EVVONEX.Core
             {
                 UICompInstance subInstance = null;
                 string arrayStr = compShowNameArray[0];
-                string[] strArray2 = arrayStr.Split(new char[] { '>' });
+                string[] subCompAndIndex = arrayStr.Split(new char[] { '>' });
                 // Only an entry with exactly one '>' switches to sub-component mode. Any other
                 // entry keeps level 2.
-                if (strArray2.Length == 2)
+                if (subCompAndIndex.Length == 2)
                 {
                     guideLevel = 1;
-                    string str5 = strArray2[0];
-                    string[] strArray3 = str5.Split(new char[] { '#' });
-                    string subCompName = strArray3[0];
+                    string subCompSpec = subCompAndIndex[0];
+                    string[] subCompParts = subCompSpec.Split(new char[] { '#' });
+                    string subCompName = subCompParts[0];
                     string[] subGoNameArray = null;
-                    if (strArray3.Length > 1)
+                    if (subCompParts.Length > 1)
                     {
-                        int subLen = strArray3.Length - 1;
+                        int subLen = subCompParts.Length - 1;
                         subGoNameArray = new string[subLen];
                         for (int subIndex = 0; subIndex < subLen; subIndex++)
                         {
-                            subGoNameArray[subIndex] = strArray3[subIndex + 1];
+                            subGoNameArray[subIndex] = subCompParts[subIndex + 1];
                         }
                     }
                     // int.Parse throws FormatException when the index is not numeric.
-                    int subCompIndex = int.Parse(strArray2[1]);
+                    int subCompIndex = int.Parse(subCompAndIndex[1]);
                     subInstance = compInstance.FindSubCompInstance(subCompName, subCompIndex);
                     if (!this.IsUICompInsReady(subInstance))
                     {
@@ -284,16 +283,16 @@ namespace EVVONEX.Core
                             guideObjArray[i] = component.gameObject;
                         }
                     }
-                    // In this mode compTrigger must contain '>'. Without it, strArray4[1] throws
+                    // In this mode compTrigger must contain '>'. Without it, triggerAndIndex[1] throws
                     // IndexOutOfRangeException. Without '#', removeID stays null.
-                    string[] strArray4 = str.Split(new char[] { '>' });
-                    str = strArray4[0];
-                    string str6 = strArray4[1];
-                    string[] strArray5 = str6.Split(new char[] { '#' });
-                    triggerIndex = int.Parse(strArray5[0]);
-                    if (strArray5.Length > 1)
+                    string[] triggerAndIndex = triggerName.Split(new char[] { '>' });
+                    triggerName = triggerAndIndex[0];
+                    string triggerIndexSpec = triggerAndIndex[1];
+                    string[] triggerIndexParts = triggerIndexSpec.Split(new char[] { '#' });
+                    triggerIndex = int.Parse(triggerIndexParts[0]);
+                    if (triggerIndexParts.Length > 1)
                     {
-                        removeID = strArray5[1];
+                        removeID = triggerIndexParts[1];
                     }
                 }
             }
@@ -301,9 +300,8 @@ namespace EVVONEX.Core
             {
                 // The trigger is always set on the top canvas, not on the sub-component. Outside
                 // sub-component mode it gets index -1 and removeID null.
-                this.activedViewTrigger = showcanvas.SetTriggerToGuideState(str, OnFinish, triggerIndex, removeID);
-                bool failtToSetTrigger1 = this.activedViewTrigger == null;
-                if (failtToSetTrigger1)
+                this.activedViewTrigger = showcanvas.SetTriggerToGuideState(triggerName, OnFinish, triggerIndex, removeID);
+                if (this.activedViewTrigger == null)
                 {
                     return false;
                 }
@@ -313,7 +311,7 @@ namespace EVVONEX.Core
                     // At level 2 the clone is still made for the overlay, but the box comes from
                     // the trigger's Size. The trigger is non-null here, so the override always
                     // applies.
-                    size = this.ShowGuideImg(canvasName, strArray);
+                    size = this.ShowGuideImg(canvasName, compShowNameArray);
                     if (this.activedViewTrigger != null)
                     {
                         size = this.activedViewTrigger.Size;
@@ -779,12 +777,12 @@ namespace EVVONEX.Core
             if ((compShowNameArray != null) && (compShowNameArray.Length > 0))
             {
                 string arrayStr = compShowNameArray[0];
-                string[] strArray2 = arrayStr.Split(new char[] { '>' });
-                if (strArray2.Length == 2)
+                string[] subCompAndIndex = arrayStr.Split(new char[] { '>' });
+                if (subCompAndIndex.Length == 2)
                 {
-                    string[] strArray3 = strArray2[0].Split(new char[] { '#' });
-                    string subCompName = strArray3[0];
-                    int subCompIndex = int.Parse(strArray2[1]);
+                    string[] subCompParts = subCompAndIndex[0].Split(new char[] { '#' });
+                    string subCompName = subCompParts[0];
+                    int subCompIndex = int.Parse(subCompAndIndex[1]);
                     compInstance = compInstance.FindSubCompInstance(subCompName, subCompIndex);
                     hasSubComp = true;
                 }
@@ -816,8 +814,8 @@ namespace EVVONEX.Core
         /// </summary>
         private bool FindUICompInstanceByCanvasName(string canvasName, ref UICompInstance compInstance)
         {
-            string[] strArray1 = canvasName.Split(new char[] { '#' });
-            string compName = strArray1[0];
+            string[] canvasParts = canvasName.Split(new char[] { '#' });
+            string compName = canvasParts[0];
             compInstance = UICompInstanceManager.Instance.FindCompInstanceInSceneByID(compName);
             if (!this.IsUICompInsReady(compInstance))
             {
@@ -932,12 +930,12 @@ namespace EVVONEX.Core
         private GameObject CopyAllCompInstance(string canvasName)
         {
             GameObject go = new GameObject("GuideObj");
-            string[] strArray1 = canvasName.Split(new char[] { '#' });
-            string compName = strArray1[0];
+            string[] canvasParts = canvasName.Split(new char[] { '#' });
+            string compName = canvasParts[0];
             UICompInstance compInstance = UICompInstanceManager.Instance.FindCompInstanceInSceneByID(compName);
-            if (this.IsUICompInsReady(compInstance) && (strArray1.Length > 1))
+            if (this.IsUICompInsReady(compInstance) && (canvasParts.Length > 1))
             {
-                int expectedIndex = int.Parse(strArray1[1]);
+                int expectedIndex = int.Parse(canvasParts[1]);
                 List<UICompInstance> dList = compInstance.GetDynamicCompInsanceList();
                 if ((dList != null) && (dList.Count > expectedIndex))
                 {
@@ -974,12 +972,12 @@ namespace EVVONEX.Core
                 return null;
             }
             GameObject go = new GameObject("GuideObj");
-            string[] strArray1 = canvasName.Split(new char[] { '#' });
-            string compName = strArray1[0];
+            string[] canvasParts = canvasName.Split(new char[] { '#' });
+            string compName = canvasParts[0];
             UICompInstance insCanvas = UICompInstanceManager.Instance.FindCompInstanceInSceneByID(compName);
-            if (this.IsUICompInsReady(insCanvas) && (strArray1.Length > 1))
+            if (this.IsUICompInsReady(insCanvas) && (canvasParts.Length > 1))
             {
-                int expectedIndex = int.Parse(strArray1[1]);
+                int expectedIndex = int.Parse(canvasParts[1]);
                 List<UICompInstance> dList = insCanvas.GetDynamicCompInsanceList();
                 if ((dList != null) && (dList.Count > expectedIndex))
                 {
