@@ -98,8 +98,8 @@ namespace EVVONEX.Core
             }
             // Font size scales with screen height (base 720) and with the button height against 85
             // reference units: at height 720 a 170-tall button doubles the font.
-            float x = buttonView.GetSize().y/ ((UIRoot.screenHight/720)*85);
-            int newSize = (int)(textComp.fontSize * (UIRoot.screenHight/720) * x);
+            float x = buttonView.GetSize().y/ (UIRoot.ScaleFactorBaseOn720*85);
+            int newSize = (int)(textComp.fontSize * UIRoot.ScaleFactorBaseOn720 * x);
             textComp.fontSize = newSize;
             textComp.resizeTextMaxSize = newSize;
         }

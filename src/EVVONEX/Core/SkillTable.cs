@@ -125,7 +125,7 @@ namespace EVVONEX.Core {
 
 			SkillType sType = (SkillType)skill.type;
 			if (sType == SkillType.Rush) {
-				uint entityID = (uint)skill.entityID;
+				uint entityID = skill.entityID;
 				int idint = (int)skill.id;
 				if (!rushSkillDic.ContainsKey (entityID)) {
 					rushSkillDic.Add (entityID, idint);

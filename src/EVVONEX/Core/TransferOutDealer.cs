@@ -172,7 +172,7 @@ namespace EVVONEX.Core
 			DupConfigECont dupEntity = DupTable.GetDupConfigByID(id);
 			if (dupEntity != null)
 			{
-				int level = (int)UserDataManager.Instance.Level;
+				int level = UserDataManager.Instance.Level;
 				if (level >= dupEntity.dupLvl)
 				{
 					return true;

@@ -472,7 +472,7 @@ namespace EVVONEX.UI
 
         public int GetFontSize()
         {
-            return (int)textComp.fontSize;
+            return textComp.fontSize;
         }
 
         public string GetTextContent()
