@@ -1,4 +1,4 @@
-// Part D, job 7: the start records the code library's path for the native launcher; a version that
+// The start records the code library's path for the native launcher; a version that
 // ships the library copies it to res/Assembly-CSharp.dll and asks for a restart; a version that
 // drops it deletes the file.
 using System.IO;
@@ -6,15 +6,15 @@ using EVVONEX.Core;
 using UnityEngine;
 using Xunit;
 
-public class D_HotSwapTests
+public class HotSwapTests
 {
     [Fact]
     public void HotSwap_RecordsPath_CopiesAndDeletesTheLibrary()
     {
-        string www = DBoot.CopyWww();
-        string dll = Path.Combine(DBoot.PersistentRes, "Assembly-CSharp.dll");
+        string www = BootSupport.CopyWww();
+        string dll = Path.Combine(BootSupport.PersistentRes, "Assembly-CSharp.dll");
         // The library travels as the hashed "lua/Assembly-CSharp.txt" (CSharpDllLoadHelp).
-        string libName = DBoot.Hashed("lua/Assembly-CSharp.txt");
+        string libName = BootSupport.Hashed("lua/Assembly-CSharp.txt");
         byte[] lib = File.ReadAllBytes(typeof(MainUpdate).Assembly.Location);
         CopyVersion(www, "1.0.1", "1.0.2");
         string libFile = Path.Combine(www, "1.0.2", "hot", "res", libName);
@@ -22,24 +22,24 @@ public class D_HotSwapTests
         File.WriteAllBytes(libFile, lib);
         try
         {
-            DBoot.Prepare(fresh: true, wwwRoot: www);
-            DBoot.Start();
+            BootSupport.Prepare(fresh: true, wwwRoot: www);
+            BootSupport.Start();
             string pathFile = Path.Combine(AndroidDevice.AppStoragePath, "AssemblyCSharpPath.txt");
-            Assert.True(DBoot.RunUntil(() => AndroidDevice.WasCalled("RestartApplication"), 60), DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => AndroidDevice.WasCalled("RestartApplication"), 60), BootSupport.Dump());
             Assert.Equal(PathManager.AssemblyCSharpFilePath, File.ReadAllText(pathFile));
             Assert.Equal(lib, File.ReadAllBytes(dll));
-            Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("HotResRestartGame"), 10));
+            Assert.True(BootSupport.RunUntil(() => BootSupport.Points().Contains("HotResRestartGame"), 10));
 
             // The next version no longer ships it: the file is deleted.
             CopyVersion(www, "1.0.1", "1.0.3");
-            DBoot.Prepare(fresh: false, wwwRoot: www);
-            DBoot.Start();
-            Assert.True(DBoot.RunUntil(() => !File.Exists(dll), 60), DBoot.Dump());
+            BootSupport.Prepare(fresh: false, wwwRoot: www);
+            BootSupport.Start();
+            Assert.True(BootSupport.RunUntil(() => !File.Exists(dll), 60), BootSupport.Dump());
             Assert.True(AndroidDevice.WasCalled("RestartApplication"));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
             Directory.Delete(www, true);
         }
     }

@@ -1,4 +1,4 @@
-// Part E, jobs 26-30: the UI layer from the program's start. Each test boots the game (DBoot: the
+// The UI layer from the program's start. Each test boots the game (BootSupport: the
 // resource server stand-in, MainEnter, frames until Lua has started, so MainUpdate has initialised
 // UIManager, UIRoot, InputManager, HUDManager and BlackImgManager), then opens UI groups by name as
 // Lua and the C# owners do; the group configs, the style and the atlases load from data/package/ui
@@ -17,12 +17,12 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-static class EUI
+static class UISupport
 {
     public static void Boot()
     {
-        DBoot.Prepare(fresh: true);
-        Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+        BootSupport.Prepare(fresh: true);
+        Assert.True(BootSupport.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", BootSupport.Logs.Take(20)));
     }
 
     /// <summary>Requests a group by name and runs frames until its callback has come.</summary>
@@ -34,7 +34,7 @@ static class EUI
         {
             beforeLoad(ins);
         }
-        Assert.True(DBoot.RunUntil(() => loaded != null, 30), name + " did not load: " + string.Join(" | ", DBoot.Logs.Take(20)));
+        Assert.True(BootSupport.RunUntil(() => loaded != null, 30), name + " did not load: " + string.Join(" | ", BootSupport.Logs.Take(20)));
         Assert.Same(ins, loaded);
         return ins;
     }
@@ -85,15 +85,15 @@ static class EUI
     }
 }
 
-public class E_UITests
+public class UITests
 {
     [Fact]
     public void Group_LoadsByName_WithItsViews_AndSettingsBeforeAndAfterLoadLand()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_list_view", i =>
+            UICompInstance ins = UISupport.Open("sample_list_view", i =>
             {
                 Assert.False(i.IsResLoaded);
                 i.SetTextByID("view_title", "before load");
@@ -130,21 +130,21 @@ public class E_UITests
             // A sprite by "atlas/sprite": the atlas bundle loads and the image gets the sprite.
             ins.SetImageSpriteByID("view_bg", "tex_common02/zhanshitouxian");
             Image bg = ins.GetImageViewByID("view_bg").GetComponent<Image>();
-            Assert.True(DBoot.RunUntil(() => bg.sprite != null && bg.sprite.name == "zhanshitouxian", 10));
+            Assert.True(BootSupport.RunUntil(() => bg.sprite != null && bg.sprite.name == "zhanshitouxian", 10));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void ButtonTrigger_FiresOnPressAndReleaseInside()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_list_view");
+            UICompInstance ins = UISupport.Open("sample_list_view");
             List<string> pressed = new List<string>();
             List<string> released = new List<string>();
             ins.RegistButtonTrigger("close_btn", 1, (id, p) => pressed.Add(id), null, (id, p) => released.Add(id));
@@ -153,27 +153,27 @@ public class E_UITests
             Rect r = ins.GetRectByID("close_btn");
             Assert.True(r.width > 0 && r.height > 0);
             Vector2 outside = r.center - new Vector2(r.width * 3, 0);
-            EUI.Tap(outside);
+            UISupport.Tap(outside);
             Assert.Empty(pressed);
             Assert.Empty(released);
 
-            EUI.Tap(ins, "close_btn");
+            UISupport.Tap(ins, "close_btn");
             Assert.Equal(new[] { "close_btn" }, pressed);
             Assert.Equal(new[] { "close_btn" }, released);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void Recycle_ThenRequest_ReusesThePooledInstance()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance first = EUI.Open("exptext");
+            UICompInstance first = UISupport.Open("exptext");
             GameObject go = first.CompGO;
             first.SetTextByID("showexptext", "first use");
             UICompInstanceManager.Instance.Recycle(first);
@@ -190,20 +190,20 @@ public class E_UITests
             Assert.True(go.GetComponent<Canvas>().enabled);
 
             // A second request while the first is in use builds another instance.
-            UICompInstance other = EUI.Open("exptext");
+            UICompInstance other = UISupport.Open("exptext");
             Assert.NotSame(first, other);
             Assert.NotSame(go, other.CompGO);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void MsgBox_ShowsTitleAndContent_AndAnswers1For_Ok_2For_Cancel_0For_Close()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             List<int> answers = new List<int>();
@@ -217,14 +217,14 @@ public class E_UITests
             MsgBoxManager.Instance.ShowMsgBox(req);
 
             UICompInstance box = null;
-            Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30));
             Assert.Equal("温馨提示", box.GetTextViewByID("title_txt").textComp.text);
             Assert.Equal("content line", box.GetTextViewByID("content_txt").textComp.text);
             Assert.Equal("OK!", box.GetButtonViewByID("ok_btn").textComp.text);
             Assert.Equal("No", box.GetButtonViewByID("cancel_btn").textComp.text);
             Assert.False(box.GetButtonViewByID("mid_ok_btn").IsShouldShow);
 
-            EUI.Tap(box, "ok_btn");
+            UISupport.Tap(box, "ok_btn");
             Assert.Equal(new[] { 1 }, answers);
             // The click recycled the box.
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip"));
@@ -232,7 +232,7 @@ public class E_UITests
             MsgBoxManager.Instance.ShowMsgBox(req);
             box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip");
             Assert.True(box.IsResLoaded);
-            EUI.Tap(box, "cancel_btn");
+            UISupport.Tap(box, "cancel_btn");
 
             req.buttonCount = 1;
             MsgBoxManager.Instance.ShowMsgBox(req);
@@ -240,28 +240,28 @@ public class E_UITests
             Assert.True(box.GetButtonViewByID("mid_ok_btn").IsShouldShow);
             Assert.False(box.GetButtonViewByID("ok_btn").IsShouldShow);
             Assert.Equal("OK!", box.GetButtonViewByID("mid_ok_btn").textComp.text);
-            EUI.Tap(box, "close_btn");
+            UISupport.Tap(box, "close_btn");
 
             MsgBoxManager.Instance.ShowMsgBox(req);
             box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip");
-            EUI.Tap(box, "mid_ok_btn");
+            UISupport.Tap(box, "mid_ok_btn");
             Assert.Equal(new[] { 1, 2, 0, 1 }, answers);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void WarningText_Shows_AndTimesOut()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             WarningTextManager.Instance.Show("too far away");
             UICompInstance tip = null;
-            Assert.True(DBoot.RunUntil(() => (tip = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip")) != null && tip.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (tip = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip")) != null && tip.IsResLoaded, 30));
             Assert.Equal("too far away", tip.GetTextViewByID("warning_txt").textComp.text);
 
             // A new warning replaces the text on the same instance; by id from the text table.
@@ -270,19 +270,19 @@ public class E_UITests
             Assert.Equal("确定", tip.GetTextViewByID("warning_txt").textComp.text);
 
             float shown = Time.time;
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip") == null, 30));
+            Assert.True(BootSupport.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("warning_tip") == null, 30));
             Assert.InRange(Time.time - shown, 1.9f, 2.5f);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void ScreenText_Shows_Rises_AndTimesOut()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             // Entering a scene starts the HUD; the experience text then comes from an AddExpRsp
@@ -293,7 +293,7 @@ public class E_UITests
             NetworkEventManager.Instance.InvokeCallBack(EProtocol.AddExpRsp, new AddExpRsp { addExp = 350, expRate = 1550 }.PSerialize());
             listener.Destroy();
             UICompInstance exp = null;
-            Assert.True(DBoot.RunUntil(() => (exp = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext")) != null && exp.IsResLoaded
+            Assert.True(BootSupport.RunUntil(() => (exp = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext")) != null && exp.IsResLoaded
                 && exp.GetTextViewByID("showexptext").textComp.text == "经验+350(+15%)", 30));
             float y0 = exp.GetPosByID("showexptext").y;
             for (int i = 0; i < 10; i++)
@@ -301,25 +301,25 @@ public class E_UITests
                 EngineLoop.Frame();
             }
             Assert.True(exp.GetPosByID("showexptext").y > y0);
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext") == null, 30));
+            Assert.True(BootSupport.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("exptext") == null, 30));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void RedDot_ShowsOnAView_AndHides()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_list_view");
+            UICompInstance ins = UISupport.Open("sample_list_view");
             ins.Show();
             ins.SetPoint("close_btn", new[] { 1, 5 });
             UICompInstance dot = null;
-            Assert.True(DBoot.RunUntil(() => (dot = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("point_tip")) != null && dot.IsResLoaded
+            Assert.True(BootSupport.RunUntil(() => (dot = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("point_tip")) != null && dot.IsResLoaded
                 && dot.GetTextViewByID("num_txt").textComp.text == "5", 30));
             Assert.Same(ins.GetButtonViewByID("close_btn").transform, dot.CompGO.transform.parent);
             Assert.True(dot.isShow);
@@ -330,26 +330,26 @@ public class E_UITests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void DynamicList_FillsFromDDataUpdateReqRows()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_list_view");
+            UICompInstance ins = UISupport.Open("sample_list_view");
             ins.Show();
             // A script builds the rows (requests from the pool, one per element view) and hands
             // the list its trigger, which passes the row callback on and a finger's drag to the list.
             LuaManager.Instance.DoString(@"
-                E_LIST = {}
-                function E_LIST.fill(ins)
+                LIST = {}
+                function LIST.fill(ins)
                     local list = ins:GetDynamicListViewByID('item_list')
                     list:SetDynamicStyle('sample_list_item', 1)
-                    list:InitDynamicContent(function(index, id) E_LIST.clicked = index end)
+                    list:InitDynamicContent(function(index, id) LIST.clicked = index end)
                     ins:RegistButtonTrigger('item_list', 1, function(id, p) list:StartMoveContent(p) end,
                         function(id, p) list:MoveContent(p) end, function(id, p) list:EndMoveContent(p) end)
                     for i = 0, 7 do
@@ -358,10 +358,10 @@ public class E_UITests
                         list:AddDynamicContent({ req })
                     end
                 end");
-            LuaTable script = LuaManager.Instance.GetLua("E_LIST");
+            LuaTable script = LuaManager.Instance.GetLua("LIST");
             script.invoke("fill", ins);
             // The list's element instances load as elements and show the first rows.
-            Assert.True(DBoot.RunUntil(() =>
+            Assert.True(BootSupport.RunUntil(() =>
             {
                 UICompInstance first = ins.FindSubCompInstance("sample_list_item", 0);
                 return first != null && first.IsResLoaded && first.GetTextViewByID("item_txt").textComp.text == "row 0";
@@ -375,19 +375,19 @@ public class E_UITests
             // index.
             Vector2 row = second.GetTextViewByID("item_txt").transform.position;
             Assert.True(ins.GetRectByID("item_list").Contains(row), row + " outside the list");
-            EUI.Tap(row);
+            UISupport.Tap(row);
             Assert.Equal(1.0, script["clicked"]);
 
             // A drag upward scrolls the list: the cells that leave the top wrap round to show
             // the later rows.
             Vector2 from = ins.GetRectByID("item_list").center;
-            EUI.Touch(from, TouchPhase.Began);
+            UISupport.Touch(from, TouchPhase.Began);
             for (int i = 1; i <= 20; i++)
             {
-                EUI.Touch(from + new Vector2(0, i * 20), TouchPhase.Moved);
+                UISupport.Touch(from + new Vector2(0, i * 20), TouchPhase.Moved);
             }
-            EUI.Touch(from + new Vector2(0, 400), TouchPhase.Ended);
-            Assert.True(DBoot.RunUntil(() =>
+            UISupport.Touch(from + new Vector2(0, 400), TouchPhase.Ended);
+            Assert.True(BootSupport.RunUntil(() =>
             {
                 UICompInstance later = ins.FindSubCompInstance("sample_list_item", 6);
                 return later != null && later.GetTextViewByID("item_txt").textComp.text == "row 6";
@@ -395,17 +395,17 @@ public class E_UITests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void QueueLayoutScrollAndToggle_FillFromTheSampleGroup()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_list_view");
+            UICompInstance ins = UISupport.Open("sample_list_view");
             ins.Show();
             Assert.True(ins.CompGO.transform.Find("auto_toggle").GetComponent<Toggle>().isOn);
 
@@ -415,7 +415,7 @@ public class E_UITests
             msg.SetChangeContentReq("item_txt", "msg 0");
             queue.EnqueueData(0, new[] { msg });
             UICompInstance entry = null;
-            Assert.True(DBoot.RunUntil(() =>
+            Assert.True(BootSupport.RunUntil(() =>
             {
                 entry = queue.FindSubComp("sample_list_item", 0);
                 return entry != null && entry.IsResLoaded && entry.GetTextViewByID("item_txt").textComp.text == "msg 0";
@@ -427,7 +427,7 @@ public class E_UITests
             LayoutView layout = ins.GetLayoutViewByID("item_layout");
             string laidOut = null;
             layout.InitContent("sample_list_item", 3, n => laidOut = n);
-            Assert.True(DBoot.RunUntil(() => laidOut != null, 30));
+            Assert.True(BootSupport.RunUntil(() => laidOut != null, 30));
             Vector2 middle = layout.GetComps()[1].GetButtonViewByID("item_btn").transform.position;
             Assert.True(Vector2.Distance(layout.GetRect().center, middle) < 0.5f, middle + " vs " + layout.GetRect().center);
 
@@ -440,23 +440,23 @@ public class E_UITests
             float y0 = text.transform.position.y;
             ins.RegistButtonTrigger("text_scroll", 1, (id, p) => scroll.StartMoveContent(p), (id, p) => scroll.MoveContent(p), null);
             Vector2 at = ins.GetRectByID("text_scroll").center;
-            EUI.Touch(at, TouchPhase.Began);
-            EUI.Touch(at + new Vector2(0, 1000), TouchPhase.Moved);
+            UISupport.Touch(at, TouchPhase.Began);
+            UISupport.Touch(at + new Vector2(0, 1000), TouchPhase.Moved);
             Assert.Equal(y0 + (0.5f - 0.2f) * UIRoot.screenHight, text.transform.position.y, 1);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void InputField_TakesText_WithItsLimit()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_list_view");
+            UICompInstance ins = UISupport.Open("sample_list_view");
             InputFieldView input = ins.GetInputfieldViewByID("name_input");
             Assert.NotNull(input.inputFieldCom);
             input.SetText("hero");
@@ -485,57 +485,57 @@ public class E_UITests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void BlackImg_DimsBehindAModalUI_AndClearsWhenItCloses()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             // As Lua does once its main view is up; then a window whose buttons sit at level 30
             // (canvas depth 1 of 0..7, a modal window) opens.
             BlackImgManager.Instance.StartCheck();
-            UICompInstance view = EUI.Open("sample_list_view");
+            UICompInstance view = UISupport.Open("sample_list_view");
             view.RegistButtonTrigger("close_btn", 30, null, null, (id, p) => { });
             view.Show();
 
-            Assert.True(DBoot.RunUntil(() => BlackImgManager.Instance.CanvasGO != null && BlackImgManager.Instance.CanvasGO.GetComponent<Canvas>().enabled, 10));
+            Assert.True(BootSupport.RunUntil(() => BlackImgManager.Instance.CanvasGO != null && BlackImgManager.Instance.CanvasGO.GetComponent<Canvas>().enabled, 10));
             Canvas dimCanvas = BlackImgManager.Instance.CanvasGO.GetComponent<Canvas>();
             Image dim = BlackImgManager.Instance.CanvasGO.GetComponentInChildren<Image>();
             // Sorted just under canvas depth 1 (order 120), and faded in to 0.706.
             Assert.Equal(119, dimCanvas.sortingOrder);
-            Assert.True(DBoot.RunUntil(() => dim.color.a > 0.7f, 10));
+            Assert.True(BootSupport.RunUntil(() => dim.color.a > 0.7f, 10));
 
             UICompInstanceManager.Instance.Recycle(view);
-            Assert.True(DBoot.RunUntil(() => !dimCanvas.enabled, 10));
+            Assert.True(BootSupport.RunUntil(() => !dimCanvas.enabled, 10));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void GuideOverlays_OpenTheirGroups()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             bool skipped = false;
             SkipContainer skip = new SkipContainer();
             skip.ShowSkipButton(b => skipped = b);
             UICompInstance skipIns = null;
-            Assert.True(DBoot.RunUntil(() => (skipIns = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_skip_the_boot")) != null && skipIns.IsResLoaded, 30));
-            EUI.Tap(skipIns, "skip_img");
+            Assert.True(BootSupport.RunUntil(() => (skipIns = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_skip_the_boot")) != null && skipIns.IsResLoaded, 30));
+            UISupport.Tap(skipIns, "skip_img");
             Assert.True(skipped);
 
             GuideImgContainer img = new GuideImgContainer();
             img.ShowGuideImg(2, "tap here", new Vector2(400, 300), new Vector2(200, 80));
             UICompInstance word = null;
-            Assert.True(DBoot.RunUntil(() => (word = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up")) != null && word.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (word = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_word_up")) != null && word.IsResLoaded, 30));
             Assert.Equal("tap here", word.GetTextViewByID("text").textComp.text);
             // The bubble sits at the target, moved down by half the target's height.
             Assert.True(Vector2.Distance(new Vector2(400, 260), word.GetPosByID("text")) < 0.5f, word.GetPosByID("text").ToString());
@@ -545,73 +545,73 @@ public class E_UITests
 
             // A script opens function 1 (funcecont: title 7032, shown over sample_list_view's
             // close_btn): the new-function banner formats text 7025 with the function's title.
-            EUI.Open("sample_list_view").Show();
+            UISupport.Open("sample_list_view").Show();
             LuaManager.Instance.DoString("BF.Core.FuncManager.Instance:OpenFunc(1)");
             UICompInstance banner = null;
-            Assert.True(DBoot.RunUntil(() => (banner = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_new_function_open")) != null && banner.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (banner = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("guide_new_function_open")) != null && banner.IsResLoaded, 30));
             Assert.Equal("新功能开启：公会", banner.GetTextViewByID("moduletext").textComp.text);
             Assert.Contains(EffectManager.Instance.EffectProxy.ActivateEffectList, e => e.effectName == "fx_ui_open");
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void NamePlate_FollowsItsActor_AndIsRecycledOffScreen()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             // Entering a scene starts the HUD; a monster (row 2001) then has its name shown.
             HUDManager.Instance.OnEnter();
             Actor monster = new Actor(501);
             monster.ActData = new OnLineMonsterData(501, new CusProtobuf.PActorPropSet { monsterProp = new CusProtobuf.PMonsterProp { monsterId = 2001 }, fighterProp = new CusProtobuf.PFighterProp { hp = 1, hpmax = 1 } });
-            EUI.PlaceBeforeCamera(monster, -1f);
+            UISupport.PlaceBeforeCamera(monster, -1f);
             HUDManager.Instance.ShowHUDName(monster, EHUDType.MonsterOverheadName);
             UICompInstance plate = null;
-            Assert.True(DBoot.RunUntil(() => (plate = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud")) != null && plate.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (plate = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud")) != null && plate.IsResLoaded, 30));
             EngineLoop.Frame();
             Assert.Equal("山贼", plate.GetTextViewByID("monstargettext").textComp.text);
             Vector2 at = plate.GetPosByID("monstargettext");
-            Assert.True(Vector2.Distance(EUI.OverHead(monster), at) < 0.5f, at + " vs " + EUI.OverHead(monster));
+            Assert.True(Vector2.Distance(UISupport.OverHead(monster), at) < 0.5f, at + " vs " + UISupport.OverHead(monster));
             Assert.InRange(at.x, 0, Screen.width);
 
             // The actor moves right: the plate follows on the next frame.
-            EUI.PlaceBeforeCamera(monster, 2f);
+            UISupport.PlaceBeforeCamera(monster, 2f);
             EngineLoop.Frame();
             Vector2 moved = plate.GetPosByID("monstargettext");
             Assert.True(moved.x > at.x + 10);
-            Assert.True(Vector2.Distance(EUI.OverHead(monster), moved) < 0.5f);
+            Assert.True(Vector2.Distance(UISupport.OverHead(monster), moved) < 0.5f);
 
             // Far off screen: the 0.2 s check recycles the plate; back in view, it shows again.
-            EUI.PlaceBeforeCamera(monster, 500f);
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud") == null, 10));
-            EUI.PlaceBeforeCamera(monster, 0f);
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud") != null, 10));
+            UISupport.PlaceBeforeCamera(monster, 500f);
+            Assert.True(BootSupport.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud") == null, 10));
+            UISupport.PlaceBeforeCamera(monster, 0f);
+            Assert.True(BootSupport.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud") != null, 10));
             HUDManager.Instance.HideHUDName(monster);
             Assert.Null(UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud"));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void DamageNumbers_QueuePerType_AndRecycleToTheirPools()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             HUDManager.Instance.OnEnter();
-            Actor target = EUI.ItemActor(502);
+            Actor target = UISupport.ItemActor(502);
             // As ActorEventListener does on a damage message: one cast and one received number.
             FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageCast, EHurtType.Normal, 123, Vector3.right));
             FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageReceive, EHurtType.Normal, 45, Vector3.zero));
             UICompInstance cast = null, received = null;
-            Assert.True(DBoot.RunUntil(() =>
+            Assert.True(BootSupport.RunUntil(() =>
             {
                 cast = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum");
                 received = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("hurtnum");
@@ -621,18 +621,18 @@ public class E_UITests
             Assert.Contains("45", received.GetTextViewByID("numtext").textComp.text);
 
             // Each number flies its course, then goes back to its type's pool.
-            Assert.True(DBoot.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum") == null
+            Assert.True(BootSupport.RunUntil(() => UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum") == null
                 && UICompInstanceManager.Instance.FindCompInstanceInSceneByID("hurtnum") == null, 30));
 
             // The next cast number reuses the pooled one.
             FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageCast, EHurtType.Normal, 7, Vector3.right));
             UICompInstance again = null;
-            Assert.True(DBoot.RunUntil(() => (again = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum")) != null && again.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (again = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum")) != null && again.IsResLoaded, 30));
             Assert.Same(cast, again);
             Assert.Equal("-7", again.GetTextViewByID("numtext").textComp.text);
 
             // An actor off screen gets no number.
-            EUI.PlaceBeforeCamera(target, 500f);
+            UISupport.PlaceBeforeCamera(target, 500f);
             FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageReceive, EHurtType.Normal, 9, Vector3.zero));
             EngineLoop.Frame();
             EngineLoop.Frame();
@@ -640,20 +640,20 @@ public class E_UITests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void FullScreenUI_StopsTheHUD_WhileItIsShown()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             HUDManager.Instance.OnEnter();
             Assert.True(FlynumManager.Instance.isRunning);
             // sample_list_view carries a PanelView: a full-screen view.
-            UICompInstance view = EUI.Open("sample_list_view");
+            UICompInstance view = UISupport.Open("sample_list_view");
             view.Show();
             EngineLoop.Frame();
             Assert.True(UIManager.Instance.IsFullScreenUIOpen());
@@ -665,24 +665,24 @@ public class E_UITests
             Assert.True(FlynumManager.Instance.isRunning);
 
             // A view without a panel is not full screen.
-            UICompInstance tip = EUI.Open("exptext");
+            UICompInstance tip = UISupport.Open("exptext");
             tip.Show();
             EngineLoop.Frame();
             Assert.False(UIManager.Instance.IsFullScreenUIOpen());
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void LerpPosition_MovesTheInstance_AndCallsBackAtTheEnd()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance tip = EUI.Open("exptext");
+            UICompInstance tip = UISupport.Open("exptext");
             tip.Show();
             Vector2 start = tip.GetPosByID("showexptext");
             List<bool> done = new List<bool>();
@@ -692,28 +692,28 @@ public class E_UITests
             EngineLoop.Frame();
             float y = tip.GetPosByID("showexptext").y;
             Assert.InRange(y, start.y + 1, start.y + 99);
-            Assert.True(DBoot.RunUntil(() => done.Count > 0, 10));
+            Assert.True(BootSupport.RunUntil(() => done.Count > 0, 10));
             Assert.Equal(new[] { true }, done);
             Assert.Equal(start.y + 100, tip.GetPosByID("showexptext").y, 1);
             Assert.False(tip.IsMoving());
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void TargetHealthBar_FollowsTheBattleTarget()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             HUDManager.Instance.OnEnter();
             // As Lua's SetUICanShow once the main view is up.
             BloodUIManager.Instance.CanShow = true;
             UICompInstance bar = null;
-            Assert.True(DBoot.RunUntil(() => (bar = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("targetblood")) != null, 30));
+            Assert.True(BootSupport.RunUntil(() => (bar = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("targetblood")) != null, 30));
             Assert.False(bar.isShow);
 
             // A boss in view (monster 2009: four HP layers) becomes the battle target.
@@ -726,7 +726,7 @@ public class E_UITests
             Actor boss = new Actor(601);
             boss.ActData = new OnLineMonsterData(601, set);
             BattleTargetManager.Instance.HandSelectLockedTarget(boss);
-            Assert.True(DBoot.RunUntil(() => bar.isShow, 10));
+            Assert.True(BootSupport.RunUntil(() => bar.isShow, 10));
             // 6200 of 10000 in layers of 2500: the third layer, 1200 of 2500 left in it.
             Assert.Equal("X3", bar.GetTextViewByID("hptext").textComp.text);
             Assert.Equal(0.48f, bar.GetImageViewByID("targethp").imageMat.GetFloat("_Float1"), 3);
@@ -740,31 +740,31 @@ public class E_UITests
 
             // Hidden while the UI may not show (Lua's SetUICanShow), back for the same target after.
             BloodUIManager.Instance.CanShow = false;
-            Assert.True(DBoot.RunUntil(() => !bar.isShow, 10));
+            Assert.True(BootSupport.RunUntil(() => !bar.isShow, 10));
             BloodUIManager.Instance.CanShow = true;
-            Assert.True(DBoot.RunUntil(() => bar.isShow, 10), "the bar did not come back");
+            Assert.True(BootSupport.RunUntil(() => bar.isShow, 10), "the bar did not come back");
 
             // No target, no bar.
             BattleTargetManager.Instance.HandSelectLockedTarget(null);
-            Assert.True(DBoot.RunUntil(() => !bar.isShow, 10));
+            Assert.True(BootSupport.RunUntil(() => !bar.isShow, 10));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void Joystick_OpensOnSceneEntry_AndItsKnobFollowsTheFinger()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             // As a scene's progress does once the player may move.
             BattleInputManager.Instance.CanShow = true;
             BattleInputManager.Instance.EnterScene();
             UICompInstance stick = null;
-            Assert.True(DBoot.RunUntil(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
             EngineLoop.Frame();
             Vector2 center = stick.GetPosByID("joystrict_bg");
             Assert.NotEqual(Vector2.zero, center);
@@ -772,30 +772,30 @@ public class E_UITests
             // A press in the lower-left square (22% of the screen width) brings the knob under
             // the finger and lights the direction; a move drags it; the release puts it back.
             Vector2 press = new Vector2(Screen.width * 0.1f, Screen.width * 0.08f);
-            EUI.Touch(press, TouchPhase.Began);
+            UISupport.Touch(press, TouchPhase.Began);
             Assert.Equal(press, stick.GetPosByID("joystrick"));
             Assert.True(stick.GetImageViewByID("jst_light").IsShouldShow);
             Vector2 drag = press + new Vector2(60, 40);
-            EUI.Touch(drag, TouchPhase.Moved);
+            UISupport.Touch(drag, TouchPhase.Moved);
             Assert.NotEqual(press, stick.GetPosByID("joystrick"));
-            EUI.Touch(drag, TouchPhase.Ended);
+            UISupport.Touch(drag, TouchPhase.Ended);
             Assert.Equal(center, stick.GetPosByID("joystrick"));
             Assert.False(stick.GetImageViewByID("jst_light").IsShouldShow);
 
             // A press outside the square leaves it alone.
-            EUI.Touch(new Vector2(Screen.width * 0.6f, Screen.height * 0.5f), TouchPhase.Began);
+            UISupport.Touch(new Vector2(Screen.width * 0.6f, Screen.height * 0.5f), TouchPhase.Began);
             Assert.Equal(center, stick.GetPosByID("joystrick"));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void Pinch_OnTheScene_Zooms_AndTheNextTapReleasesOnce()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             // A full-screen area at the scene-ray level, as ScreenCastRay registers, and a zoom.
@@ -823,25 +823,25 @@ public class E_UITests
             Assert.Equal(0, releases);
 
             // The next tap releases on the scene once.
-            EUI.Tap(a);
+            UISupport.Tap(a);
             Assert.Equal(1, releases);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void RichText_PutsItsEmojiOverThePlaceholders_AndATapOnTheLinkPostsIt()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
             // The emoji groups come from the expression table once tex_emoji has loaded (the first
             // InlineText's Awake loads it).
-            EUI.Open("sample_rich_view").Show();
-            Assert.True(DBoot.RunUntil(() => InlineManager.Instance.GetSpriteInfoGroup("smile") != null, 10));
+            UISupport.Open("sample_rich_view").Show();
+            Assert.True(BootSupport.RunUntil(() => InlineManager.Instance.GetSpriteInfoGroup("smile") != null, 10));
             List<object> links = new List<object>();
             NotificationManager.Instance.AddListener(ENotificationInfo.hrefClickMsg, (id, o) => links.Add(o));
 
@@ -855,7 +855,7 @@ public class E_UITests
                 i.SetTextByID("chat_txt", "Hi [012#01#smile] go [018#-1#Castle#1002] now");
                 ins = i;
             }, false);
-            Assert.True(DBoot.RunUntil(() => ins != null, 10));
+            Assert.True(BootSupport.RunUntil(() => ins != null, 10));
             EngineLoop.Frame();
             InlineText text = Assert.IsType<InlineText>(ins.GetTextViewByID("chat_txt").textComp);
             SpriteGraphic sprite = text.GetComponentInChildren<SpriteGraphic>();
@@ -874,8 +874,8 @@ public class E_UITests
             Camera uiCam = CamManager.Instance.UICam;
             Func<int, int, Vector2> screenAt = (first, last) =>
                 uiCam.WorldToScreenPoint(text.rectTransform.TransformPoint((v[first * 4].position + v[last * 4 + 2].position) * 0.5f));
-            EUI.Tap(screenAt(0, 1));
-            EUI.Tap(screenAt(9, 14));
+            UISupport.Tap(screenAt(0, 1));
+            UISupport.Tap(screenAt(9, 14));
             object link = Assert.Single(links);
             Assert.Equal(-1, link.GetType().GetField("_ID").GetValue(link));
             Assert.Equal("Castle", link.GetType().GetField("_Name").GetValue(link));
@@ -883,17 +883,17 @@ public class E_UITests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void RawImage_ShowsTheTextureTheModelPreviewCameraRendersInto()
     {
-        EUI.Boot();
+        UISupport.Boot();
         try
         {
-            UICompInstance ins = EUI.Open("sample_rich_view");
+            UICompInstance ins = UISupport.Open("sample_rich_view");
             ins.Show();
             RawImage raw = ins.GetRawImageViewByID("model_img").GetComponent<RawImage>();
             Assert.Equal(0f, raw.color.a);
@@ -903,8 +903,8 @@ public class E_UITests
             // The first preview slot renders at (-100, 0, 100); the monster's model loads there.
             Vector3 slot = new Vector3(-100, 0, 100);
             GameObject model = null;
-            Assert.True(DBoot.RunUntil(() => (model = EngineLoop.RootObjects().FirstOrDefault(g => g.GetComponent<Animator>() != null
-                && Vector3.Distance(g.transform.position, slot) < 0.01f && g.activeInHierarchy)) != null, 30), DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => (model = EngineLoop.RootObjects().FirstOrDefault(g => g.GetComponent<Animator>() != null
+                && Vector3.Distance(g.transform.position, slot) < 0.01f && g.activeInHierarchy)) != null, 30), BootSupport.Dump());
             EngineLoop.Frame();
             Camera cam = GameObject.Find("PrerenderCamGO_0").GetComponent<Camera>();
 
@@ -934,7 +934,7 @@ public class E_UITests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

@@ -1,5 +1,5 @@
-// Job 10, the GM / debug panel: GMComp in the first scene, as the start puts it with --gm,
-// connected to the game server stand-in in-process on loopback as B's tests connect.
+// The GM / debug panel: GMComp in the first scene, as the start puts it with --gm,
+// connected to the game server stand-in in-process on loopback as the network tests connect.
 // The engine loop draws the panel (OnGUI); the test taps and types through the engine stand-in's
 // GUIInput. A GM command goes out as a chat request; "打开LuaInputView" opens the script
 // table CommonLuaInputView, which no shipped script defines, so the test defines it as a script would.
@@ -13,21 +13,21 @@ using GameServerStandIn;
 using UnityEngine;
 using Xunit;
 
-public class D_GMTests
+public class GMTests
 {
     [Fact]
     public void GMPanel_SendsACommandAsChatToTheGameServer_AndOpensTheLuaInputView()
     {
-        DBoot.Prepare(fresh: true);
-        GameServer.Start(0, Path.Combine(DBoot.Repo, "data"));
+        BootSupport.Prepare(fresh: true);
+        GameServer.Start(0, Path.Combine(BootSupport.Repo, "data"));
         GameServer.ResetState();
         GameServer.ClearRecords();
         Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
         try
         {
-            Assert.True(DBoot.BootToLua(gm: true), "the start did not reach LuaStart: " + DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(gm: true), "the start did not reach LuaStart: " + BootSupport.Dump());
             Assert.True(StaticModuleFunc.Connect("s1.game.example", 9101, false));
-            Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
+            Assert.True(BootSupport.RunUntil(() => GameServer.ConnectionCount == 1, 10));
 
             // Show GM, the "角色" tab, 10 typed into the first command's field (#lvl {0}), its "请求".
             GUIInput.Click("显示GM");
@@ -37,7 +37,7 @@ public class D_GMTests
             GUIInput.Type("10");
             GUIInput.Click("请求");
             EngineLoop.Frame();
-            Assert.True(DBoot.RunUntil(() => GameServer.Requests.Any(r => r.Code == (int)EProtocol.ChannelChatReq), 10), DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => GameServer.Requests.Any(r => r.Code == (int)EProtocol.ChannelChatReq), 10), BootSupport.Dump());
             ChannelChatReq chat = GameServer.Requests.Single(r => r.Code == (int)EProtocol.ChannelChatReq).Body.PDeserialize<ChannelChatReq>();
             Assert.Equal("#lvl 10", chat.content.text);
             Assert.Equal(1, chat.channelType);
@@ -50,7 +50,7 @@ public class D_GMTests
         finally
         {
             StaticModuleFunc.DisConnect();
-            DBoot.Stop();
+            BootSupport.Stop();
             GameServer.Stop();
             Environment.SetEnvironmentVariable("GAME_SERVER", null);
         }

@@ -1,4 +1,4 @@
-// Part D, job 6: analytics points and the upload of a log left by an earlier run reach the resource
+// Analytics points and the upload of a log left by an earlier run reach the resource
 // server stand-in, signed as the server checks them.
 using System.IO;
 using System.Linq;
@@ -6,18 +6,18 @@ using ResServerStandIn;
 using UnityEngine;
 using Xunit;
 
-public class D_InfoCollectTests
+public class InfoCollectTests
 {
     [Fact]
     public void PointAndLogUpload_ReachTheResourceServer()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         string logFile = Path.Combine(Application.persistentDataPath, "cus_log.txt");
         File.WriteAllText(logFile, "--------------------Error\nearlier run failed\n");
         try
         {
-            DBoot.Start();
-            Assert.True(DBoot.RunUntil(() => ResServer.Posts("BugLog.index").Count > 0 && DBoot.Points().Contains("ActiveGame"), 30));
+            BootSupport.Start();
+            Assert.True(BootSupport.RunUntil(() => ResServer.Posts("BugLog.index").Count > 0 && BootSupport.Points().Contains("ActiveGame"), 30));
             ResServerStandIn.Record point = ResServer.Posts("UserLog.index").First(r => r.Fields["type"] == "ActiveGame");
             Assert.True(point.SignOk);
             Assert.Equal("tssy", point.Fields["gamePkg"]);
@@ -25,25 +25,25 @@ public class D_InfoCollectTests
             Assert.True(log.SignOk);
             Assert.Contains("earlier run failed", log.Fields["content"]);
             // The file goes once the server answered.
-            Assert.True(DBoot.RunUntil(() => !File.Exists(logFile), 10));
+            Assert.True(BootSupport.RunUntil(() => !File.Exists(logFile), 10));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void LuaPhpPost_ReachesTheResourceServer_AndTheReplyComesBack()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), BootSupport.Dump());
             object reply = null;
             EVVONEX.Core.NotificationManager.Instance.AddListener(EVVONEX.Core.ENotificationInfo.PhpResponse, (id, obj) => reply = obj);
             EVVONEX.Core.LuaManager.Instance.DoString("BF.Core.PHPTool.Post('Notice.index', {'zone'}, {'3'})");
-            Assert.True(DBoot.RunUntil(() => reply != null, 10), DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => reply != null, 10), BootSupport.Dump());
             ResServerStandIn.Record post = ResServer.Posts("Notice.index")[0];
             Assert.Equal("3", post.Fields["zone"]);
             Assert.True(post.SignOk);
@@ -51,7 +51,7 @@ public class D_InfoCollectTests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

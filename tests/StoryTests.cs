@@ -1,4 +1,4 @@
-// Part G, job 32 (story cutscenes): in scene 1001 with the game server stand-in, the dungeon's
+// Story cutscenes: in scene 1001 with the game server stand-in, the dungeon's
 // config (data/world) names node 501 as story 9001; the server's DupActiveNodeRsp for it reaches
 // ActiveStoryDealer, which starts the story: StoryManager loads the story prefab
 // (story/story_9001.unity3d), whose nodes create the two story actors with their models (entities
@@ -16,7 +16,7 @@ using EVVONEX.UI;
 using UnityEngine;
 using Xunit;
 
-public class G_StoryTests
+public class StoryTests
 {
     static List<Actor> StoryActors()
     {
@@ -28,32 +28,32 @@ public class G_StoryTests
     {
         try
         {
-            FWorld.EnterScene();
-            FWorld.Push(EProtocol.DupActiveNodeRsp, new DupActiveNodeRsp { nodeId = 501, timestamp = TimeManager.Instance.NowTime });
-            Assert.True(FWorld.Run(() => StoryManager.Instance.IsPlaying()), "no story: " + FWorld.LogText);
+            WorldSupport.EnterScene();
+            WorldSupport.Push(EProtocol.DupActiveNodeRsp, new DupActiveNodeRsp { nodeId = 501, timestamp = TimeManager.Instance.NowTime });
+            Assert.True(WorldSupport.Run(() => StoryManager.Instance.IsPlaying()), "no story: " + WorldSupport.LogText);
             Assert.Equal(9001, StoryManager.Instance.StroyID);
             // storyUi 1: the UI draws through the story camera.
             Assert.False(UIRoot.Instance.UICam.enabled);
 
-            Assert.True(DBoot.RunUntil(() => StoryActors().Count == 2 && StoryActors().All(a => a.IsEntityCreated), 30), "no story actors: " + FWorld.LogText);
+            Assert.True(BootSupport.RunUntil(() => StoryActors().Count == 2 && StoryActors().All(a => a.IsEntityCreated), 30), "no story actors: " + WorldSupport.LogText);
             Assert.Equal(new uint[] { 0, 1 }, StoryActors().Select(a => (uint)a.ActData.TypeID).OrderBy(i => i).ToArray());
             // Each plays its node's motion: motionID 1 and 2 are group indexes of its entity's story state.
             foreach (Actor a in StoryActors())
             {
                 int motion = (uint)a.ActData.TypeID == 0 ? 1 : 2;
-                Assert.True(DBoot.RunUntil(() => FWorld.State(a) == ECharactorStateECont.StoryState && a.ActStateControl.chooseStateHandler.CurrentGroupIndex == motion, 10),
-                    "actor " + a.ActData.TypeID + " plays no story motion: " + FWorld.LogText);
+                Assert.True(BootSupport.RunUntil(() => WorldSupport.State(a) == ECharactorStateECont.StoryState && a.ActStateControl.chooseStateHandler.CurrentGroupIndex == motion, 10),
+                    "actor " + a.ActData.TypeID + " plays no story motion: " + WorldSupport.LogText);
             }
-            Assert.DoesNotContain(DBoot.Logs, l => l.Contains("剧情index超界"));
+            Assert.DoesNotContain(BootSupport.Logs, l => l.Contains("剧情index超界"));
             // Actor 0's node puts the prop wp_sword in its main hand, with the prop's effect at its tip.
             Transform hand = StoryActors().Single(a => (uint)a.ActData.TypeID == 0).ActStateControl.GetComponentsInChildren<Transform>().Single(t => t.name == "Bone002");
             Transform sword = null;
-            Assert.True(DBoot.RunUntil(() => (sword = GameObject.Find("[PropRoot]")?.transform.Find("wp_sword")) != null && sword.position == hand.position, 10), "no sword: " + FWorld.LogText);
+            Assert.True(BootSupport.RunUntil(() => (sword = GameObject.Find("[PropRoot]")?.transform.Find("wp_sword")) != null && sword.position == hand.position, 10), "no sword: " + WorldSupport.LogText);
             Vector3 tip = sword.TransformPoint(new Vector3(0, 0, 0.8f));
-            Assert.True(DBoot.RunUntil(() => EffectManager.Instance.EffectProxy.ActivateEffectList.Any(e => e.effectName == "fx_glow" && e.GO.transform.childCount == 1
+            Assert.True(BootSupport.RunUntil(() => EffectManager.Instance.EffectProxy.ActivateEffectList.Any(e => e.effectName == "fx_glow" && e.GO.transform.childCount == 1
                 && Vector3.Distance(e.GO.transform.position, tip) < 0.01f), 10), "no effect on the sword");
             Camera cam = CamManager.Instance.MainCam;
-            Assert.True(DBoot.RunUntil(() => cam.transform.parent != null && cam.transform.parent.name == "Cam", 10));
+            Assert.True(BootSupport.RunUntil(() => cam.transform.parent != null && cam.transform.parent.name == "Cam", 10));
             Assert.Equal(35f, cam.fieldOfView);
             Assert.Equal(cam.transform.parent.position, cam.transform.position);
             Assert.Equal("bgm_story", AudioManager.Instance.bgName);
@@ -68,23 +68,23 @@ public class G_StoryTests
             // The story's UI script ends it.
             LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.StopStory()");
             Assert.False(StoryManager.Instance.IsPlaying());
-            Assert.True(DBoot.RunUntil(() => StoryActors().Count == 0, 10));
+            Assert.True(BootSupport.RunUntil(() => StoryActors().Count == 0, 10));
             Assert.Null(cam.transform.parent);
             Assert.True(UIRoot.Instance.UICam.enabled);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     [Fact]
     public void CreatingARole_PlaysItsCareersStory_AStoryNotInTheTablePlaysNothing()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(BootSupport.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", BootSupport.Logs.Take(20)));
             // The create-role view (Lua) picks each career in turn, a Lua number, the next once the
             // story's actor stands, before its sword has arrived.
             for (int career = 1; career <= 4; career++)
@@ -92,13 +92,13 @@ public class G_StoryTests
                 NotificationManager.Instance.PostNotification(ENotificationInfo.createroleani, (double)career);
                 Assert.True(StoryManager.Instance.IsPlaying());
                 Assert.Equal(9000 + career, StoryManager.Instance.StroyID);
-                Assert.True(DBoot.RunUntil(() => StoryActors().Any(a => a.IsEntityCreated), 10), "no story actor: " + career);
+                Assert.True(BootSupport.RunUntil(() => StoryActors().Any(a => a.IsEntityCreated), 10), "no story actor: " + career);
                 LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.StopStory()");
             }
 
             StoryManager.Instance.StartPlayStoryByID(9999, 0, 0, 0);
             Assert.False(StoryManager.Instance.IsPlaying());
-            DBoot.RunFor(1);
+            BootSupport.RunFor(1);
             Assert.Empty(StoryActors());
             // A sword that arrived late went back to the pool.
             Assert.DoesNotContain(GameObject.Find("[PropRoot]")?.GetComponentsInChildren<Transform>() ?? new Transform[0], t => t.name == "wp_sword" && t.gameObject.activeSelf);
@@ -106,7 +106,7 @@ public class G_StoryTests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

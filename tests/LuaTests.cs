@@ -1,4 +1,4 @@
-// Part C, jobs 11 and 12: the game's own LuaManager, brought up by the start (MainEnter ->
+// The game's own LuaManager, brought up by the start (MainEnter ->
 // LuaManager.Init -> every bind list registered -> OnLuaInit ... tables -> LuaManager.Start ->
 // lua_enter through LoadLUAFile), runs Lua from C# and lets scripts use the game's classes.
 using System.Collections.Generic;
@@ -7,12 +7,12 @@ using EVVONEX.Core;
 using SLua;
 using Xunit;
 
-public class C_LuaTests
+public class LuaTests
 {
     // Counts the types a script can name: tables under BF, UnityEngine, System and JetBrains that
     // are a registered type (a metatable with __fullname) or an enum (number values only).
     const string CountTypes = @"
-        C_RESULT = {}
+        RESULT = {}
         local function count(t, seen)
             local n = 0
             for _, v in pairs(t) do
@@ -32,25 +32,25 @@ public class C_LuaTests
             return n
         end
         local seen = {}
-        C_RESULT.types = count(BF, seen) + count(UnityEngine, seen) + count(System, seen) + count(JetBrains, seen)
-        C_RESULT.main = type(main)
-        C_RESULT.space = UnityEngine.Space.Self
+        RESULT.types = count(BF, seen) + count(UnityEngine, seen) + count(System, seen) + count(JetBrains, seen)
+        RESULT.main = type(main)
+        RESULT.space = UnityEngine.Space.Self
         package.loaded.lua_enter = nil
-        C_RESULT.required = require('lua_enter')
-        C_RESULT.missing = pcall(require, 'no_such_script')
+        RESULT.required = require('lua_enter')
+        RESULT.missing = pcall(require, 'no_such_script')
     ";
 
     [Fact]
     public void Start_BringsUpLua_WithEveryBindList_RunsEntryScript_DoStringAndInvoke()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(BootSupport.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", BootSupport.Logs.Take(20)));
             LuaManager lua = LuaManager.Instance;
 
             lua.DoString(CountTypes);
-            LuaTable result = lua.GetLua("C_RESULT");
+            LuaTable result = lua.GetLua("RESULT");
             int bound = SLua.BindUnity.GetBindList().Length + SLua.BindCustom.GetBindList().Length;
             Assert.Equal((double)bound, result["types"]);
             Assert.Equal(1.0, result["space"]);
@@ -68,34 +68,34 @@ public class C_LuaTests
             Assert.Equal(new[] { NoticeCommand.OPEN_LOGIN, NoticeCommand.LOGIN_VIEW_LOAD_COMPLETE }, commands.ToArray());
 
             // The GM panel's path: a script table's function called by name.
-            lua.DoString("CommonLuaInputView = { open = function() C_RESULT.opened = (C_RESULT.opened or 0) + 1 end }");
+            lua.DoString("CommonLuaInputView = { open = function() RESULT.opened = (RESULT.opened or 0) + 1 end }");
             lua.GetLua("CommonLuaInputView").invoke("open");
-            Assert.Equal(1.0, lua.GetLua("C_RESULT")["opened"]);
+            Assert.Equal(1.0, lua.GetLua("RESULT")["opened"]);
             Assert.Null(lua.GetLua("NoSuchTable"));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void Script_CallsGameClasses_GetsErrors_AndHandsFunctionsToCSharp()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(BootSupport.BootToLua(), "the start did not reach LuaStart: " + string.Join(" | ", BootSupport.Logs.Take(20)));
             LuaManager lua = LuaManager.Instance;
             List<string> fromLua = new List<string>();
-            NotificationManager.Instance.AddCommandListener("C_FROM_LUA", c => fromLua.Add(c));
+            NotificationManager.Instance.AddCommandListener("FROM_LUA", c => fromLua.Add(c));
 
             lua.DoString(@"
-                C_RESULT = { commands = 0 }
-                local r = C_RESULT
+                RESULT = { commands = 0 }
+                local r = RESULT
                 local SMF = BF.Core.StaticModuleFunc
                 r.version = SMF.GetVersion()
-                SMF.PostCommandNotice('C_FROM_LUA')
+                SMF.PostCommandNotice('FROM_LUA')
                 -- BuffInfo(int) and BuffInfo(PBuffInfo): matchType picks the int constructor.
                 local b = BF.Core.BuffInfo(7)
                 r.poolIndex = b.poolIndex
@@ -107,13 +107,13 @@ public class C_LuaTests
                 r.ctorOk, r.ctorErr = pcall(BF.Core.BuffInfo, 'seven')
                 r.setOk, r.setErr = pcall(function() b.stackNum = 'many' end)
                 local function onCommand(cmd) r.command = cmd r.commands = r.commands + 1 end
-                SMF.RegistCommandEventListener('C_TO_LUA', onCommand)
-                C_REMOVE = function() SMF.RemoveCommandEventListener('C_TO_LUA', onCommand) end
+                SMF.RegistCommandEventListener('TO_LUA', onCommand)
+                REMOVE_LISTENER = function() SMF.RemoveCommandEventListener('TO_LUA', onCommand) end
                 SMF.RegistEventListener(9001, function(id, obj) r.eventId = id r.eventObj = obj end)
             ");
-            LuaTable r = lua.GetLua("C_RESULT");
+            LuaTable r = lua.GetLua("RESULT");
             Assert.Equal(StaticModuleFunc.GetVersion(), r["version"]);
-            Assert.Equal(new[] { "C_FROM_LUA" }, fromLua.ToArray());
+            Assert.Equal(new[] { "FROM_LUA" }, fromLua.ToArray());
             Assert.Equal(7.0, r["poolIndex"]);
             Assert.Equal(3.0, r["stackNum"]);
             Assert.Equal(42.0, r["taskID"]);
@@ -123,19 +123,19 @@ public class C_LuaTests
             Assert.Contains("Int32", (string)r["setErr"]);
 
             // C# calls the Lua functions later, with its own arguments.
-            NotificationManager.Instance.PostCommand("C_TO_LUA");
+            NotificationManager.Instance.PostCommand("TO_LUA");
             NotificationManager.Instance.PostNotification(9001, "payload");
-            Assert.Equal("C_TO_LUA", r["command"]);
+            Assert.Equal("TO_LUA", r["command"]);
             Assert.Equal(9001.0, r["eventId"]);
             Assert.Equal("payload", r["eventObj"]);
             // The same Lua function gives the same delegate, so Lua can remove its listener.
-            lua.DoString("C_REMOVE()");
-            NotificationManager.Instance.PostCommand("C_TO_LUA");
+            lua.DoString("REMOVE_LISTENER()");
+            NotificationManager.Instance.PostCommand("TO_LUA");
             Assert.Equal(1.0, r["commands"]);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

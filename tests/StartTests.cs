@@ -1,19 +1,19 @@
-// Part A: the start, driven as example/ drives it: the first scene (a MainCamera and MainEnter) wakes the
+// The start, driven as example/ drives it: the first scene (a MainCamera and MainEnter) wakes the
 // game through MainUpdate.AwakeGame, the entry object removes itself on its first frame, and the frames
 // carry the boot on through the login stage's resource check and tables to Lua's start.
-// The device, data and resource server come from part D's DBoot (tests/D_Support.cs).
+// The device, data and resource server come from BootSupport (tests/BootSupport.cs).
 using System.IO;
 using System.Linq;
 using EVVONEX.Core;
 using UnityEngine;
 using Xunit;
 
-public class A_StartTests
+public class StartTests
 {
     [Fact]
     public void Start_RunsAwakeGame_AndReachesLuaStart()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
             GameObject cam = new GameObject("Main Camera");
@@ -37,12 +37,12 @@ public class A_StartTests
             // Lua's init started the login stage and added the native message receiver; the frames carry
             // the boot on through the resource check and the tables to Lua's start (point LuaStart).
             Assert.NotNull(dst.GetComponent<ReceiveNativeMessage>());
-            Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("LuaStart"), 90),
-                "the start did not reach LuaStart: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            Assert.True(BootSupport.RunUntil(() => BootSupport.Points().Contains("LuaStart"), 90),
+                "the start did not reach LuaStart: " + string.Join(" | ", BootSupport.Logs.Take(20)));
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Part F, jobs 17-25: the world from the program's start, with the game server stand-in running
+// The world from the program's start, with the game server stand-in running
 // in-process on loopback (GAME_SERVER points the client at it): login as the scripts would, the
 // server's TransferSceneRsp/EnterDupRsp/EnterViewRsp take the client into scene 1001 (data/tables,
 // data/package from data/world), and the server's pushes drive the other actors.
@@ -15,7 +15,7 @@ using SLua;
 using UnityEngine;
 using Xunit;
 
-static class FWorld
+static class WorldSupport
 {
     public const int Scene = 1001;
 
@@ -23,7 +23,7 @@ static class FWorld
     {
         get
         {
-            List<string> logs = DBoot.Logs;
+            List<string> logs = BootSupport.Logs;
             string[] marks = { "fail", "Fail", "error", "Error", "失败", "错误", "不成功", "为空", "获取不到", "null" };
             return string.Join(" | ", Errors.Take(6).Concat(logs.Where(l => marks.Any(m => l.Contains(m))).Take(10)).Concat(logs.Skip(Math.Max(0, logs.Count - 5))));
         }
@@ -61,23 +61,23 @@ static class FWorld
     {
         Environment.SetEnvironmentVariable("GAME_SERVER_SPAWN", "10,0,10");
         Environment.SetEnvironmentVariable("GAME_SERVER_SCENE", scene.ToString());
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         Application.logMessageReceived -= OnLog;
         Application.logMessageReceived += OnLog;
         lock (errors) { errors.Clear(); }
-        GameServer.Start(0, System.IO.Path.Combine(DBoot.Repo, "data"));
+        GameServer.Start(0, System.IO.Path.Combine(BootSupport.Repo, "data"));
         GameServer.ResetState();
         GameServer.ClearRecords();
         Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + GameServer.Port);
-        Assert.True(DBoot.BootToLua(), "no LuaStart: " + LogText);
+        Assert.True(BootSupport.BootToLua(), "no LuaStart: " + LogText);
         // As the scripts do: the battle UI (the joystick) shows in the scenes.
         StaticModuleFunc.SetUICanShow(true);
         Assert.True(StaticModuleFunc.Connect("s1.game.example", 9101, false));
-        Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10), "not connected: " + LogText);
+        Assert.True(BootSupport.RunUntil(() => GameServer.ConnectionCount == 1, 10), "not connected: " + LogText);
         StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, new ByteArray(new byte[] { 10, 1, 70 }));
-        Assert.True(DBoot.RunUntil(() => GameServer.Accounts.Any(a => a.Session != null), 10), "no login: " + LogText);
+        Assert.True(BootSupport.RunUntil(() => GameServer.Accounts.Any(a => a.Session != null), 10), "no login: " + LogText);
         StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
-        Assert.True(DBoot.RunUntil(() => LevelManager.Instance.IsRunning, 30),
+        Assert.True(BootSupport.RunUntil(() => LevelManager.Instance.IsRunning, 30),
             "not running: dup " + LevelManager.Instance.CurrentDupID + " loading " + LoadingText() + ": " + LogText);
         return ActorManager.Instance.Player;
     }
@@ -124,7 +124,7 @@ static class FWorld
 
     public static bool Run(Func<bool> done, double seconds = 10)
     {
-        return DBoot.RunUntil(done, seconds);
+        return BootSupport.RunUntil(done, seconds);
     }
 
     public static ECharactorStateECont State(Actor a)
@@ -135,7 +135,7 @@ static class FWorld
     public static void Leave()
     {
         StaticModuleFunc.DisConnect();
-        DBoot.Stop();
+        BootSupport.Stop();
         GameServer.Stop();
         Environment.SetEnvironmentVariable("GAME_SERVER", null);
         Environment.SetEnvironmentVariable("GAME_SERVER_SPAWN", null);
@@ -143,15 +143,15 @@ static class FWorld
     }
 }
 
-public class F_WorldTests
+public class WorldTests
 {
     [Fact]
-    public void F17_EnterScene_CreatesPlayer_OpensLoadingGate_WaitForStart_ReallyStart()
+    public void EnterScene_CreatesPlayer_OpensLoadingGate_WaitForStart_ReallyStart()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
-            Assert.Equal(FWorld.Scene, LevelManager.Instance.CurrentDupID);
+            Actor player = WorldSupport.EnterScene();
+            Assert.Equal(WorldSupport.Scene, LevelManager.Instance.CurrentDupID);
             Role role = GameServer.Accounts.Single().Roles.Single();
             Assert.NotNull(player);
             Assert.Equal(role.Uid, player.GUID);
@@ -160,37 +160,37 @@ public class F_WorldTests
             Assert.IsType<PlayerAIAgent>(player.aiAgent);
             Assert.Equal(new Vector3(10, 0, 10), player.Pos);
             Assert.Equal(1f, LevelManager.Instance.LoadingProgress);
-            Assert.True(FWorld.Got(EProtocol.WaitForStartReq));
+            Assert.True(WorldSupport.Got(EProtocol.WaitForStartReq));
             Assert.Equal(EPlayerInputModel.OnLineBattle, PlayerIToAController.Instance.CurrentPlayerInputModel);
-            Assert.Empty(FWorld.Errors);
+            Assert.Empty(WorldSupport.Errors);
 
             // The single-player dungeon 1005 (dupType 2) runs the Single progress; its play counts
             // arrive with it.
             List<PPlayCount> counts = null;
             NotificationManager.Instance.AddListener(ENotificationInfo.DupPropCount, (id, o) => counts = (List<PPlayCount>)o);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1005 }.PSerialize()));
-            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1005 && LevelManager.Instance.IsRunning, 20),
-                "not in 1005: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => LevelManager.Instance.CurrentDupID == 1005 && LevelManager.Instance.IsRunning, 20),
+                "not in 1005: " + LevelManager.Instance.CurrentDupID + " " + WorldSupport.LoadingText() + " " + WorldSupport.LogText);
             Assert.Equal(EdupTypeECont.BadgeHunting, LevelManager.Instance.CurDupType);
             Assert.Equal("1005", counts.Single().key);
             Assert.Equal(1, counts.Single().value);
             Assert.True(ActorManager.Instance.Player.IsEntityCreated);
-            Assert.Empty(FWorld.Errors);
+            Assert.Empty(WorldSupport.Errors);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F18_ActorsInView_AreCreatedWithTheirVisuals_AndRemovedOnLeaveView()
+    public void ActorsInView_AreCreatedWithTheirVisuals_AndRemovedOnLeaveView()
     {
         try
         {
-            FWorld.EnterScene();
+            WorldSupport.EnterScene();
             Actor guard = null, monster = null;
-            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated
-                && (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated), "not in view: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated
+                && (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated), "not in view: " + WorldSupport.LogText);
             Assert.Equal(EActorType.OnLinePlayer, guard.ActData.ActorType);
             Assert.Equal(EActorType.Monster, monster.ActData.ActorType);
             Assert.Equal(2u, monster.EntityID);
@@ -203,31 +203,31 @@ public class F_WorldTests
 
             // Another monster, a snare, a collection, a dropped item, one without an effect (7001 has
             // no fx1) and the guard on mount 1.
-            FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { FWorld.Monster(777, new Vector3(20, 0, 20)),
+            WorldSupport.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { WorldSupport.Monster(777, new Vector3(20, 0, 20)),
                 Other(801, EActorType.Snare, new PActorPropSet { snareProp = new PSnareProp { snareId = 1 } }),
                 Other(802, EActorType.Collection, new PActorPropSet { collectProp = new PCollectProp { collectId = 1 } }),
                 Other(803, EActorType.Item, new PActorPropSet { itemProp = new PItemProp { itemId = 7002 } }),
                 Other(804, EActorType.Item, new PActorPropSet { itemProp = new PItemProp { itemId = 7001 } }) } });
             SyncActorPropRsp sync = new SyncActorPropRsp();
             sync.updateList.Add(new PActorPropUpdate { uid = guard.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { mountId = 1 } } });
-            FWorld.Push(EProtocol.SyncActorPropRsp, sync);
+            WorldSupport.Push(EProtocol.SyncActorPropRsp, sync);
             Actor another = null;
-            Assert.True(FWorld.Run(() => (another = ActorManager.Instance.GetActorByUID(777)) != null && another.IsEntityCreated
+            Assert.True(WorldSupport.Run(() => (another = ActorManager.Instance.GetActorByUID(777)) != null && another.IsEntityCreated
                 && new uint[] { 801, 802, 803 }.All(u => ActorManager.Instance.GetActorByUID(u) != null && ActorManager.Instance.GetActorByUID(u).InnerGO != null)
                 && ActorManager.Instance.GetActorByUID(804) != null && ActorManager.Instance.GetActorByUID(804).IsEntityCreated
-                && guard.propOnAct.IsRiderCreate), "not all in view: " + FWorld.LogText);
+                && guard.propOnAct.IsRiderCreate), "not all in view: " + WorldSupport.LogText);
             Assert.Equal(2u, ActorManager.Instance.GetActorByUID(802).EntityID);
             // The collection's plate shows its name in the anger format.
             EVVONEX.UI.UICompInstance plate = null;
-            Assert.True(FWorld.Run(() => (plate = EVVONEX.UI.UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud")) != null && plate.IsResLoaded
-                && plate.GetTextViewByID("monstargettext").textComp.text == "灵芝(怒气10)"), "no collection name: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (plate = EVVONEX.UI.UICompInstanceManager.Instance.FindCompInstanceInSceneByID("monstertargethud")) != null && plate.IsResLoaded
+                && plate.GetTextViewByID("monstargettext").textComp.text == "灵芝(怒气10)"), "no collection name: " + WorldSupport.LogText);
 
             LeaveViewRsp leave = new LeaveViewRsp();
             leave.uidList.Add(GameServer.MonsterUid);
             leave.uidList.Add(777);
-            FWorld.Push(EProtocol.LeaveViewRsp, leave);
-            Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(GameServer.MonsterUid) == null && ActorManager.Instance.GetActorByUID(777) == null));
-            Assert.True(FWorld.Run(() => monsterGO == null, 3), "the monster's object stayed");
+            WorldSupport.Push(EProtocol.LeaveViewRsp, leave);
+            Assert.True(WorldSupport.Run(() => ActorManager.Instance.GetActorByUID(GameServer.MonsterUid) == null && ActorManager.Instance.GetActorByUID(777) == null));
+            Assert.True(WorldSupport.Run(() => monsterGO == null, 3), "the monster's object stayed");
             Assert.NotNull(ActorManager.Instance.GetActorByUID(GameServer.GuardUid));
 
             // Its model went back to the pool. Once the collection and the guard's mount (models of
@@ -237,96 +237,96 @@ public class F_WorldTests
             leave.uidList.Add(802);
             leave.uidList.Add(GameServer.GuardUid);
             leave.uidList.Add(804);
-            FWorld.Push(EProtocol.LeaveViewRsp, leave);
-            Assert.True(FWorld.Run(() => monsterModel == null, 30), "the pool was never cleared");
+            WorldSupport.Push(EProtocol.LeaveViewRsp, leave);
+            Assert.True(WorldSupport.Run(() => monsterModel == null, 30), "the pool was never cleared");
             Assert.Null(ActorManager.Instance.GetActorByUID(804));
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     static PActor Other(uint uid, EActorType type, PActorPropSet props)
     {
-        return new PActor { uid = uid, actorType = (int)type, props = props, pos = FWorld.P(new Vector3(11, 0, 12)), des = FWorld.P(new Vector3(11, 0, 12)), dir = FWorld.P(Vector3.forward), buffInfo = new PFighterBuffInfo() };
+        return new PActor { uid = uid, actorType = (int)type, props = props, pos = WorldSupport.P(new Vector3(11, 0, 12)), des = WorldSupport.P(new Vector3(11, 0, 12)), dir = WorldSupport.P(Vector3.forward), buffInfo = new PFighterBuffInfo() };
     }
 
     [Fact]
-    public void F19_RemoteActor_MoveSkillDamageDieRelive_FromTheServer()
+    public void RemoteActor_MoveSkillDamageDieRelive_FromTheServer()
     {
         try
         {
-            FWorld.EnterScene();
+            WorldSupport.EnterScene();
             Actor guard = null;
-            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated));
+            Assert.True(WorldSupport.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated));
             uint uid = GameServer.GuardUid;
 
             // Move: the guard walks toward the destination along the navmesh, then stops there.
-            FWorld.Push(EProtocol.StartMoveRsp, new StartMoveRsp { uid = uid, pos = FWorld.P(new Vector3(13, 0, 13)), des = FWorld.P(new Vector3(20, 0, 13)), timestamp = 1 });
-            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.MoveState), "no move state: " + FWorld.LogText);
-            Assert.True(FWorld.Run(() => guard.Pos.x > 14f), "did not walk: " + guard.Pos);
-            FWorld.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = FWorld.P(new Vector3(16, 0, 13)), timestamp = 2 });
-            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 13)) < 0.01f), "did not stop: " + guard.Pos);
+            WorldSupport.Push(EProtocol.StartMoveRsp, new StartMoveRsp { uid = uid, pos = WorldSupport.P(new Vector3(13, 0, 13)), des = WorldSupport.P(new Vector3(20, 0, 13)), timestamp = 1 });
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(guard) == ECharactorStateECont.MoveState), "no move state: " + WorldSupport.LogText);
+            Assert.True(WorldSupport.Run(() => guard.Pos.x > 14f), "did not walk: " + guard.Pos);
+            WorldSupport.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = WorldSupport.P(new Vector3(16, 0, 13)), timestamp = 2 });
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 13)) < 0.01f), "did not stop: " + guard.Pos);
 
             // Rush: the guard dashes to the destination in the move state's rush group.
-            FWorld.Push(EProtocol.SyncRushRsp, new SyncRushRsp { uid = uid, pos = FWorld.P(guard.Pos), des = FWorld.P(new Vector3(16, 0, 18)), speed = 10, timestamp = 2 });
-            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.MoveState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 18)) < 0.1f, 3), "no rush: " + guard.Pos);
-            FWorld.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = FWorld.P(new Vector3(16, 0, 13)), timestamp = 2 });
-            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState));
+            WorldSupport.Push(EProtocol.SyncRushRsp, new SyncRushRsp { uid = uid, pos = WorldSupport.P(guard.Pos), des = WorldSupport.P(new Vector3(16, 0, 18)), speed = 10, timestamp = 2 });
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(guard) == ECharactorStateECont.MoveState && Vector3.Distance(guard.Pos, new Vector3(16, 0, 18)) < 0.1f, 3), "no rush: " + guard.Pos);
+            WorldSupport.Push(EProtocol.StopMoveRsp, new StopMoveRsp { uid = uid, pos = WorldSupport.P(new Vector3(16, 0, 13)), timestamp = 2 });
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(guard) == ECharactorStateECont.IdleState));
 
             // Skill: the guard casts skill 46001 (motion 4600101) from the server.
-            FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = uid, pos = FWorld.P(guard.Pos), dir = FWorld.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 3 });
-            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.SkillState), "no skill: " + FWorld.LogText);
+            WorldSupport.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = uid, pos = WorldSupport.P(guard.Pos), dir = WorldSupport.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 3 });
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(guard) == ECharactorStateECont.SkillState), "no skill: " + WorldSupport.LogText);
             // Its motion's effect fx_hit starts on the guard's head.
             Assert.Contains(EffectManager.Instance.EffectProxy.ActivateEffectList, e => e.effectName == "fx_hit");
-            Assert.True(FWorld.Run(() => FWorld.State(guard) == ECharactorStateECont.IdleState), "skill did not end");
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(guard) == ECharactorStateECont.IdleState), "skill did not end");
 
             // Damage the guard dealt: a number flies.
             SyncActorDamageRsp dmg = new SyncActorDamageRsp();
             PActorDamageList list = new PActorDamageList { uid = uid };
             list.damageList.Add(new PActorDamageInfo { damage = 120, damageType = 0, skillId = 46001 });
             dmg.actorDamages.Add(list);
-            int errors = FWorld.Errors.Count;
-            FWorld.Push(EProtocol.SyncActorDamageRsp, dmg);
+            int errors = WorldSupport.Errors.Count;
+            WorldSupport.Push(EProtocol.SyncActorDamageRsp, dmg);
             GameObject numbers = null;
-            Assert.True(FWorld.Run(() => (numbers = GameObject.Find("HUD_FlyNumRoot")) != null && numbers.transform.childCount > 0, 3), "no damage number");
-            Assert.Equal(errors, FWorld.Errors.Count);
+            Assert.True(WorldSupport.Run(() => (numbers = GameObject.Find("HUD_FlyNumRoot")) != null && numbers.transform.childCount > 0, 3), "no damage number");
+            Assert.Equal(errors, WorldSupport.Errors.Count);
 
             // Death and relive.
-            FWorld.Push(EProtocol.SyncActorDieRsp, new SyncActorDieRsp { uid = uid, killerId = 0 });
-            Assert.True(FWorld.Run(() => guard.IsDead && FWorld.State(guard) == ECharactorStateECont.DieState), "not dead: " + FWorld.LogText);
-            FWorld.Push(EProtocol.SyncActorReliveRsp, new SyncActorReliveRsp { uid = uid, pos = FWorld.P(new Vector3(12, 0, 12)), dir = FWorld.P(new Vector3(0, 0, 1)) });
-            Assert.True(FWorld.Run(() => !guard.IsDead && FWorld.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(12, 0, 12)) < 0.01f),
-                "not relived: " + guard.Pos + " " + FWorld.State(guard));
+            WorldSupport.Push(EProtocol.SyncActorDieRsp, new SyncActorDieRsp { uid = uid, killerId = 0 });
+            Assert.True(WorldSupport.Run(() => guard.IsDead && WorldSupport.State(guard) == ECharactorStateECont.DieState), "not dead: " + WorldSupport.LogText);
+            WorldSupport.Push(EProtocol.SyncActorReliveRsp, new SyncActorReliveRsp { uid = uid, pos = WorldSupport.P(new Vector3(12, 0, 12)), dir = WorldSupport.P(new Vector3(0, 0, 1)) });
+            Assert.True(WorldSupport.Run(() => !guard.IsDead && WorldSupport.State(guard) == ECharactorStateECont.IdleState && Vector3.Distance(guard.Pos, new Vector3(12, 0, 12)) < 0.01f),
+                "not relived: " + guard.Pos + " " + WorldSupport.State(guard));
 
             // An update for a uid nobody holds is dropped.
-            FWorld.Push(EProtocol.StartMoveRsp, new StartMoveRsp { uid = 424242, pos = FWorld.P(new Vector3(1, 0, 1)), des = FWorld.P(new Vector3(2, 0, 2)), timestamp = 4 });
-            FWorld.Push(EProtocol.SyncActorDieRsp, new SyncActorDieRsp { uid = 424242 });
-            DBoot.RunFor(0.3);
+            WorldSupport.Push(EProtocol.StartMoveRsp, new StartMoveRsp { uid = 424242, pos = WorldSupport.P(new Vector3(1, 0, 1)), des = WorldSupport.P(new Vector3(2, 0, 2)), timestamp = 4 });
+            WorldSupport.Push(EProtocol.SyncActorDieRsp, new SyncActorDieRsp { uid = 424242 });
+            BootSupport.RunFor(0.3);
             Assert.Null(ActorManager.Instance.GetActorByUID(424242));
-            Assert.Equal(errors, FWorld.Errors.Count);
+            Assert.Equal(errors, WorldSupport.Errors.Count);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     [Fact]
-    public void F20_Joystick_MovesThePlayerOnTheNavmesh_PicksUpRidesAndCasts_SendsTheRequests()
+    public void Joystick_MovesThePlayerOnTheNavmesh_PicksUpRidesAndCasts_SendsTheRequests()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             UICompInstance stick = null;
-            Assert.True(FWorld.Run(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
+            Assert.True(WorldSupport.Run(() => (stick = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("joystrick")) != null && stick.IsResLoaded, 30));
             EngineLoop.Frame();
             // A dropped item (7002) on the player's way up.
             PActor drop = new PActor { uid = 950, actorType = (int)EActorType.Item, props = new PActorPropSet { itemProp = new PItemProp { itemId = 7002 } },
-                pos = FWorld.P(new Vector3(10, 0, 14)), des = FWorld.P(new Vector3(10, 0, 14)), dir = FWorld.P(Vector3.forward), buffInfo = new PFighterBuffInfo() };
-            FWorld.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { drop } });
-            Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(950) is Actor item && item.ActStateControl != null), "no item: " + FWorld.LogText);
+                pos = WorldSupport.P(new Vector3(10, 0, 14)), des = WorldSupport.P(new Vector3(10, 0, 14)), dir = WorldSupport.P(Vector3.forward), buffInfo = new PFighterBuffInfo() };
+            WorldSupport.Push(EProtocol.EnterViewRsp, new EnterViewRsp { actors = { drop } });
+            Assert.True(WorldSupport.Run(() => ActorManager.Instance.GetActorByUID(950) is Actor item && item.ActStateControl != null), "no item: " + WorldSupport.LogText);
             GameServer.ClearRecords();
             Vector3 start = player.Pos;
             // A finger on the joystick, pushed upward and held. With riding open (the scripts set
@@ -334,42 +334,42 @@ public class F_WorldTests
             LuaManager.Instance.DoString("BF.Core.FuncManager.Instance:SetOpenFuncList({301})");
             Vector2 press = stick.GetPosByID("joystrict_bg"), up = press + new Vector2(0, 60);
             Input.Feed(0, press, TouchPhase.Began);
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 Input.Feed(0, up, TouchPhase.Moved);
                 return Vector3.Distance(player.Pos, start) > 2f && player.ActData.MountID == GameServer.Mount;
-            }), "did not move and ride: " + player.Pos + " " + FWorld.LogText);
+            }), "did not move and ride: " + player.Pos + " " + WorldSupport.LogText);
             Assert.True(player.IsOnRider);
             // Seated on the mount's ride bone (1.2 above its root), playing the move state's ride group.
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 Input.Feed(0, up, TouchPhase.Moved);
                 return player.InnerGO.transform.position == player.Pos + new Vector3(0, 1.2f, 0) && player.ActStateControl.chooseStateHandler.CurrentGroupIndex == 1;
-            }, 2), "not seated: " + player.InnerGO.transform.position + " " + FWorld.LogText);
+            }, 2), "not seated: " + player.InnerGO.transform.position + " " + WorldSupport.LogText);
             // The player walked onto the item: picked up, and out of view.
-            Assert.Equal(950u, FWorld.Sent<PickUpReq>(EProtocol.PickUpItemReq).Single().uid);
-            Assert.True(FWorld.Run(() => ActorManager.Instance.GetActorByUID(950) == null), "the item stayed");
+            Assert.Equal(950u, WorldSupport.Sent<PickUpReq>(EProtocol.PickUpItemReq).Single().uid);
+            Assert.True(WorldSupport.Run(() => ActorManager.Instance.GetActorByUID(950) == null), "the item stayed");
             // Pulled back down, toward the monster.
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 Input.Feed(0, press - new Vector2(0, 60), TouchPhase.Moved);
                 return player.Pos.z < start.z + 3f;
             }), "did not come back: " + player.Pos);
-            Assert.Equal(ECharactorStateECont.MoveState, FWorld.State(player));
-            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StartMoveReq)), "no StartMoveReq");
-            StartMoveReq move = FWorld.Sent<StartMoveReq>(EProtocol.StartMoveReq).First();
+            Assert.Equal(ECharactorStateECont.MoveState, WorldSupport.State(player));
+            Assert.True(WorldSupport.Run(() => WorldSupport.Got(EProtocol.StartMoveReq)), "no StartMoveReq");
+            StartMoveReq move = WorldSupport.Sent<StartMoveReq>(EProtocol.StartMoveReq).First();
             Assert.Equal(player.GUID, move.uid);
             Input.Feed(0, up, TouchPhase.Ended);
-            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.StopMoveReq)), "no StopMoveReq");
-            Assert.True(FWorld.Run(() => FWorld.State(player) == ECharactorStateECont.IdleState));
-            StopMoveReq stop = FWorld.Sent<StopMoveReq>(EProtocol.StopMoveReq).Last();
+            Assert.True(WorldSupport.Run(() => WorldSupport.Got(EProtocol.StopMoveReq)), "no StopMoveReq");
+            Assert.True(WorldSupport.Run(() => WorldSupport.State(player) == ECharactorStateECont.IdleState));
+            StopMoveReq stop = WorldSupport.Sent<StopMoveReq>(EProtocol.StopMoveReq).Last();
             Assert.True(Vector3.Distance(ProtobufTool.ChangePVector3ToVector3(stop.pos), player.Pos) < 0.5f);
             // On the navmesh (y 0) and inside the scene.
             Assert.Equal(0f, player.Pos.y, 3);
             Assert.InRange(player.Pos.z, 10.5f, 64f);
             // The server kept the position the client sent.
             Role role = GameServer.Accounts.Single().Roles.Single();
-            Assert.True(FWorld.Run(() => Math.Abs(role.Z - player.Pos.z) < 0.5f));
+            Assert.True(WorldSupport.Run(() => Math.Abs(role.Z - player.Pos.z) < 0.5f));
 
             // A skill press (the scripts set the attack mode and fill the skill bar): the player
             // closes in on the monster (rushing the last stretch), casts, and the cast is sent.
@@ -378,78 +378,78 @@ public class F_WorldTests
             // A double tap on the ground casts the rush skill 46003: a dash of 3 ahead.
             GameServer.ClearRecords();
             Vector2 ground = CamManager.Instance.MainCam.WorldToScreenPoint(player.Pos + new Vector3(0, 0, 5));
-            EUI.Tap(ground);
-            EUI.Tap(ground);
-            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.CastSkillReq), 3), "no dash: " + player.Pos + " " + FWorld.LogText);
-            CastSkillReq dash = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).Single();
+            UISupport.Tap(ground);
+            UISupport.Tap(ground);
+            Assert.True(WorldSupport.Run(() => WorldSupport.Got(EProtocol.CastSkillReq), 3), "no dash: " + player.Pos + " " + WorldSupport.LogText);
+            CastSkillReq dash = WorldSupport.Sent<CastSkillReq>(EProtocol.CastSkillReq).Single();
             Assert.Equal(46003, dash.skillId);
-            Assert.True(FWorld.Run(() => Vector3.Distance(player.Pos, ProtobufTool.ChangePVector3ToVector3(dash.pos) + new Vector3(0, 0, 3)) < 0.1f, 3), "no dash: " + player.Pos + " from " + ProtobufTool.ChangePVector3ToVector3(dash.pos));
+            Assert.True(WorldSupport.Run(() => Vector3.Distance(player.Pos, ProtobufTool.ChangePVector3ToVector3(dash.pos) + new Vector3(0, 0, 3)) < 0.1f, 3), "no dash: " + player.Pos + " from " + ProtobufTool.ChangePVector3ToVector3(dash.pos));
             GameServer.ClearRecords();
             SkillsOnPlayerManager.Instance.SetSingleSkillID(1, 46001);
             Assert.True(PlayerIToAController.Instance.PressButtonDown(1));
             bool sawSkill = false;
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
-                sawSkill |= FWorld.State(player) == ECharactorStateECont.SkillState;
-                return FWorld.Got(EProtocol.CastSkillReq) && sawSkill;
-            }), "no cast: " + FWorld.LogText);
-            CastSkillReq cast = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
+                sawSkill |= WorldSupport.State(player) == ECharactorStateECont.SkillState;
+                return WorldSupport.Got(EProtocol.CastSkillReq) && sawSkill;
+            }), "no cast: " + WorldSupport.LogText);
+            CastSkillReq cast = WorldSupport.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
             Assert.Equal(46001, cast.skillId);
             Assert.Equal(GameServer.MonsterUid, cast.targetId);
-            Assert.True(FWorld.Got(EProtocol.RushReq));
+            Assert.True(WorldSupport.Got(EProtocol.RushReq));
             // The skill takes the player down from the mount.
-            Assert.True(FWorld.Run(() => player.ActData.MountID == -1), "still riding: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => player.ActData.MountID == -1), "still riding: " + WorldSupport.LogText);
             Assert.False(player.IsOnRider);
             // Down, on foot: the joystick walks again.
             Input.Feed(0, press, TouchPhase.Began);
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 Input.Feed(0, up, TouchPhase.Moved);
-                return player.InnerGO.transform.localPosition == Vector3.zero && FWorld.State(player) == ECharactorStateECont.MoveState
+                return player.InnerGO.transform.localPosition == Vector3.zero && WorldSupport.State(player) == ECharactorStateECont.MoveState
                     && player.ActStateControl.chooseStateHandler.CurrentGroupIndex == 0;
-            }), "does not walk: " + player.InnerGO.transform.position + " " + FWorld.LogText);
+            }), "does not walk: " + player.InnerGO.transform.position + " " + WorldSupport.LogText);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     [Fact]
-    public void F17_ErrorPath_TransferToASceneTheTablesDoNotHold()
+    public void ErrorPath_TransferToASceneTheTablesDoNotHold()
     {
         try
         {
-            FWorld.EnterScene();
+            WorldSupport.EnterScene();
             Actor player = ActorManager.Instance.Player;
-            FWorld.Push(EProtocol.TransferSceneRsp, new TransferSceneRsp { sceneId = 999999, errCode = 0 });
-            DBoot.RunFor(0.5);
-            Assert.Equal(FWorld.Scene, LevelManager.Instance.CurrentDupID);
+            WorldSupport.Push(EProtocol.TransferSceneRsp, new TransferSceneRsp { sceneId = 999999, errCode = 0 });
+            BootSupport.RunFor(0.5);
+            Assert.Equal(WorldSupport.Scene, LevelManager.Instance.CurrentDupID);
             Assert.True(LevelManager.Instance.IsRunning);
             Assert.Same(player, ActorManager.Instance.Player);
-            Assert.Contains(DBoot.Logs, l => l.Contains("999999"));
+            Assert.Contains(BootSupport.Logs, l => l.Contains("999999"));
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F22_TargetManager_LocksAndSwitches_SkillCatchArea_HitsInsideNotOutside()
+    public void TargetManager_LocksAndSwitches_SkillCatchArea_HitsInsideNotOutside()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             // Monster 900002 stands at (16,0,10); 801 one step from the guard (13,0,13), 802 far off.
             EnterViewRsp view = new EnterViewRsp();
-            view.actors.Add(FWorld.Monster(801, new Vector3(14, 0, 13)));
-            view.actors.Add(FWorld.Monster(802, new Vector3(13, 0, 21)));
-            FWorld.Push(EProtocol.EnterViewRsp, view);
+            view.actors.Add(WorldSupport.Monster(801, new Vector3(14, 0, 13)));
+            view.actors.Add(WorldSupport.Monster(802, new Vector3(13, 0, 21)));
+            WorldSupport.Push(EProtocol.EnterViewRsp, view);
             Actor guard = null, m0 = null, m1 = null, m2 = null;
-            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated
+            Assert.True(WorldSupport.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated
                 && (m0 = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && m0.IsEntityCreated
                 && (m1 = ActorManager.Instance.GetActorByUID(801)) != null && m1.IsEntityCreated
-                && (m2 = ActorManager.Instance.GetActorByUID(802)) != null && m2.IsEntityCreated), "not in view: " + FWorld.LogText);
+                && (m2 = ActorManager.Instance.GetActorByUID(802)) != null && m2.IsEntityCreated), "not in view: " + WorldSupport.LogText);
 
             // The scripts set the attack mode ("all", a Lua integer); then tab locks a monster within
             // reach (10) and the next tab switches to the other one.
@@ -457,7 +457,7 @@ public class F_WorldTests
             PlayerIToAController.Instance.TabButtonPress();
             Actor first = BattleTargetManager.Instance.LockedTarget;
             Assert.True(first == m0 || first == m1, "tab locked " + (first == null ? "nothing" : first.GUID.ToString()));
-            DBoot.RunFor(0.1);
+            BootSupport.RunFor(0.1);
             PlayerIToAController.Instance.TabButtonPress();
             Actor second = BattleTargetManager.Instance.LockedTarget;
             Assert.True((second == m0 || second == m1) && second != first, "tab did not switch");
@@ -472,20 +472,20 @@ public class F_WorldTests
             // not 802, the other monster or the player farther off.
             HashSet<uint> hit = new HashSet<uint>();
             Actor[] watched = { m0, m1, m2, player };
-            FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = guard.GUID, pos = FWorld.P(guard.Pos), dir = FWorld.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 5 });
-            Assert.True(FWorld.Run(() =>
+            WorldSupport.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = guard.GUID, pos = WorldSupport.P(guard.Pos), dir = WorldSupport.P(new Vector3(1, 0, 0)), skillId = 46001, motionId = 4600101, timestamp = 5 });
+            Assert.True(WorldSupport.Run(() =>
             {
                 foreach (Actor a in watched)
                 {
-                    if (FWorld.State(a) == ECharactorStateECont.HitState) hit.Add(a.GUID);
+                    if (WorldSupport.State(a) == ECharactorStateECont.HitState) hit.Add(a.GUID);
                 }
                 return hit.Contains(801);
-            }), "801 not hit: " + FWorld.LogText);
-            DBoot.RunUntil(() =>
+            }), "801 not hit: " + WorldSupport.LogText);
+            BootSupport.RunUntil(() =>
             {
                 foreach (Actor a in watched)
                 {
-                    if (FWorld.State(a) == ECharactorStateECont.HitState) hit.Add(a.GUID);
+                    if (WorldSupport.State(a) == ECharactorStateECont.HitState) hit.Add(a.GUID);
                 }
                 return false;
             }, 1);
@@ -496,10 +496,10 @@ public class F_WorldTests
             Camera cam = CamManager.Instance.MainCam;
             Vector3 offset = cam.transform.position - player.Pos;
             Material alarm = (Material)ResourcesHelper.Load("AlarmMat");
-            FWorld.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = m0.GUID, pos = FWorld.P(m0.Pos), dir = FWorld.P(new Vector3(-1, 0, 0)), skillId = 51001, motionId = 5100101, timestamp = 6 });
+            WorldSupport.Push(EProtocol.SyncCastSkillRsp, new SyncCastSkillRsp { uid = m0.GUID, pos = WorldSupport.P(m0.Pos), dir = WorldSupport.P(new Vector3(-1, 0, 0)), skillId = 51001, motionId = 5100101, timestamp = 6 });
             bool drawn = false;
             float shake = 0;
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 drawn |= Graphics.Queued.Any(d => d.material == alarm);
                 shake = Math.Max(shake, Vector3.Distance(cam.transform.position - player.Pos, offset));
@@ -508,29 +508,29 @@ public class F_WorldTests
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     [Fact]
-    public void F24_CameraModes_FollowKeepsItsOffset_AutoFightSwitchesToDynamic_StaticStays()
+    public void CameraModes_FollowKeepsItsOffset_AutoFightSwitchesToDynamic_StaticStays()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             Camera cam = CamManager.Instance.MainCam;
-            DBoot.RunFor(0.1);
+            BootSupport.RunFor(0.1);
             Vector3 offset = cam.transform.position - player.Pos;
             Assert.True(offset.y > 1f, "camera not above the player: " + offset);
             // Follow: the camera keeps its offset as the player walks, looking at the player.
             PlayerIToAController.Instance.PressJoystrick();
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
                 return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
             }));
             PlayerIToAController.Instance.ReleaseJoystrick();
-            DBoot.RunFor(0.2);
+            BootSupport.RunFor(0.2);
             Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f, "follow offset changed: " + (cam.transform.position - player.Pos) + " vs " + offset);
             Vector3 look = (player.Pos + new Vector3(0, 1.5f, 0) - cam.transform.position).normalized;
             Assert.True(Vector3.Dot(cam.transform.forward, look) > 0.99f, "not looking at the player");
@@ -538,15 +538,15 @@ public class F_WorldTests
             // Auto-fight on with the setting "dynamic view" off: the camera stays on follow.
             Assert.True(PlayerIToAController.Instance.AIButtonPress());
             Assert.True(((PlayerAIAgent)player.aiAgent).IsAIButtonActive);
-            DBoot.RunFor(0.3);
+            BootSupport.RunFor(0.3);
             Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f);
             // With the setting on (the settings view's part): dynamic, settling 7 units above the
             // player; turned off again: follow.
             GameSetting.SetUseDynamicView(1);
-            Assert.True(FWorld.Run(() => Math.Abs(cam.transform.position.y - (player.Pos.y + 7f)) < 0.05f, 5), "dynamic height " + cam.transform.position);
+            Assert.True(WorldSupport.Run(() => Math.Abs(cam.transform.position.y - (player.Pos.y + 7f)) < 0.05f, 5), "dynamic height " + cam.transform.position);
             GameSetting.SetUseDynamicView(0);
             Assert.False(PlayerIToAController.Instance.AIButtonPress());
-            DBoot.RunFor(0.2);
+            BootSupport.RunFor(0.2);
             Assert.True(Vector3.Distance(cam.transform.position - player.Pos, offset) < 0.05f);
 
             // Static (the robot dungeons' mode): the camera stays while the player moves.
@@ -554,32 +554,32 @@ public class F_WorldTests
             Vector3 fixedPos = cam.transform.position;
             PlayerIToAController.Instance.PressJoystrick();
             Vector3 before = player.Pos;
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 PlayerIToAController.Instance.MoveJoystrick(new Vector2(0, 1));
                 return Vector3.Distance(player.Pos, before) > 2f;
             }));
             PlayerIToAController.Instance.ReleaseJoystrick();
-            DBoot.RunFor(0.2);
+            BootSupport.RunFor(0.2);
             Assert.True(Vector3.Distance(cam.transform.position, fixedPos) < 0.01f, "static camera moved");
             // A shake moves it while it lasts and leaves it where it was.
             CamManager.Instance.SendShakeInstance(new CamShakeData { startTime = Time.time, lastTime = 0.3f, strongValue = 1f,
                 yCurve = new AnimationCurve(new Keyframe(0f, 0.5f), new Keyframe(0.3f, 0.5f)) });
-            DBoot.RunFor(0.5);
+            BootSupport.RunFor(0.5);
             Assert.True(Vector3.Distance(cam.transform.position, fixedPos) < 0.01f, "static camera moved by the shake: " + cam.transform.position + " vs " + fixedPos);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     [Fact]
-    public void F25_SceneStreamer_ShowsTheObjectsNearThePlayer_AndReportsItsLoadPercent()
+    public void SceneStreamer_ShowsTheObjectsNearThePlayer_AndReportsItsLoadPercent()
     {
         try
         {
-            FWorld.EnterScene();
+            WorldSupport.EnterScene();
             Assert.Equal(1f, SceneResManager.Instance.AllRequestFinishPercent());
             GameObject root = SceneResManager.Instance.RootGO;
             Transform ground = root.transform.Find("ground");
@@ -599,48 +599,48 @@ public class F_WorldTests
             Actor player = ActorManager.Instance.Player;
             Transform tree = null, lift = null;
             StaticModuleFunc.NavPos(new Vector3(28, 0, 28), ok => { });
-            Assert.True(FWorld.Run(() => (tree = root.transform.Find("tree")) != null && tree.gameObject.activeSelf && (lift = root.transform.Find("lift")) != null, 20),
-                "node 1 not shown: " + player.Pos + " " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (tree = root.transform.Find("tree")) != null && tree.gameObject.activeSelf && (lift = root.transform.Find("lift")) != null, 20),
+                "node 1 not shown: " + player.Pos + " " + WorldSupport.LogText);
             Assert.Equal(new Vector3(28, 0, 28), tree.position);
             Assert.Equal(0, tree.GetComponent<MeshRenderer>().lightmapIndex);
             Assert.Single(LightmapSettings.lightmaps);
             float liftY = lift.position.y;
-            Assert.True(FWorld.Run(() => lift.position.y > liftY + 0.5f, 3), "the lift did not rise");
+            Assert.True(WorldSupport.Run(() => lift.position.y > liftY + 0.5f, 3), "the lift did not rise");
             StaticModuleFunc.NavPos(new Vector3(10, 0, 10), ok => { });
-            Assert.True(FWorld.Run(() => !tree.gameObject.activeSelf, 20), "node 1 not hidden: " + player.Pos);
+            Assert.True(WorldSupport.Run(() => !tree.gameObject.activeSelf, 20), "node 1 not hidden: " + player.Pos);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F23_NavigationTask_WalksALegHere_ThenChangesSceneAndArrives()
+    public void NavigationTask_WalksALegHere_ThenChangesSceneAndArrives()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             GameServer.ClearRecords();
             List<bool> results = new List<bool>();
             List<Vector3> firstLegEnd = new List<Vector3>();
             // Two legs, as the scripts give them: virtual point 3 (50,0,12) in this scene, then
             // virtual point 2 (30,0,30) in scene 1002.
-            StaticModuleFunc.AddNavigationTask(new[] { FWorld.Scene, 3, 1002, 2 }, ok => results.Add(ok));
-            Assert.True(FWorld.Run(() =>
+            StaticModuleFunc.AddNavigationTask(new[] { WorldSupport.Scene, 3, 1002, 2 }, ok => results.Add(ok));
+            Assert.True(WorldSupport.Run(() =>
             {
                 Actor p = ActorManager.Instance.Player;
-                if (firstLegEnd.Count == 0 && p != null && LevelManager.Instance.CurrentDupID == FWorld.Scene && Vector3.Distance(p.Pos, new Vector3(50, 0, 12)) < 2f)
+                if (firstLegEnd.Count == 0 && p != null && LevelManager.Instance.CurrentDupID == WorldSupport.Scene && Vector3.Distance(p.Pos, new Vector3(50, 0, 12)) < 2f)
                 {
                     firstLegEnd.Add(p.Pos);
                 }
-                return FWorld.Got(EProtocol.TransferSceneReq);
-            }, 30), "no transfer after the first leg: " + ActorManager.Instance.Player.Pos + " " + FWorld.LogText);
+                return WorldSupport.Got(EProtocol.TransferSceneReq);
+            }, 30), "no transfer after the first leg: " + ActorManager.Instance.Player.Pos + " " + WorldSupport.LogText);
             Assert.Single(firstLegEnd);
-            Assert.True(FWorld.Got(EProtocol.StartMoveReq));
-            Assert.Equal(1002, FWorld.Sent<TransferSceneReq>(EProtocol.TransferSceneReq).Single().sceneId);
+            Assert.True(WorldSupport.Got(EProtocol.StartMoveReq));
+            Assert.Equal(1002, WorldSupport.Sent<TransferSceneReq>(EProtocol.TransferSceneReq).Single().sceneId);
 
-            Assert.True(FWorld.Run(() => results.Count > 0, 40),
-                "not arrived: dup " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => results.Count > 0, 40),
+                "not arrived: dup " + LevelManager.Instance.CurrentDupID + " " + WorldSupport.LoadingText() + " " + WorldSupport.LogText);
             Assert.Equal(new[] { true }, results.ToArray());
             Assert.Equal(1002, LevelManager.Instance.CurrentDupID);
             player = ActorManager.Instance.Player;
@@ -648,17 +648,17 @@ public class F_WorldTests
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F21_AutoFight_PicksATarget_WalksInRange_AndAttacks()
+    public void AutoFight_PicksATarget_WalksInRange_AndAttacks()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             Actor monster = null;
-            Assert.True(FWorld.Run(() => (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated));
+            Assert.True(WorldSupport.Run(() => (monster = ActorManager.Instance.GetActorByUID(GameServer.MonsterUid)) != null && monster.IsEntityCreated));
             // The scripts' part: the attack mode and the unlocked skills.
             StaticModuleFunc.PostNotice((int)ENotificationInfo.atkmodechange, 3.0);
             SkillsOnPlayerManager.Instance.UpdateUnlockSkills(new[] { 46001, 46002 });
@@ -666,8 +666,8 @@ public class F_WorldTests
             float startDis = Vector3.Distance(player.Pos, monster.Pos);
 
             Assert.True(PlayerIToAController.Instance.AIButtonPress());
-            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.CastSkillReq), 20), "no cast: " + player.Pos + " " + FWorld.LogText);
-            CastSkillReq cast = FWorld.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
+            Assert.True(WorldSupport.Run(() => WorldSupport.Got(EProtocol.CastSkillReq), 20), "no cast: " + player.Pos + " " + WorldSupport.LogText);
+            CastSkillReq cast = WorldSupport.Sent<CastSkillReq>(EProtocol.CastSkillReq).First();
             Assert.Equal(player.GUID, cast.uid);
             Assert.Contains(cast.skillId, new[] { 46001, 46002 });
             Assert.Equal(GameServer.MonsterUid, cast.targetId);
@@ -676,23 +676,23 @@ public class F_WorldTests
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F20_Morph_FillsTheSkillBarWithTheMorphsSkillsOnly()
+    public void Morph_FillsTheSkillBarWithTheMorphsSkillsOnly()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             // The server turns the player into morph 1 (two skills), then morph 2 (one skill).
             foreach (int morph in new[] { 1, 2 })
             {
                 SyncActorPropRsp sync = new SyncActorPropRsp();
                 sync.updateList.Add(new PActorPropUpdate { uid = player.GUID, props = new PActorPropSet { playerProp = new PPlayerProp { chModel = morph } } });
-                FWorld.Push(EProtocol.SyncActorPropRsp, sync);
-                Assert.True(FWorld.Run(() => player.transTask != null && player.transTask.targetEntityID == MorphTable.GetMorphConfigByID(morph).entityID
-                    && player.transTask.state == TransformTask.ETransTaskState.TransFinish && player.IsEntityCreated), "no morph " + morph + ": " + FWorld.LogText);
+                WorldSupport.Push(EProtocol.SyncActorPropRsp, sync);
+                Assert.True(WorldSupport.Run(() => player.transTask != null && player.transTask.targetEntityID == MorphTable.GetMorphConfigByID(morph).entityID
+                    && player.transTask.state == TransformTask.ETransTaskState.TransFinish && player.IsEntityCreated), "no morph " + morph + ": " + WorldSupport.LogText);
             }
             // Morph 1's second skill is gone from the bar.
             Assert.Equal(51001, SkillsOnPlayerManager.Instance.GetSkillIDByIndex(0));
@@ -700,63 +700,63 @@ public class F_WorldTests
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 
     [Fact]
-    public void F21_RobotPvP_BothSidesFightOnTheClient_TheLoserLiesDown()
+    public void RobotPvP_BothSidesFightOnTheClient_TheLoserLiesDown()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             List<string> ends = new List<string>();
             NotificationManager.Instance.AddCommandListener(RobPVPManager.RobFightEnd, c => ends.Add(c), EListenerPriority.Low);
             // The scripts' part: the opponent (career 2, combat power 1000 against the player's
             // 200), then the transfer to the robot dup 1004.
             StaticModuleFunc.SetCurrentRobInfo(new[] { 0, 0, 0, 0, 0, 0 }, new[] { 200, 1000, 1000, 5000, 2, 10 }, new[] { "Rival" });
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1004 }.PSerialize()));
-            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1004 && LevelManager.Instance.IsRunning, 20),
-                "not in the robot dup: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText() + " " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => LevelManager.Instance.CurrentDupID == 1004 && LevelManager.Instance.IsRunning, 20),
+                "not in the robot dup: " + LevelManager.Instance.CurrentDupID + " " + WorldSupport.LoadingText() + " " + WorldSupport.LogText);
             player = ActorManager.Instance.Player;
             Actor rival = null;
-            Assert.True(FWorld.Run(() => (rival = ActorManager.Instance.GetAllActor().FirstOrDefault(a => a.ActData.NickName == "Rival")) != null && rival.IsEntityCreated),
-                "no rival: " + string.Join(",", ActorManager.Instance.GetAllActor().Select(a => a.GUID + ":" + a.ActData.NickName + ":" + a.IsEntityCreated)) + " " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (rival = ActorManager.Instance.GetAllActor().FirstOrDefault(a => a.ActData.NickName == "Rival")) != null && rival.IsEntityCreated),
+                "no rival: " + string.Join(",", ActorManager.Instance.GetAllActor().Select(a => a.GUID + ":" + a.ActData.NickName + ":" + a.IsEntityCreated)) + " " + WorldSupport.LogText);
             Assert.Equal(new Vector3(12, 0, 10), rival.Pos);
             Assert.IsType<RobotAIAgent>(player.aiAgent);
             Assert.IsType<RobotAIAgent>(rival.aiAgent);
             Assert.Equal(EPlayerInputModel.Disable, PlayerIToAController.Instance.CurrentPlayerInputModel);
 
             // Damage is the caster's combat power x 0.5: 500 a hit on the player, 100 on the rival.
-            Assert.True(FWorld.Run(() => ends.Count > 0, 20), "no end: " + string.Join(",", StaticModuleFunc.GetRobHpArray()) + " " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => ends.Count > 0, 20), "no end: " + string.Join(",", StaticModuleFunc.GetRobHpArray()) + " " + WorldSupport.LogText);
             ulong[] hp = StaticModuleFunc.GetRobHpArray();
             Assert.Equal(0ul, hp[0]);
             Assert.Equal(1000ul, hp[2]);
             Assert.Equal(5000ul, hp[3]);
             Assert.True(hp[1] < 5000ul && hp[1] % 100 == 0, "rival hp " + hp[1]);
             StaticModuleFunc.SetRobPVPLoserDie();
-            Assert.True(FWorld.Run(() => player.IsDead && FWorld.State(player) == ECharactorStateECont.DieState));
+            Assert.True(WorldSupport.Run(() => player.IsDead && WorldSupport.State(player) == ECharactorStateECont.DieState));
             Assert.False(rival.IsDead);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F23_WalkingIntoAPortal_AsksTheServer_AndTakesThePlayerToItsScene_TeleportsLandAtTheirPoints()
+    public void WalkingIntoAPortal_AsksTheServer_AndTakesThePlayerToItsScene_TeleportsLandAtTheirPoints()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             GameServer.ClearRecords();
             // World01's portal 5 stands at (4,0,40) and leads to 1002; a script walks the player there.
             LuaManager.Instance.DoString("BF.Core.StaticModuleFunc.NavPos(UnityEngine.Vector3(4, 0, 40), function(ok) end)");
-            Assert.True(FWorld.Run(() => FWorld.Got(EProtocol.TransPortalReq), 20), "no portal request: " + player.Pos + " " + FWorld.LogText);
-            Assert.Equal(5, FWorld.Sent<TransPortalReq>(EProtocol.TransPortalReq).Single().portalId);
+            Assert.True(WorldSupport.Run(() => WorldSupport.Got(EProtocol.TransPortalReq), 20), "no portal request: " + player.Pos + " " + WorldSupport.LogText);
+            Assert.Equal(5, WorldSupport.Sent<TransPortalReq>(EProtocol.TransPortalReq).Single().portalId);
             Assert.True(Vector2.Distance(new Vector2(player.Pos.x, player.Pos.z), new Vector2(4, 40)) <= 1.5f);
-            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1002 && LevelManager.Instance.IsRunning, 20),
-                "not in 1002: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
+            Assert.True(WorldSupport.Run(() => LevelManager.Instance.CurrentDupID == 1002 && LevelManager.Instance.IsRunning, 20),
+                "not in 1002: " + LevelManager.Instance.CurrentDupID + " " + WorldSupport.LoadingText());
             // At the portal's toBornPointID 1, world02's born point.
             Assert.Equal(new Vector3(12, 0, 50), ActorManager.Instance.Player.Pos);
 
@@ -764,64 +764,64 @@ public class F_WorldTests
             // one to another scene lands at that scene's point (world01's 2).
             bool? arrived = null;
             StaticModuleFunc.AddTeleportTask(0, 3, ok => arrived = ok);
-            Assert.True(FWorld.Run(() => arrived != null, 10), "no teleport: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => arrived != null, 10), "no teleport: " + WorldSupport.LogText);
             Assert.True(arrived);
             Assert.Equal(new Vector3(50, 0, 12), ActorManager.Instance.Player.Pos);
             // A point the config does not hold is refused, and nobody moves.
             TeleportRsp refused = null;
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.TeleportRsp, (id, body) => refused = ProtobufTool.PDeserialize<TeleportRsp>(body));
             StaticModuleFunc.AddTeleportTask(0, 99, ok => { });
-            Assert.True(FWorld.Run(() => refused != null, 10), "no answer: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => refused != null, 10), "no answer: " + WorldSupport.LogText);
             Assert.Equal(1, refused.errCode);
             Assert.Equal(new Vector3(50, 0, 12), ActorManager.Instance.Player.Pos);
-            StaticModuleFunc.AddTeleportTask(1001, 2, ok => { });
-            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1001 && LevelManager.Instance.IsRunning, 20),
-                "not in 1001: " + LevelManager.Instance.CurrentDupID + " " + FWorld.LoadingText());
+            StaticModuleFunc.AddTeleportTask(WorldSupport.Scene, 2, ok => { });
+            Assert.True(WorldSupport.Run(() => LevelManager.Instance.CurrentDupID == WorldSupport.Scene && LevelManager.Instance.IsRunning, 20),
+                "not in " + WorldSupport.Scene + ": " + LevelManager.Instance.CurrentDupID + " " + WorldSupport.LoadingText());
             Assert.Equal(new Vector3(30, 0, 30), ActorManager.Instance.Player.Pos);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F25_SceneAmbience_WeatherAndFog_FromTheSceneConfig()
+    public void SceneAmbience_WeatherAndFog_FromTheSceneConfig()
     {
         try
         {
             // World02: its table row names the weather fx_rain, its dup config a fog node (its
-            // music node is G's audio test's).
-            Actor player = FWorld.EnterScene(1002);
+            // music node is the audio test's).
+            Actor player = WorldSupport.EnterScene(1002);
             Color fog = CamManager.Instance.MainCam.backgroundColor;
             Assert.True(Math.Abs(fog.r - 0.2f) < 1e-4f && Math.Abs(fog.g - 0.3f) < 1e-4f && Math.Abs(fog.b - 0.4f) < 1e-4f, "fog " + fog);
             GameObject rain = null;
-            Assert.True(FWorld.Run(() => (rain = GameObject.Find("fx_rain")) != null), "no weather effect: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (rain = GameObject.Find("fx_rain")) != null), "no weather effect: " + WorldSupport.LogText);
             // The weather goes with the player.
             PlayerIToAController.Instance.PressJoystrick();
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
                 return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
             }));
             PlayerIToAController.Instance.ReleaseJoystrick();
-            DBoot.RunFor(0.2);
+            BootSupport.RunFor(0.2);
             Assert.True(Vector3.Distance(rain.transform.position, player.Pos) < 0.01f, "rain at " + rain.transform.position + ", player at " + player.Pos);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F25_MapRender_MakesTheMapTexture_AndPlacesThePlayersMark()
+    public void MapRender_MakesTheMapTexture_AndPlacesThePlayersMark()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             // The small-map raw image's part (RawImageView.GetRenderImage): its size and state.
             MapRenderManager.Instance.SetSize(256, 200);
             MapRenderManager.Instance.ChangeState(MapRenderManager.EMapState.SmallMap);
-            DBoot.RunFor(0.1);
+            BootSupport.RunFor(0.1);
             RenderTexture texture = MapRenderManager.Instance.MapRenderTexture;
             Assert.NotNull(texture);
             Assert.Equal(256, texture.width);
@@ -844,32 +844,32 @@ public class F_WorldTests
             };
             checkMark();
             PlayerIToAController.Instance.PressJoystrick();
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 LuaManager.Instance.DoString("BF.Core.PlayerIToAController.Instance:MoveJoystrick(UnityEngine.Vector2(0, 1))");
                 return Vector3.Distance(player.Pos, new Vector3(10, 0, 10)) > 3f;
             }));
             PlayerIToAController.Instance.ReleaseJoystrick();
-            DBoot.RunFor(0.2);
+            BootSupport.RunFor(0.2);
             checkMark();
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F21_Follower_FromThePlayersProps_FollowsThePlayer()
+    public void Follower_FromThePlayersProps_FollowsThePlayer()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             // The server syncs the player's props with follower stage 1 (shown with entity 2).
             SyncActorPropRsp sync = new SyncActorPropRsp();
             sync.updateList.Add(new PActorPropUpdate { uid = player.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { followerId = 1 } } });
-            FWorld.Push(EProtocol.SyncActorPropRsp, sync);
+            WorldSupport.Push(EProtocol.SyncActorPropRsp, sync);
             Actor follower = null;
-            Assert.True(FWorld.Run(() => (follower = player.follower) != null && follower.IsEntityCreated), "no follower: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (follower = player.follower) != null && follower.IsEntityCreated), "no follower: " + WorldSupport.LogText);
             Assert.Equal(EActorType.Follower, follower.ActData.ActorType);
             Assert.Equal(player.GUID, ((FollowerData)follower.ActData).BelongID);
             Assert.Equal(2u, follower.EntityID);
@@ -880,40 +880,40 @@ public class F_WorldTests
             Vector3 start = player.Pos;
             bool walked = false;
             PlayerIToAController.Instance.PressJoystrick();
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
                 PlayerIToAController.Instance.MoveJoystrick(new Vector2(1, 0));
-                walked |= FWorld.State(follower) == ECharactorStateECont.MoveState;
+                walked |= WorldSupport.State(follower) == ECharactorStateECont.MoveState;
                 return Vector3.Distance(player.Pos, start) > 10f;
             }));
             PlayerIToAController.Instance.ReleaseJoystrick();
-            Assert.True(FWorld.Run(() =>
+            Assert.True(WorldSupport.Run(() =>
             {
-                walked |= FWorld.State(follower) == ECharactorStateECont.MoveState;
-                return walked && FWorld.State(follower) == ECharactorStateECont.IdleState && Vector3.Distance(follower.Pos, player.Pos) <= 4f;
-            }), "did not follow: follower " + follower.Pos + " " + FWorld.State(follower) + ", player " + player.Pos + " " + FWorld.LogText);
+                walked |= WorldSupport.State(follower) == ECharactorStateECont.MoveState;
+                return walked && WorldSupport.State(follower) == ECharactorStateECont.IdleState && Vector3.Distance(follower.Pos, player.Pos) <= 4f;
+            }), "did not follow: follower " + follower.Pos + " " + WorldSupport.State(follower) + ", player " + player.Pos + " " + WorldSupport.LogText);
             Assert.True(Vector3.Distance(follower.Pos, start) > 5f);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
     [Fact]
-    public void F21_PetBabyAndNPC_GetTheirAgents()
+    public void PetBabyAndNPC_GetTheirAgents()
     {
         try
         {
-            Actor player = FWorld.EnterScene();
+            Actor player = WorldSupport.EnterScene();
             Actor guard = null;
-            Assert.True(FWorld.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated));
+            Assert.True(WorldSupport.Run(() => (guard = ActorManager.Instance.GetActorByUID(GameServer.GuardUid)) != null && guard.IsEntityCreated));
             // The server syncs the player's pet item 7001 (a pet of entity 2) and the guard's baby 1.
             SyncActorPropRsp sync = new SyncActorPropRsp();
             sync.updateList.Add(new PActorPropUpdate { uid = player.GUID, props = new PActorPropSet { playerProp = new PPlayerProp { Guardian = 7001 } } });
             sync.updateList.Add(new PActorPropUpdate { uid = guard.GUID, props = new PActorPropSet { fighterProp = new PFighterProp { babyId = 1 } } });
-            FWorld.Push(EProtocol.SyncActorPropRsp, sync);
+            WorldSupport.Push(EProtocol.SyncActorPropRsp, sync);
             Actor pet = null, baby = null;
-            Assert.True(FWorld.Run(() => (pet = Companion(EActorType.Pet)) != null && (baby = Companion(EActorType.Baby)) != null), "no pet or baby: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => (pet = Companion(EActorType.Pet)) != null && (baby = Companion(EActorType.Baby)) != null), "no pet or baby: " + WorldSupport.LogText);
             Assert.Equal(player.GUID, ((PetData)pet.ActData).BelongID);
             Assert.IsType<PetAIAgent>(pet.aiAgent);
             Assert.Equal(guard.GUID, ((BabyData)baby.ActData).BelongID);
@@ -924,19 +924,19 @@ public class F_WorldTests
             LuaManager.Instance.DoString("BF.Core.TaskManager.Instance:SetFinishList({ 7101 })");
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1005 }.PSerialize()));
             Actor npc = null;
-            Assert.True(FWorld.Run(() => LevelManager.Instance.CurrentDupID == 1005 && (npc = Companion(EActorType.Npc)) != null, 20), "no NPC: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => LevelManager.Instance.CurrentDupID == 1005 && (npc = Companion(EActorType.Npc)) != null, 20), "no NPC: " + WorldSupport.LogText);
             Assert.Equal(new Vector3(14, 0, 12), npc.Pos);
             Assert.IsType<NPCAIAgent>(npc.aiAgent);
             // After the scene change one pet listener stands: a pet prop builds one pet, the next pet id.
             sync = new SyncActorPropRsp();
             sync.updateList.Add(new PActorPropUpdate { uid = ActorManager.Instance.Player.GUID, props = new PActorPropSet { playerProp = new PPlayerProp { Guardian = 7001 } } });
             GameServer.PushToScene(1005, EProtocol.SyncActorPropRsp, sync);
-            Assert.True(FWorld.Run(() => Companion(EActorType.Pet) != null), "no pet in 1005: " + FWorld.LogText);
+            Assert.True(WorldSupport.Run(() => Companion(EActorType.Pet) != null), "no pet in 1005: " + WorldSupport.LogText);
             Assert.Equal(pet.GUID + 1, Companion(EActorType.Pet).GUID);
         }
         finally
         {
-            FWorld.Leave();
+            WorldSupport.Leave();
         }
     }
 

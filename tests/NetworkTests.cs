@@ -1,4 +1,4 @@
-// Part B, jobs 13-16: the protocol contracts through ProtobufTool and the Dealers; the game's
+// The protocol contracts through ProtobufTool and the Dealers; the game's
 // network layer from the start (StaticModuleFunc, NetworkManager, NetworkPipeline,
 // NetworkEventManager, HeartBeat, NetworkStateManager) against the game server stand-in running
 // in-process on loopback; the login and enter-game flow into LoginStage, UserDataManager,
@@ -15,7 +15,7 @@ using GameServerStandIn;
 using SLua;
 using Xunit;
 
-public class B_NetworkTests
+public class NetworkTests
 {
     // The address a server list would hand the scripts; the setting sends the link to loopback.
     const string ListedHost = "s1.game.example";
@@ -23,7 +23,7 @@ public class B_NetworkTests
 
     static void StartServer()
     {
-        GameServer.Start(0, System.IO.Path.Combine(DBoot.Repo, "data"));
+        GameServer.Start(0, System.IO.Path.Combine(BootSupport.Repo, "data"));
         GameServer.ResetState();
         GameServer.ClearRecords();
         GameServer.PartLength = GameServer.MaxPartLength;
@@ -35,21 +35,21 @@ public class B_NetworkTests
     // The start up to Lua, then connected as the scripts connect.
     static void BootAndConnect(Action beforeStart = null)
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         StartServer();
         if (beforeStart != null)
         {
             beforeStart();
         }
-        Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
+        Assert.True(BootSupport.BootToLua(), "the start did not reach LuaStart: " + BootSupport.Dump());
         Assert.True(StaticModuleFunc.Connect(ListedHost, ListedPort, false));
-        Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 1, 10));
+        Assert.True(BootSupport.RunUntil(() => GameServer.ConnectionCount == 1, 10));
     }
 
     static void Stop()
     {
         StaticModuleFunc.DisConnect();
-        DBoot.Stop();
+        BootSupport.Stop();
         GameServer.Stop();
         GameServer.PartLength = GameServer.MaxPartLength;
         Environment.SetEnvironmentVariable("GAME_SERVER", null);
@@ -61,7 +61,7 @@ public class B_NetworkTests
     }
 
     [Fact]
-    public void B13_Contracts_RoundTripThroughProtobufTool_AndRecycleThroughTheirDealers()
+    public void Contracts_RoundTripThroughProtobufTool_AndRecycleThroughTheirDealers()
     {
         // A table container as the tables are read.
         TextECont_Assemble table = new TextECont_Assemble();
@@ -100,7 +100,7 @@ public class B_NetworkTests
     }
 
     [Fact]
-    public void B14_Connect_PostNetworkEvent_DispatchesToCSharpAndLua_DisconnectCloses()
+    public void Connect_PostNetworkEvent_DispatchesToCSharpAndLua_DisconnectCloses()
     {
         BootAndConnect();
         try
@@ -109,29 +109,29 @@ public class B_NetworkTests
             List<string> csharp = new List<string>();
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.AuthRsp, (code, body) => csharp.Add(code + ":" + body.PDeserialize<AuthRsp>().session));
             LuaManager.Instance.DoString(@"
-                B_LUA = {}
-                BF.Core.StaticModuleFunc.RegistNetworkEventListener(22, function(code, ba) B_LUA.code = code; B_LUA.len = ba.Length end)
+                AUTH_RSP = {}
+                BF.Core.StaticModuleFunc.RegistNetworkEventListener(22, function(code, ba) AUTH_RSP.code = code; AUTH_RSP.len = ba.Length end)
                 BF.Core.StaticModuleFunc.PostNetworkEvent(21, nil)");
-            Assert.True(DBoot.RunUntil(() => csharp.Count == 1, 10), "no AuthRsp: " + string.Join(",", GameServer.Requests.Select(r => r.Code)) + " " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => csharp.Count == 1, 10), "no AuthRsp: " + string.Join(",", GameServer.Requests.Select(r => r.Code)) + " " + BootSupport.Dump());
             string session = GameServer.Accounts.Single().Session;
             Assert.Equal("22:" + session, csharp[0]);
-            LuaTable lua = LuaManager.Instance.GetLua("B_LUA");
+            LuaTable lua = LuaManager.Instance.GetLua("AUTH_RSP");
             Assert.Equal(22.0, lua["code"]);
             Assert.True(Convert.ToInt32(lua["len"]) > session.Length);
 
             // A request from C# code, the same way: its index is the next one.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, new ByteArray());
-            Assert.True(DBoot.RunUntil(() => Got(EProtocol.RoleListReq), 10));
+            Assert.True(BootSupport.RunUntil(() => Got(EProtocol.RoleListReq), 10));
             List<Received> sent = GameServer.Requests;
             Assert.Equal(sent[sent.Count - 2].Index + 1, sent[sent.Count - 1].Index);
 
             StaticModuleFunc.DisConnect();
             Assert.False(StaticModuleFunc.IsConnect());
-            Assert.True(DBoot.RunUntil(() => GameServer.ConnectionCount == 0, 10));
+            Assert.True(BootSupport.RunUntil(() => GameServer.ConnectionCount == 0, 10));
             // Sends while disconnected are dropped.
             int count = GameServer.Requests.Count;
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, null);
-            DBoot.RunFor(0.3);
+            BootSupport.RunFor(0.3);
             Assert.Equal(count, GameServer.Requests.Count);
         }
         finally
@@ -141,7 +141,7 @@ public class B_NetworkTests
     }
 
     [Fact]
-    public void B15_Heartbeat_SetsPing_StoppedServerSeenOffline_TryReconnectConnectsAgain()
+    public void Heartbeat_SetsPing_StoppedServerSeenOffline_TryReconnectConnectsAgain()
     {
         BootAndConnect();
         try
@@ -149,26 +149,26 @@ public class B_NetworkTests
             GameServer.HeartbeatDelay = 60;
             NetworkStateManager.Instance.pingValue = -1;
             // A beat goes out every 4 s of game time; the echoed timestamp gives the round trip.
-            Assert.True(DBoot.RunUntil(() => NetworkStateManager.Instance.pingValue >= 60, 20), "ping " + NetworkStateManager.Instance.pingValue);
+            Assert.True(BootSupport.RunUntil(() => NetworkStateManager.Instance.pingValue >= 60, 20), "ping " + NetworkStateManager.Instance.pingValue);
             Assert.True(Got(EProtocol.HeartbeatReq));
 
             // Lua wants reconnects (off only while paying).
             StaticModuleFunc.SetNeedReconnectState(true);
             int port = GameServer.Port;
             GameServer.Stop();
-            Assert.True(DBoot.RunUntil(() => !StaticModuleFunc.IsConnect(), 10), "the stopped server was not seen");
+            Assert.True(BootSupport.RunUntil(() => !StaticModuleFunc.IsConnect(), 10), "the stopped server was not seen");
             // Retries fail while the server is away, then one connects once it is back.
-            DBoot.RunFor(0.1);
+            BootSupport.RunFor(0.1);
             Assert.False(StaticModuleFunc.IsConnect());
             GameServer.ClearRecords();
-            GameServer.Start(port, System.IO.Path.Combine(DBoot.Repo, "data"));
-            Assert.True(DBoot.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20), "no reconnect: " + DBoot.Dump());
+            GameServer.Start(port, System.IO.Path.Combine(BootSupport.Repo, "data"));
+            Assert.True(BootSupport.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20), "no reconnect: " + BootSupport.Dump());
             // The heartbeat runs again on the new link.
-            Assert.True(DBoot.RunUntil(() => Got(EProtocol.HeartbeatReq), 20));
+            Assert.True(BootSupport.RunUntil(() => Got(EProtocol.HeartbeatReq), 20));
 
             // The app coming back from the background reconnects too (the progress classes call it).
             NetworkStateManager.Instance.TryReconnect();
-            Assert.True(DBoot.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20));
+            Assert.True(BootSupport.RunUntil(() => StaticModuleFunc.IsConnect() && GameServer.ConnectionCount == 1, 20));
         }
         finally
         {
@@ -177,7 +177,7 @@ public class B_NetworkTests
     }
 
     [Fact]
-    public void B16_Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene_CrossServer()
+    public void Login_Auth_Roles_SelectRole_EnterGame_RoleInit_ServerClock_Scene_CrossServer()
     {
         // The login scene's stand (data/world's prefab_xj): the roles stand at its actorpos.
         UnityEngine.Vector3 stand = new UnityEngine.Vector3(32f, 0f, 32f);
@@ -188,7 +188,7 @@ public class B_NetworkTests
             // The role list before login: non-zero errCode, ignored by LoginStage.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.RoleListReq, null);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, new ByteArray(new byte[] { 10, 3, 97, 98, 99 }));
-            Assert.True(DBoot.RunUntil(() => !string.IsNullOrEmpty(UserDataManager.Instance.Session), 10), "no session: " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => !string.IsNullOrEmpty(UserDataManager.Instance.Session), 10), "no session: " + BootSupport.Dump());
             Account account = GameServer.Accounts.Single();
             Assert.Equal(account.Session, UserDataManager.Instance.Session);
 
@@ -199,7 +199,7 @@ public class B_NetworkTests
             {
                 StaticModuleFunc.PostNetworkEvent((int)EProtocol.CreateRoleReq, null);
             }
-            Assert.True(DBoot.RunUntil(() => ActorManager.Instance.GetActorByUID(4) != null, 10), "no role model: " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => ActorManager.Instance.GetActorByUID(4) != null, 10), "no role model: " + BootSupport.Dump());
             Actor model = ActorManager.Instance.GetActorByUID(4);
             Assert.Equal(EActorType.LoginActor, model.ActData.ActorType);
             Assert.Equal(5u, model.ActData.EntityID);
@@ -210,19 +210,19 @@ public class B_NetworkTests
 
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.SelectRoleReq, null);
             Role role = null;
-            Assert.True(DBoot.RunUntil(() => (role = GameServer.Accounts.Single().Roles.LastOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
-                "no RoleInitRsp: " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => (role = GameServer.Accounts.Single().Roles.LastOrDefault()) != null && UserDataManager.Instance.NickName == role.Nick, 10),
+                "no RoleInitRsp: " + BootSupport.Dump());
             Assert.Equal(role.PlayerId, UserDataManager.Instance.DBID);
             Assert.Equal(role.Career, UserDataManager.Instance.roleType);
             Assert.Equal(role.Level, UserDataManager.Instance.Level);
             Assert.Equal(role.CreateTime, UserDataManager.Instance.CreateTime);
             // The server clock, an hour ahead of the machine's.
-            Assert.True(DBoot.RunUntil(() => TimeManager.Instance.NowTime - Help.GetCurrentTimeStamp() > 1800 * 1000L, 10), "no server time");
+            Assert.True(BootSupport.RunUntil(() => TimeManager.Instance.NowTime - Help.GetCurrentTimeStamp() > 1800 * 1000L, 10), "no server time");
             long ahead = TimeManager.Instance.NowTime - Help.GetCurrentTimeStamp();
             Assert.InRange(ahead, 3600 * 1000L - 5000, 3600 * 1000L + 5000);
             // The server sent the role to a scene the tables hold; the client took it.
-            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10),
-                "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10),
+                "scene " + LevelManager.Instance.CurrentDupID + " not " + GameServer.FirstScene + ": " + BootSupport.Dump());
             // From the login scene to another one the loading screen shows its row's picture.
             LoadingBetweenScene loading = CamManager.Instance.MainCam.GetComponent<LoadingBetweenScene>();
             Assert.NotNull(loading);
@@ -230,26 +230,26 @@ public class B_NetworkTests
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(loading);
             Assert.True(picture != null && picture.name == "tex_loading_world");
             // The last role (career 4) enters the game as its career's entity.
-            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.IsRunning && ActorManager.Instance.Player != null, 30), "not in the game: " + FWorld.LoadingText() + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => LevelManager.Instance.IsRunning && ActorManager.Instance.Player != null, 30), "not in the game: " + WorldSupport.LoadingText() + BootSupport.Dump());
             Assert.Equal(5u, ActorManager.Instance.Player.ActData.EntityID);
 
             // A transfer to a scene no table holds is refused with an errCode; the client stays.
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 999999 }.PSerialize()));
-            Assert.True(DBoot.RunUntil(() => Got(EProtocol.TransferSceneReq), 10));
-            DBoot.RunFor(0.3);
+            Assert.True(BootSupport.RunUntil(() => Got(EProtocol.TransferSceneReq), 10));
+            BootSupport.RunFor(0.3);
             Assert.Equal(GameServer.FirstScene, LevelManager.Instance.CurrentDupID);
 
             // A cross-server scene (a table row with cross): the server names its server; back
             // from it, the cross-server state is cleared and the role is home again.
             Assert.Equal(0, CrossManager.Instance.serverType);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.TransferSceneReq, new ByteArray(new TransferSceneReq { sceneId = 1003 }.PSerialize()));
-            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == 1003 && CrossManager.Instance.serverType != 0, 10), "no cross scene: " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => LevelManager.Instance.CurrentDupID == 1003 && CrossManager.Instance.serverType != 0, 10), "no cross scene: " + BootSupport.Dump());
             // The same scene: the transition effect (uifxecont 1307) plays instead.
             Assert.Contains(EffectManager.Instance.EffectProxy.ActivateEffectList, e => e.effectName == "fx_ui_qh");
             Assert.Equal(GameServer.ServerId, CrossManager.Instance.serverId);
             Assert.Equal(1, CrossManager.Instance.serverType);
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.BackServerReq, null);
-            Assert.True(DBoot.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10), "not back: " + DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => LevelManager.Instance.CurrentDupID == GameServer.FirstScene, 10), "not back: " + BootSupport.Dump());
             Assert.Equal(0, CrossManager.Instance.serverId);
             Assert.Equal(0, CrossManager.Instance.serverType);
         }
@@ -260,7 +260,7 @@ public class B_NetworkTests
     }
 
     [Fact]
-    public void B_ErrorPaths_BodySplitInParts_ConnectToClosedPort()
+    public void ErrorPaths_BodySplitInParts_ConnectToClosedPort()
     {
         BootAndConnect();
         try
@@ -270,7 +270,7 @@ public class B_NetworkTests
             List<AuthRsp> got = new List<AuthRsp>();
             NetworkEventManager.Instance.RegisterEventHandler(EProtocol.AuthRsp, (code, body) => got.Add(body.PDeserialize<AuthRsp>()));
             StaticModuleFunc.PostNetworkEvent((int)EProtocol.AuthReq, null);
-            Assert.True(DBoot.RunUntil(() => got.Count == 1, 10));
+            Assert.True(BootSupport.RunUntil(() => got.Count == 1, 10));
             Assert.Equal(GameServer.Accounts.Single().Session, got[0].session);
             StaticModuleFunc.DisConnect();
 
@@ -280,7 +280,7 @@ public class B_NetworkTests
             Assert.False(StaticModuleFunc.IsConnect());
             // The connect-failure box comes up with its three texts from the text table.
             UICompInstance box = null;
-            Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30));
+            Assert.True(BootSupport.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30));
             Assert.Equal("网络错误", box.GetTextViewByID("title_txt").textComp.text);
             Assert.Equal("无法连接到服务器，请检查网络后重试", box.GetTextViewByID("content_txt").textComp.text);
             Assert.Equal("确定", box.GetButtonViewByID("mid_ok_btn").textComp.text);

@@ -1,4 +1,4 @@
-// Part D test support: plays the engine player's part for the boot tests (data and persistent
+// Test support: plays the engine player's part for the boot tests (data and persistent
 // folders, the device's app storage, a MainCamera, MainEnter on a scene object), runs the resource
 // server stand-in in-process on loopback (UNITY_WEB_HOST points the client at it), and restarts the
 // game between starts the way a new process would (the game's singletons dropped).
@@ -14,7 +14,7 @@ using EVVONEX.Core;
 using ResServerStandIn;
 using UnityEngine;
 
-static class DBoot
+static class BootSupport
 {
     static bool generated;
     static readonly List<string> logs = new List<string>();
@@ -204,7 +204,7 @@ static class DBoot
     static Dictionary<string, Dictionary<string, object>> ReadPristine(string path)
     {
         var result = new Dictionary<string, Dictionary<string, object>>();
-        var alc = new System.Runtime.Loader.AssemblyLoadContext("d-pristine", true);
+        var alc = new System.Runtime.Loader.AssemblyLoadContext("pristine", true);
         try
         {
             Assembly copy = alc.LoadFromAssemblyPath(path);
@@ -265,7 +265,7 @@ static class DBoot
     /// <summary>A copy of the generated server folder to change in a test.</summary>
     public static string CopyWww()
     {
-        string dst = Path.Combine(Path.GetTempPath(), "d-www-" + Guid.NewGuid().ToString("N"));
+        string dst = Path.Combine(Path.GetTempPath(), "www-" + Guid.NewGuid().ToString("N"));
         foreach (string f in Directory.GetFiles(Www, "*", SearchOption.AllDirectories))
         {
             string to = Path.Combine(dst, Path.GetRelativePath(Www, f));
@@ -278,7 +278,7 @@ static class DBoot
     /// <summary>A copy of the device package (assets and Resources) to change in a test.</summary>
     public static string CopyPackage()
     {
-        string dst = Path.Combine(Path.GetTempPath(), "d-data-" + Guid.NewGuid().ToString("N"));
+        string dst = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N"));
         foreach (string sub in new[] { "assets", "Resources" })
         {
             string src = Path.Combine(Repo, "data", sub);

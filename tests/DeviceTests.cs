@@ -1,4 +1,4 @@
-// Part D, job 9: a native call, a photo from the album and the AppsFlyer / IGAWorks events reach
+// A native call, a photo from the album and the AppsFlyer / IGAWorks events reach
 // their stand-ins.
 using System.IO;
 using System.Linq;
@@ -6,15 +6,15 @@ using EVVONEX.Core;
 using UnityEngine;
 using Xunit;
 
-public class D_DeviceTests
+public class DeviceTests
 {
     [Fact]
     public void NativeCall_Photo_AppsFlyer_IgaWorks_ReachTheirStandIns()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), BootSupport.Dump());
 
             StaticModuleFunc.ShowCafe();
             Assert.True(AndroidDevice.WasCalled("showCafe"));
@@ -22,17 +22,17 @@ public class D_DeviceTests
             StaticModuleFunc.OpenPhoneGallery();
             Assert.True(AndroidDevice.WasCalled("OpenGallery"));
             string photo = Path.Combine(Application.persistentDataPath, "album.png");
-            byte[] png = File.ReadAllBytes(Path.Combine(DBoot.Repo, "data", "Resources", "Loading", "surebg.png"));
+            byte[] png = File.ReadAllBytes(Path.Combine(BootSupport.Repo, "data", "Resources", "Loading", "surebg.png"));
             File.WriteAllBytes(photo, png);
             int gotSign = 0;
             byte[] got = null;
             StaticModuleFunc.GetPhonePhoto(photo, 7, (sign, bytes) => { gotSign = sign; got = bytes.data; });
-            Assert.True(DBoot.RunUntil(() => got != null, 10));
+            Assert.True(BootSupport.RunUntil(() => got != null, 10));
             Assert.Equal(7, gotSign);
             Assert.Equal(png, got);
 
             // Begin initialised AppsFlyer; the resource check's commands became events.
-            Assert.True(DBoot.RunUntil(() => AppsFlyer.Events.Any(e => e.EventName == "loading_complete"), 5));
+            Assert.True(BootSupport.RunUntil(() => AppsFlyer.Events.Any(e => e.EventName == "loading_complete"), 5));
             Assert.Equal("YOUR_APPSFLYER_DEV_KEY", AppsFlyer.DevKey);
             Assert.Contains(AppsFlyer.Events, e => e.EventName == "cdn_connect");
 
@@ -51,7 +51,7 @@ public class D_DeviceTests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Part D, jobs 1 and 8: player options saved through PlayerPrefs come back after a restart; pause,
+// Player options saved through PlayerPrefs come back after a restart; pause,
 // focus loss and quit save the resource lists, end the SDK session and disconnect; the device's
 // memory and reachability reach the low-memory box and the resource check's no-network tip.
 using System;
@@ -11,15 +11,15 @@ using ResServerStandIn;
 using UnityEngine;
 using Xunit;
 
-public class D_SettingsTests
+public class SettingsTests
 {
     [Fact]
     public void GameSetting_RestoresOptions_AfterRestart()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), BootSupport.Dump());
             Assert.Equal(1, GameSetting.GetHangUpViewFieldOpened());
             GameSetting.SetHangUpViewFieldOpened(0);
             GameSetting.SetBGMVolume(0.25f);
@@ -28,9 +28,9 @@ public class D_SettingsTests
             EngineLoop.SendToAll("OnApplicationQuit");
 
             // A new process reads the saved file.
-            DBoot.Prepare(fresh: false);
+            BootSupport.Prepare(fresh: false);
             Application.persistentDataPath = Application.persistentDataPath;
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), BootSupport.Dump());
             Assert.Equal(0.25f, GameSetting.GetBGMVolume());
             Assert.Equal(2, GameSetting.GetDisplayLevel());
             Assert.Equal(0, GameSetting.GetShowTitle());
@@ -39,18 +39,18 @@ public class D_SettingsTests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void PauseFocusQuit_SaveLists_EndSession_Disconnect()
     {
-        DBoot.Prepare(fresh: true);
-        string hotInfo = Path.Combine(DBoot.PersistentRes, "hotInfo.txt");
+        BootSupport.Prepare(fresh: true);
+        string hotInfo = Path.Combine(BootSupport.PersistentRes, "hotInfo.txt");
         try
         {
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), BootSupport.Dump());
             File.Delete(hotInfo);
             EngineLoop.SendToAll("OnApplicationPause", true);
             Assert.Contains("Common.endSession", IgaworksUnityPluginAOS.Calls);
@@ -66,33 +66,33 @@ public class D_SettingsTests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void LowMemory_ShowsTheMemoryBox_Offline_TheNoNetworkTip()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         // A device of 512 MB, under the package's limit (ConstTable 26001: 800), offline at first.
         Environment.SetEnvironmentVariable("UNITY_MEMORY_MB", "512");
         Environment.SetEnvironmentVariable("UNITY_REACHABILITY", "NotReachable");
         try
         {
-            DBoot.Start();
+            BootSupport.Start();
             FieldInfo tip = typeof(LoadingView).GetField("tipContent", BindingFlags.Instance | BindingFlags.NonPublic);
             LoadingView view = null;
-            Assert.True(DBoot.RunUntil(() => (view = UnityEngine.Object.FindObjectOfType<LoadingView>()) != null && (string)tip.GetValue(view) == GameTips.NoNetwork(), 10), DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => (view = UnityEngine.Object.FindObjectOfType<LoadingView>()) != null && (string)tip.GetValue(view) == GameTips.NoNetwork(), 10), BootSupport.Dump());
             // Offline, nothing reaches the resource server: no version query, no download.
-            DBoot.RunFor(0.5);
+            BootSupport.RunFor(0.5);
             Assert.Empty(ResServer.Requests);
             // The tip asks for a new start once the network is back.
             Environment.SetEnvironmentVariable("UNITY_REACHABILITY", null);
-            DBoot.Prepare(fresh: false);
-            DBoot.Start();
-            Assert.True(DBoot.RunUntil(() => DBoot.Points().Contains("LuaStart")), DBoot.Dump());
+            BootSupport.Prepare(fresh: false);
+            BootSupport.Start();
+            Assert.True(BootSupport.RunUntil(() => BootSupport.Points().Contains("LuaStart")), BootSupport.Dump());
             UICompInstance box = null;
-            Assert.True(DBoot.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30), DBoot.Dump());
+            Assert.True(BootSupport.RunUntil(() => (box = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("msg_tip")) != null && box.IsResLoaded, 30), BootSupport.Dump());
             Assert.Equal(TextTable.GetTextByID(7054), box.GetTextViewByID("content_txt").textComp.text);
             Assert.Equal("温馨提示", box.GetTextViewByID("title_txt").textComp.text);
             Assert.Equal("确定", box.GetButtonViewByID("mid_ok_btn").textComp.text);
@@ -101,7 +101,7 @@ public class D_SettingsTests
         {
             Environment.SetEnvironmentVariable("UNITY_MEMORY_MB", null);
             Environment.SetEnvironmentVariable("UNITY_REACHABILITY", null);
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }

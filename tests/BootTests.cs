@@ -1,4 +1,4 @@
-// Part D, jobs 1, 2, 5: the start runs MainEnter -> AwakeGame -> StartLoginStage -> Reset -> the
+// The start runs MainEnter -> AwakeGame -> StartLoginStage -> Reset -> the
 // resource check against the resource server stand-in -> every table -> OnAllDataLoaded -> Lua.
 using System.IO;
 using System.Linq;
@@ -7,15 +7,15 @@ using ResServerStandIn;
 using UnityEngine;
 using Xunit;
 
-public class D_BootTests
+public class BootTests
 {
     [Fact]
     public void Start_LoadsTables_AndRowsAreLookedUp()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), "the start did not reach LuaStart: " + DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), "the start did not reach LuaStart: " + BootSupport.Dump());
             // The hot version's text table (1.0.1) replaced the package's one.
             Assert.Equal("温馨提示", TextTable.GetTextByID(203103));
             Assert.Equal("确定", TextTable.GetTextByID(218038));
@@ -50,62 +50,62 @@ public class D_BootTests
             Assert.IsType<UnityEngine.Mesh>(ResourcesHelper.Load("rawimgbg/Mesh/mesh_ground"));
             foreach (string point in new[] { "ActiveGame", "HotResBegin", "HotResEnd", "LuaStart" })
             {
-                Assert.Contains(point, DBoot.Points());
+                Assert.Contains(point, BootSupport.Points());
             }
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void Restarts_DropEveryListener_SoAScriptsDupOverRunsOnce()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            Assert.True(DBoot.BootToLua(), DBoot.Dump());
+            Assert.True(BootSupport.BootToLua(), BootSupport.Dump());
             // The health bars of the first start add their DUP_OVER listeners and never remove them.
             for (int i = 2; i <= 3; i++)
             {
                 LevelManager.Instance.StartLoginStage();
-                Assert.True(DBoot.RunUntil(() => DBoot.Points().Count(p => p == "LuaStart") == i, 60), DBoot.Dump());
+                Assert.True(BootSupport.RunUntil(() => BootSupport.Points().Count(p => p == "LuaStart") == i, 60), BootSupport.Dump());
             }
             LuaManager.Instance.DoString(@"
-                D_DUP = { heard = 0 }
-                BF.Core.StaticModuleFunc.RegistCommandEventListener('DUP_OVER', function() D_DUP.heard = D_DUP.heard + 1 end)
+                DUP_HEARD = { heard = 0 }
+                BF.Core.StaticModuleFunc.RegistCommandEventListener('DUP_OVER', function() DUP_HEARD.heard = DUP_HEARD.heard + 1 end)
                 BF.Core.StaticModuleFunc.PostCommandNotice('DUP_OVER')");
-            Assert.Equal(1.0, LuaManager.Instance.GetLua("D_DUP")["heard"]);
+            Assert.Equal(1.0, LuaManager.Instance.GetLua("DUP_HEARD")["heard"]);
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 
     [Fact]
     public void MissingTableFile_IsReported_AndLuaNeverStarts()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         // A package without one table file.
-        string package = DBoot.CopyPackage();
-        string hashed = DBoot.Hashed("exlfile/babystageecont.bytes");
+        string package = BootSupport.CopyPackage();
+        string hashed = BootSupport.Hashed("exlfile/babystageecont.bytes");
         File.Delete(Path.Combine(package, "assets", "res", hashed));
         Application.dataPath = package;
         try
         {
-            DBoot.Start();
+            BootSupport.Start();
             // TextAssetLoadHelper logs the miss on the last source; the table never calls back.
-            Assert.True(DBoot.RunUntil(() => DBoot.Logs.Any(l => l.StartsWith("Error") && l.Contains(hashed)), 60),
-                "no error for the missing table: " + DBoot.Dump());
-            DBoot.RunFor(2);
+            Assert.True(BootSupport.RunUntil(() => BootSupport.Logs.Any(l => l.StartsWith("Error") && l.Contains(hashed)), 60),
+                "no error for the missing table: " + BootSupport.Dump());
+            BootSupport.RunFor(2);
             Assert.NotNull(TextTable.GetTextByID(203103));
-            Assert.DoesNotContain("LuaStart", DBoot.Points());
+            Assert.DoesNotContain("LuaStart", BootSupport.Points());
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
             Directory.Delete(package, true);
         }
     }

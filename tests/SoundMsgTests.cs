@@ -1,4 +1,4 @@
-// Part G, job 34 (voice messages): after the start (SoundHelp.Init -> SoundMsgManager.Init makes the
+// Voice messages: after the start (SoundHelp.Init -> SoundMsgManager.Init makes the
 // voice folder), a recording (raw 8 kHz PCM) becomes a WAV, its duration is read, it is encoded to
 // AMR-NB 5.15 kbit/s frames by the game's own encoder, and frames from the server are decoded
 // (libopencore-amrnb) back to a WAV close to the recording. An empty recording gives no audio.
@@ -9,7 +9,7 @@ using EVVONEX.Core;
 using SLua;
 using Xunit;
 
-public class G_SoundMsgTests
+public class SoundMsgTests
 {
     /// <summary>
     /// Voiced speech as a source-filter model makes it: a glottal pulse train (110-130 Hz) through
@@ -85,11 +85,11 @@ public class G_SoundMsgTests
     [Fact]
     public void Recording_ToWav_ToAmrnb_AndBack_IsCloseToTheInput()
     {
-        DBoot.Prepare(fresh: true);
+        BootSupport.Prepare(fresh: true);
         try
         {
-            DBoot.Start();
-            Assert.True(DBoot.RunUntil(() => Directory.Exists(PathManager.SoundDirPath), 60), "the start made no voice folder: " + string.Join(" | ", DBoot.Logs.Take(20)));
+            BootSupport.Start();
+            Assert.True(BootSupport.RunUntil(() => Directory.Exists(PathManager.SoundDirPath), 60), "the start made no voice folder: " + string.Join(" | ", BootSupport.Logs.Take(20)));
             SoundMsgManager msg = SoundMsgManager.Instance;
             Assert.Equal(PathManager.SoundDirPath, msg.GetSoundDirect());
 
@@ -144,7 +144,7 @@ public class G_SoundMsgTests
         }
         finally
         {
-            DBoot.Stop();
+            BootSupport.Stop();
         }
     }
 }
