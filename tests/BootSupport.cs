@@ -60,11 +60,7 @@ static class BootSupport
     public static void Prepare(bool fresh = true, string wwwRoot = null)
     {
         Restart();
-        if (!generated)
-        {
-            DataGen.Program.Generate(Repo);
-            generated = true;
-        }
+        Generate();
         string dataEnv = Environment.GetEnvironmentVariable("UNITY_DATA_PATH");
         Application.dataPath = string.IsNullOrEmpty(dataEnv) ? Path.Combine(Repo, "data") : dataEnv;
         if (fresh)
@@ -262,9 +258,20 @@ static class BootSupport
         finally { AES.NeedAES = aes; Md5.NeedMD5 = md5; }
     }
 
+    /// <summary>The data generator's output (server folder, packed assets), made once a run.</summary>
+    static void Generate()
+    {
+        if (!generated)
+        {
+            DataGen.Program.Generate(Repo);
+            generated = true;
+        }
+    }
+
     /// <summary>A copy of the generated server folder to change in a test.</summary>
     public static string CopyWww()
     {
+        Generate();
         string dst = Path.Combine(Path.GetTempPath(), "www-" + Guid.NewGuid().ToString("N"));
         foreach (string f in Directory.GetFiles(Www, "*", SearchOption.AllDirectories))
         {
@@ -278,6 +285,7 @@ static class BootSupport
     /// <summary>A copy of the device package (assets and Resources) to change in a test.</summary>
     public static string CopyPackage()
     {
+        Generate();
         string dst = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N"));
         foreach (string sub in new[] { "assets", "Resources" })
         {
