@@ -46,6 +46,12 @@ public class AudioTests
                 UISupport.Tap(box, "mid_ok_btn");
                 Assert.True(BootSupport.RunUntil(() => Sources().Skip(1).Any(s => s.clip != null && s.clip.name == "audio_sys_tap"), 5), "no click sound on tap " + i);
             }
+            // Sounds whose clip is missing end and give their effect sources back.
+            Assert.True(BootSupport.RunUntil(() => Sources().Skip(1).All(s => s.clip == null), 5));
+            while (AudioManager.Instance.PlaySound("no_such_sound", 0, Vector3.zero) != null)
+            {
+            }
+            BootSupport.RunFor(0.5);
             AudioManager.Instance.PlaySoundID(1);
             AudioSource fx = null;
             Assert.True(BootSupport.RunUntil(() => (fx = Sources().Skip(1).FirstOrDefault(s => s.clip != null && s.clip.name == "ui_click")) != null, 20));

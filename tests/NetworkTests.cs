@@ -73,7 +73,7 @@ public class NetworkTests
 
         // Sub-messages and lists.
         PActor actor = new PActor { uid = 42, actorType = (int)EActorType.Monster, pos = ProtobufTool.ChangeVector3ToPVector3(new UnityEngine.Vector3(1f, 2f, 3.5f)) };
-        actor.props = new PActorPropSet { monsterProp = new PMonsterProp { monsterId = 2001 } };
+        actor.props = new PActorPropSet { monsterProp = new PMonsterProp { monsterId = 2001, createTime = 5 } };
         actor.buffInfo = new PFighterBuffInfo();
         actor.buffInfo.buffs.Add(new PBuffInfo { buffId = 5, stackNum = 2 });
         EnterViewRsp view = new EnterViewRsp();
@@ -90,8 +90,10 @@ public class NetworkTests
 
         // Recycled through its Dealer: the message and its children come back reset from the pool,
         // and the next message of that type is read into the same object.
+        PMonsterProp monster = back.props.monsterProp;
         EnterViewRspDealer.OnRecycle(viewBack);
         Assert.Empty(viewBack.actors);
+        Assert.False(monster.createTimeSpecified);
         Assert.Equal(0u, back.uid);
         Assert.Null(back.props);
         Assert.Same(back, ClassLibrary.TryGetInstance(typeof(PActor)));

@@ -132,6 +132,11 @@ public class SoundMsgTests
             Assert.Equal(16000, decoded.Length);
             Assert.Equal(2, msg.GetFileDura("back"));
 
+            // A file cut off before its data chunk fails to read instead of hanging its reader.
+            File.WriteAllBytes(PathManager.SoundPath("cut"), wav.Take(36).ToArray());
+            Assert.True(System.Threading.Tasks.Task.Run(() => Assert.Throws<EndOfStreamException>(() => msg.GetFileDura("cut"))).Wait(5000));
+            Assert.True(System.Threading.Tasks.Task.Run(() => Assert.Throws<EndOfStreamException>(() => msg.GetFileData("cut"))).Wait(5000));
+
             // A message that never arrived (no content) saves nothing.
             msg.SaveFileData("none", null);
             Assert.False(msg.IsFileExist("none"));

@@ -392,6 +392,18 @@ public class UITests
                 UICompInstance later = ins.FindSubCompInstance("sample_list_item", 6);
                 return later != null && later.GetTextViewByID("item_txt").textComp.text == "row 6";
             }, 10));
+
+            // A new style keeps the row callback.
+            DynamicListView list = ins.GetDynamicListViewByID("item_list");
+            list.SetDynamicStyle("sample_list_item", 1);
+            DDataUpdateReq restyledReq = StaticModuleFunc.CreateDDataUpdateReq();
+            restyledReq.SetChangeContentReq("item_txt", "new 0");
+            list.AddDynamicContent(new[] { restyledReq });
+            UICompInstance restyled = null;
+            Assert.True(BootSupport.RunUntil(() => (restyled = ins.FindSubCompInstance("sample_list_item", 0)) != null && restyled.IsResLoaded
+                && restyled.GetTextViewByID("item_txt").textComp.text == "new 0", 30));
+            UISupport.Tap(restyled.GetTextViewByID("item_txt").transform.position);
+            Assert.Equal(0.0, script["clicked"]);
         }
         finally
         {
@@ -630,6 +642,12 @@ public class UITests
             Assert.True(BootSupport.RunUntil(() => (again = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("atknum")) != null && again.IsResLoaded, 30));
             Assert.Same(cast, again);
             Assert.Equal("-7", again.GetTextViewByID("numtext").textComp.text);
+
+            // An ally's hit shows its number with a plus sign.
+            FlynumManager.Instance.ShowFlyNum(new FlyNumRequest(target, EFlyNumType.DamageFollowerCast, EHurtType.Normal, 88, Vector3.right));
+            UICompInstance follower = null;
+            Assert.True(BootSupport.RunUntil(() => (follower = UICompInstanceManager.Instance.FindCompInstanceInSceneByID("follower_atknum")) != null && follower.IsResLoaded, 30));
+            Assert.Equal("+88", follower.GetTextViewByID("numtext").textComp.text);
 
             // An actor off screen gets no number.
             UISupport.PlaceBeforeCamera(target, 500f);

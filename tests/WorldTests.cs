@@ -645,6 +645,12 @@ public class WorldTests
             Assert.Equal(1002, LevelManager.Instance.CurrentDupID);
             player = ActorManager.Instance.Player;
             Assert.True(Vector3.Distance(player.Pos, new Vector3(30, 0, 30)) < 2f, "at " + player.Pos);
+
+            // A leg on a map the tables don't hold fails the task.
+            results.Clear();
+            StaticModuleFunc.AddNavigationTask(new[] { 9999, 1 }, ok => results.Add(ok));
+            Assert.True(WorldSupport.Run(() => results.Count > 0, 5), "the task waits for a map that is not there");
+            Assert.Equal(new[] { false }, results.ToArray());
         }
         finally
         {

@@ -8,13 +8,15 @@ namespace CusProtobuf
 			{
 				return;
 			}
-			// Clears all three monster fields and their Specified flags before pooling.
+			// Clears all four monster fields and their Specified flags before pooling.
 			pv.bossId = 0;
 			pv.bossIdSpecified = false;
 			pv.level = 0;
 			pv.levelSpecified = false;
 			pv.monsterId = 0;
 			pv.monsterIdSpecified = false;
+			pv.createTime = 0;
+			pv.createTimeSpecified = false;
 			ClassLibrary.RecycleInstance(pv);
 		}
 	}

@@ -61,9 +61,6 @@ namespace EVVONEX.Core
             string path = PathManager.ExcelPath(charactorexpPath);
             ExlDataRequest request = new ExlDataRequest(path, ExpInfoLoaded);
             ExlDataManger.Instance.RequestExlData(request);
-            // finish runs right after the experience table is requested, not after ExpInfoLoaded
-            // has parsed it.
-            onFinish(true);
         }
         private static void InitBaseInfoDic()
         {
@@ -132,6 +129,7 @@ namespace EVVONEX.Core
             CharactorExpECont_Assemble config = ProtobufTool.PDeserialize<CharactorExpECont_Assemble>(aa);
             charactorExpInfoList = config.charactorExpEContList;
             InitExpInfoDic();
+            onFinish(true);
 
         }
 

@@ -91,11 +91,10 @@ namespace EVVONEX.Core
 			byte[] gg = new byte[1];
 			// Scans byte by byte for the first 'd' to reach the data chunk id, so extra fmt bytes
 			// or extra chunks before it are skipped. A stray 'd' earlier in the header would stop
-			// the scan too soon. At end of file Read returns 0 and gg keeps its last byte, so a
-			// file with no 'd' never leaves this loop.
+			// the scan too soon. A file with no 'd' throws EndOfStreamException at its end.
 			while (true)
 			{
-			    br.Read(gg, 0, 1);
+			    gg[0] = br.ReadByte();
 			    if (getString(gg, 1) == "d")
 				break;
 			}
@@ -171,7 +170,7 @@ namespace EVVONEX.Core
 			byte[] gg = new byte[1];
 			while (true)
 			{
-			    br.Read(gg, 0, 1);
+			    gg[0] = br.ReadByte();
 			    CustomDebug.Log("d_flag:" + getString(gg, 1));
 			    if (getString(gg, 1) == "d")
 				break;
@@ -455,6 +454,10 @@ namespace EVVONEX.Core
 		if (this.orgAC != null)
 		{
 		    this.lastTime = this.orgAC.length;
+		}
+		else
+		{
+		    this.lastTime = -1;
 		}
 	    }
 

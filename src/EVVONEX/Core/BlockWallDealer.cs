@@ -20,17 +20,17 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
-        /// Entities from an earlier Init are destroyed before the array is rebuilt. With no wall
-        /// nodes, the early return leaves any existing entities in place.
+        /// Entities from an earlier Init are destroyed before the array is rebuilt, also when the
+        /// new copy has no wall nodes.
         /// </summary>
         public override void Init(CopyVOData copyVOData)
         {
             blockWallVOArray = copyVOData.blockWallArray;
+            DestroyAllEntity();
             if (blockWallVOArray == null || blockWallVOArray.Length == 0)
             {
                 return;
             }
-            DestroyAllEntity();
             int arrayLen = blockWallVOArray.Length;
             entityArray = new BlockWallEntity[arrayLen];
 

@@ -516,7 +516,11 @@ namespace EVVONEX.Core
             }
             else
             {
-                DoSendTransToServer(jumpInfo.dupID);
+                if (!DoSendTransToServer(jumpInfo.dupID))
+                {
+                    MissionFail();
+                    return;
+                }
                 jumpInfo.eventType = EeventType.ChangeDup;
                 jumpInfo.isRunning = true;
             }
@@ -745,14 +749,14 @@ namespace EVVONEX.Core
         }
 
         //做切换地图
-        private void DoSendTransToServer(int id)
+        private bool DoSendTransToServer(int id)
         {
-            // An unconfigured map is only logged, and nothing is sent.
+            // An unconfigured map is only logged, nothing is sent, and false fails the task.
             DupConfigECont dupConfigECont = DupTable.GetDupConfigByID(id);
             if (dupConfigECont == null)
             {
                 CustomDebug.Log(id + "地图未配置");
-                return;
+                return false;
             }
 
             bool isDupOpen = MapManager.Instance.CheckIsOpen(id);
@@ -767,7 +771,9 @@ namespace EVVONEX.Core
             {
                 string tipInfo = TextTable.GetTextByID(7757);
                 WarningTextManager.Instance.Show(tipInfo);
+                return false;
             }
+            return true;
         }
 
         public void Destroy()

@@ -85,12 +85,12 @@ namespace EVVONEX.UI
       {
         if (num != 0)
         {
-          flyContent = "-" + num;
+          flyContent = num.ToString();
         }
       }
       else if (damageType == EHurtType.knocking)
       {
-        flyContent = "-" + damageTypeArray[(int)damageType] + num;
+        flyContent = damageTypeArray[(int)damageType] + num;
       }
       else
       {
@@ -105,8 +105,6 @@ namespace EVVONEX.UI
 
     private void SetText()
     {
-      // The "+" is added on top of content that Show already prefixed with "-" for normal and
-      // knocking hits.
       string text = "+" + flyContent;
       textView.SetText(text);
       textView.SetTextColor(Color.white);

@@ -660,6 +660,8 @@ namespace EVVONEX.UI
             {
                 return;
             }
+            // A centred list that stops fitting on one line places every item again below.
+            bool alignMiddle = NeedAlignMiddle();
             DListDataContent ddc = new DListDataContent();
             // The new entry is placed at its layout slot plus the scroll built up so far. That way
             // it lines up with the entries that have already been moved.
@@ -673,6 +675,10 @@ namespace EVVONEX.UI
             UpdateListDataCount();
 
             ChangeDynamicContentData(index, changeReqArray);
+            if (alignMiddle && !NeedAlignMiddle())
+            {
+                ReflashAllPos(index);
+            }
         }
         public void ChangeDynamicContentData(int index, DDataUpdateReq[] changeReqArray)
         {

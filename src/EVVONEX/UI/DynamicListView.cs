@@ -190,11 +190,13 @@ namespace EVVONEX.UI
             }
 
             // Replaces the container after releasing the old one, and applies the element style
-            // after Init so the style sees the new layout.
+            // after Init so the style sees the new layout. The click callback already attached
+            // goes to the new container too.
             dynamicListContainter = new DynamicListContainer();
             //获得列表相关item的数据并绑定边界效果
             dynamicListContainter.Init(rect, xCount, yCount, alignType, offsetPos, paddingPos, elementSize, this.transform, moveDirType);
             dynamicListContainter.SetContentStyle(elementName, depth);
+            SetViewTrigger(viewTrigger);
         }
 
         public override void ChangeElementGuideState(bool isActive)
