@@ -41,8 +41,8 @@ namespace CusProtobuf
 			pv.nomoveSpecified = false;
 			pv.fantasyId = 0;
 			pv.fantasyIdSpecified = false;
-			// Unlike the other fields, escortId, fowingLightId and babyId reset to -1 instead of
-			// 0, so a reused object starts them at -1.
+			// Unlike the other fields, escortId, fowingLightId, babyId and intrusion reset to -1
+			// instead of 0, so a reused object starts them at -1.
 			pv.escortId = -1;
 			pv.escortIdSpecified = false;
 			pv.fowingLightId = -1;
@@ -51,6 +51,8 @@ namespace CusProtobuf
 			pv.invadeSideSpecified = false;
 			pv.babyId = -1;
 			pv.babyIdSpecified = false;
+			pv.intrusion = -1;
+			pv.intrusionSpecified = false;
 			ClassLibrary.RecycleInstance(pv);
 		}
 	}

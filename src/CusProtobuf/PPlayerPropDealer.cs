@@ -27,6 +27,8 @@ namespace CusProtobuf
 			pv.levelSpecified = false;
 			pv.nick = null;
 			pv.nickSpecified = false;
+			pv.partnetNick = null;
+			pv.partnetNickSpecified = false;
 			pv.pkMode = 0;
 			pv.pkModeSpecified = false;
 			pv.pkValue = 0;

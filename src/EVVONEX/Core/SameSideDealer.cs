@@ -18,17 +18,17 @@ namespace EVVONEX.Core
         }
 
         /// <summary>
-        /// The previous entity is destroyed before a new one is built. With no nodes, the early
-        /// return keeps the old entity.
+        /// The previous entity is destroyed before a new one is built, also when the new copy has
+        /// no nodes.
         /// </summary>
         public override void Init(CopyVOData copyVOData)
         {
             sameSideVOArray = copyVOData.sameSideVOArray;
+            DestroyEntity();
             if (sameSideVOArray == null || sameSideVOArray.Length == 0)
             {
                 return;
             }
-            DestroyEntity();
             int arrayLen = sameSideVOArray.Length;
             if (arrayLen > 0)
             {
